@@ -1,0 +1,9 @@
+using System.Windows;
+
+namespace SelvaVelLog
+{
+    // App.xaml.cs
+    public partial class App : Application
+    {
+    }
+}
