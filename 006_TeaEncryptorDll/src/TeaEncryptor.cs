@@ -297,7 +297,7 @@ namespace TeaEncryptorDll
         {
             // Cleared because earlier scans leave their paths in the shared list.
             files.Clear();
-            string luaPath = versionServerPath + @"\Server\Lua";
+            string luaPath = Path.Combine(versionServerPath, "Server", "Lua");
             GetAllDirectories(luaPath);
 
             Hashtable ht = new Hashtable();
@@ -306,7 +306,7 @@ namespace TeaEncryptorDll
                 byte[] buffer = File.ReadAllBytes(file);
                 // The key is the path relative to the Lua folder, lowercased, for example
                 // "ui\main.lua".
-                string fileName = file.Substring(file.IndexOf("\\Lua\\") + 5);
+                string fileName = Path.GetRelativePath(luaPath, file).Replace(Path.DirectorySeparatorChar, '\\');
                 string fullFileName = Path.GetFileName(file);
                 if (!fullFileName.EndsWith(".lua") || excludesFiles.Contains(fullFileName))
                     continue;
@@ -315,7 +315,7 @@ namespace TeaEncryptorDll
                 ht.Add(fileName.ToLower(), buffer);
             }
 
-            var filePath = versionServerPath + @"\Server\DataFile.dat";
+            var filePath = Path.Combine(versionServerPath, "Server", "DataFile.dat");
             Console.WriteLine("DataFile生成路径：" + filePath);
             var fs = new FileStream(filePath, FileMode.Create);
             BinaryFormatter formatter = new BinaryFormatter();
