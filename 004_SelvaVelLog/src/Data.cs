@@ -508,6 +508,7 @@ public enum LiftErrorLevel
     Warning,
     Error,
 }
+#if !SELVAVEL_LOG // uses the server's types; the log viewer builds without it
 /// <summary>
 /// The 22-element arrays follow TOTAL_ROBOT_NUM and the 12-element array follows TOTAL_CLIENT_NUM.
 /// The trailing float depends on every earlier size being exact.
@@ -525,6 +526,7 @@ public struct FirstSync
     public RobotStatusNotify[] robotstatus;
     public float courtYawOffset;
 }
+#endif
 [StructLayout(LayoutKind.Sequential, Pack = 1)]
 public struct ExceptionCapData
 {
@@ -540,6 +542,7 @@ public enum BULLET_TYPE
     //哨兵红蓝弹丸
     STRIKE,
 }
+#if !SELVAVEL_LOG // uses the server's types; the log viewer builds without it
 public interface INotifier
 {
     void AddEvent(int id, Delegate del);
@@ -548,6 +551,7 @@ public interface INotifier
     void SendEvent(BaseEvent ev);
     void Clear();
 }
+#endif
 /// <summary>
 /// This record is 32 + 5×4 + 4 = 56 bytes.
 /// </summary>
@@ -576,6 +580,7 @@ public struct AirplanePark_Status
     public Byte work_state;
 }
 
+#if !SELVAVEL_LOG // uses the server's types; the log viewer builds without it
 /// <summary>
 /// The three-element arrays are indexed in parallel, with one limit of each kind per slot.
 /// </summary>
@@ -595,6 +600,7 @@ public struct GameLimit
     [MarshalAs(UnmanagedType.ByValArray, SizeConst = 3)]
     public ShooterFreqLimit[] freqLimits;
 }
+#endif
 [StructLayout(LayoutKind.Sequential, Pack = 1)]
 public struct GameModeSync
 {
@@ -739,6 +745,7 @@ public struct IOCtrSetActuatorAck
     public Byte actuator1;
 };
 
+#if !SELVAVEL_LOG // uses the server's types; the log viewer builds without it
 /// <summary>
 /// The Ack structs below return the seq in seq_ack, with err_code first.
 /// </summary>
@@ -750,6 +757,7 @@ public struct IOCtrSetLightsRgbType1
     public LedColor color;
     public UInt32 seq;
 };
+#endif
 
 [StructLayout(LayoutKind.Sequential, Pack = 1)]
 public struct IOCtrSetLightsRgbType1Ack
@@ -758,6 +766,7 @@ public struct IOCtrSetLightsRgbType1Ack
     public UInt32 seq_ack;
 }
 
+#if !SELVAVEL_LOG // uses the server's types; the log viewer builds without it
 /// <summary>
 /// The array always holds 128 colours on the wire. led_num is a separate field.
 /// </summary>
@@ -770,6 +779,7 @@ public struct IOCtrSetLightsRgbType2
     public LedColor[] leds_colors;
     public UInt32 seq;
 };
+#endif
 
 [StructLayout(LayoutKind.Sequential, Pack = 1)]
 public struct IOCtrSetLightsRgbType2Ack
@@ -793,6 +803,7 @@ public struct IOCtrSetLightsRgbType3Ack
     public UInt32 seq_ack;
 }
 
+#if !SELVAVEL_LOG // uses the server's types; the log viewer builds without it
 /// <summary>
 /// The four arrays hold 8 entries each, indexed per motor. seq follows them.
 /// </summary>
@@ -810,6 +821,7 @@ public struct IOCtrSetRmMotorsCfg
 
     public UInt32 seq;
 };
+#endif
 
 [StructLayout(LayoutKind.Sequential, Pack = 1)]
 public struct IOCtrSetRmMotorsCfgAck
@@ -843,11 +855,13 @@ public struct IOCtrTriggerVal
     public UInt32 sys_tick_ms;
 };
 
+#if !SELVAVEL_LOG // uses the server's types; the log viewer builds without it
 [StructLayout(LayoutKind.Sequential, Pack = 1)]
 public struct EnvDevicesDescripeAck
 {
     public RobotDynamicUIStr name;
 }
+#endif
 
 [StructLayout(LayoutKind.Sequential, Pack = 1)]
 public struct EnvDevicesDescripeReq
