@@ -1,11 +1,9 @@
 using Google.Protobuf;
 using Google.Protobuf.Collections;
-using MySql.Data.MySqlClient;
 using static Common;
 using System;
 using System.Collections.Concurrent;
 using System.Diagnostics.Eventing.Reader;
-using System.Runtime.Remoting.Contexts;
 using System.Reflection.Emit;
 using System.Timers;
 using DotNetty.Transport.Channels;
@@ -15,10 +13,8 @@ using Newtonsoft.Json.Serialization;
 using ICSharpCode.SharpZipLib.Zip;
 using NLog.LayoutRenderers;
 using StackExchange.Redis;
-using System.Runtime.Remoting.Messaging;
 using System.Runtime.CompilerServices;
 using NLog.LayoutRenderers.Wrappers;
-using Ini;
 using System.Net.NetworkInformation;
 
 public partial class S0RobotTranslator : TranslatorVistor

@@ -14,5 +14,7 @@ public class ToAdapterSvr_RecvProtoEvent : BaseEvent
     public object s1cheader;
     public object s1cbody;
     public uint datalen;
+    // Set by AdapterSvrMgr.SendRecvProtoEvent: the proto came from the client or robot, not from SelvaVel.
+    public bool from_vistor;
     public ToAdapterSvr_RecvProtoEvent() : base((int)Event_Def.EVENT_ID_BASE.EVENTID_ToAdapterSvr_RecvProto) { }
 }

@@ -34,6 +34,9 @@ public abstract class BaseService
         } 
     }
 
+    // 收到ToAll_Exit_Event后置位，主循环结束
+    public bool m_exit = false;
+
     protected float deltaTime;
     public float DeltaTime {
         get { return deltaTime; }

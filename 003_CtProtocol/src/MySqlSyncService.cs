@@ -74,10 +74,10 @@ public class MySqlSyncService
     private const int RECONNECT_INTERVAL_MS = 15000;
 
     // 本地 RM 服务器备份目录
-    private const string LOCAL_BACKUP_DIR = ".\\sqlbackup\\";
+    private static readonly string LOCAL_BACKUP_DIR = ".\\sqlbackup\\".Replace('\\', Path.DirectorySeparatorChar);
 
     // 远程备份目录
-    private const string REMOTE_BACKUP_DIR = "c:\\rmdata\\sqlbackup\\";
+    private static readonly string REMOTE_BACKUP_DIR = "c:\\rmdata\\sqlbackup\\".Replace('\\', Path.DirectorySeparatorChar);
 
     // 失败文件子目录
     private const string FAILED_SQL_SUBDIR = "failed";

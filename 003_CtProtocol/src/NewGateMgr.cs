@@ -171,6 +171,8 @@ public class NewGateMgr : NewGateServiceObject
         return 0;
     }
 
+    public ICollection<int> Keys_S0TCP() { return m_s0TCPSessions.Keys; }
+
     public int Count_S0TCP() { return m_s0TCPSessions.Count; }
     public int Count_S0UDP() { return m_s0UDPSessions.Count; }
 
@@ -212,18 +214,18 @@ public class NewGateMgr : NewGateServiceObject
             ProcessStartInfo pInfo = new ProcessStartInfo();
             pInfo.CreateNoWindow = false;
             pInfo.UseShellExecute = true;
-            pInfo.FileName = "redis-server.exe";
+            pInfo.FileName = OperatingSystem.IsWindows() ? "redis-server.exe" : "./redis-server";
             pInfo.WindowStyle = ProcessWindowStyle.Hidden;
             pInfo.Arguments = "redis.windows.conf";
 
             Common.KillProcess("redis-server");
-            string SSBuilder = "bind 127.0.0.1 192.168.1.2";
+            string SSBuilder = "bind " + string.Join(" ", new[] { "127.0.0.1", GameSystemManagerConfig.GRedisAddr }.Distinct());
             SSBuilder += "\r\nprotected-mode no";
-            File.WriteAllText("tool/Redis-x64-5.0.9/redis.windows.conf", SSBuilder);
+            File.WriteAllText(Path.Combine("tool", "Redis-x64-5.0.9", "redis.windows.conf"), SSBuilder);
             Thread.Sleep(100);
 
             string oldCurrentDir = Directory.GetCurrentDirectory();
-            Directory.SetCurrentDirectory(Directory.GetCurrentDirectory() + "\\tool\\Redis-x64-5.0.9\\");
+            Directory.SetCurrentDirectory(Path.Combine(Directory.GetCurrentDirectory(), "tool", "Redis-x64-5.0.9"));
             Process.Start(pInfo);
             Thread.Sleep(100);
             Directory.SetCurrentDirectory(oldCurrentDir);
@@ -234,13 +236,13 @@ public class NewGateMgr : NewGateServiceObject
             ProcessStartInfo pInfo = new ProcessStartInfo();
             pInfo.CreateNoWindow = false;
             pInfo.UseShellExecute = true;
-            pInfo.FileName = "sncode_down.exe";
+            pInfo.FileName = OperatingSystem.IsWindows() ? "sncode_down.exe" : "./sncode_down";
             pInfo.WindowStyle = ProcessWindowStyle.Hidden;
 
             Common.KillProcess("sncode_down");
 
             string oldCurrentDir = Directory.GetCurrentDirectory();
-            Directory.SetCurrentDirectory(Directory.GetCurrentDirectory() + "\\tool\\SNCode_Down\\");
+            Directory.SetCurrentDirectory(Path.Combine(Directory.GetCurrentDirectory(), "tool", "SNCode_Down"));
             Process.Start(pInfo);
             Thread.Sleep(100);
             Directory.SetCurrentDirectory(oldCurrentDir);
@@ -299,6 +301,7 @@ public class NewGateMgr : NewGateServiceObject
 
     private void ToAll_OnExit(ToAll_Exit_Event ev)
     {
+        NewGateService.CurrInstance.m_exit = true;
     }
 
     private void ToGateSvr_OnSendProto(ToGateSvr_SendProtoEvent ev)

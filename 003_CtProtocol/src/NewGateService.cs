@@ -41,7 +41,7 @@ public class NewGateService : BaseService
     {
         Random rand = new Random();
 
-        while (true)
+        while (!m_exit)
         {
             long startTimeStamp = Common.GetCurrTimeStamp(1);
 

@@ -73,7 +73,9 @@ public abstract class Match : ScriptObject
     }
 
     private void UpdateTimers()
-    { }
+    {
+        NewGameService.CurrInstance.m_timer_mgr.Update();
+    }
 
     private void ProcessGMCommand()
     {

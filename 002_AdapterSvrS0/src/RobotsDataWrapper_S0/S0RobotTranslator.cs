@@ -1,13 +1,10 @@
 using Google.Protobuf;
 using Newtonsoft.Json.Linq;
-using RobotsDataWrapper_S0.s0;
 using System;
 using System.Collections;
 using System.Collections.Generic;
 
 
-namespace RobotsDataWrapper_S0
-{
     public partial class S0RobotTranslator : TranslatorVistor
     {
         /// <summary>
@@ -876,4 +873,3 @@ namespace RobotsDataWrapper_S0
 
 
     }
-}

@@ -43,6 +43,9 @@ namespace SelvaVel
         // 保持委托引用，防止被回收
         static ConsoleCtrlDelegate s_ctrlHandler = HandlerRoutine;
 
+        // 非Windows：终端关闭(SIGHUP)时执行同一个关闭处理
+        static PosixSignalRegistration s_sighup;
+
         [DllImport("kernel32.dll")]
         static extern bool SetConsoleCtrlHandler(ConsoleCtrlDelegate HandlerRoutine, bool Add);
 
@@ -106,22 +109,31 @@ namespace SelvaVel
             }
              
             // 编码格式使配置与message正确显示
+            Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
             Console.OutputEncoding = Encoding.GetEncoding(936);
 
             //绑定事件，关闭窗体执行事件
             Environment.CurrentDirectory = AppContext.BaseDirectory;
             // The static field s_ctrlHandler keeps the delegate reachable, so native code never
             // calls into a collected delegate.
-            SetConsoleCtrlHandler(s_ctrlHandler, true);
+            if (OperatingSystem.IsWindows())
+            {
+                SetConsoleCtrlHandler(s_ctrlHandler, true);
 
-            //禁止快速编辑模式
-            DisableEditConsole();
+                //禁止快速编辑模式
+                DisableEditConsole();
+            }
+            else
+            {
+                s_sighup = PosixSignalRegistration.Create(PosixSignal.SIGHUP, ctx => HandlerRoutine(CTRL_CLOSE_EVENT));
+            }
 
             // 提高本进程优先级
             Process.GetCurrentProcess().PriorityClass = ProcessPriorityClass.RealTime;
 
             // 远程服务器隐藏界面
-            Common.ShowWindow(Common.GetConsoleWindow(), show);
+            if (OperatingSystem.IsWindows())
+                Common.ShowWindow(Common.GetConsoleWindow(), show);
 
             // 加载配置文件
             Common.LoadFilesDB();
@@ -133,6 +145,9 @@ namespace SelvaVel
             // This must come after LoadFilesDB and InitCrashReport, because the services start
             // running here.
             serviceMgr.Run();
+
+            // 状态网页
+            _ = new MyWebServer(Common.Web_Svr_Port).StartAsync();
 
 
             // The server lives only as long as the match engine. Its presence is checked once a

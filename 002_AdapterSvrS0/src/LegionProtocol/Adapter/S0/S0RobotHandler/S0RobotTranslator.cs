@@ -1,8 +1,6 @@
 using System;
 using System.Reflection;
 using System.Security.Cryptography;
-namespace LegionProtocol.Adapter.S0.S0RobotHandler
-{
     //机器人端来的消息
     /*
      * S0V2_SomeMessage
@@ -803,4 +801,3 @@ namespace LegionProtocol.Adapter.S0.S0RobotHandler
         #endregion
 
     }
-}
