@@ -158,7 +158,7 @@ public class MySqlSyncService
             ";Database=" + dbName +
             ";User=" + dbUser +
             ";Password=" + dbPass +
-            ";CharSet=utf8;AllowBatch=True;SslMode=None;ConnectionTimeout=10;";
+            ";CharSet=utf8;AllowBatch=True;SslMode=Disabled;ConnectionTimeout=10;";
 
         Shell.LogSuc_Debug(LogType.Log_GameProc, 0,
             "[MySqlSync] MySQL sync ENABLED. Target: {0}/{1}", dbAddr, dbName);
@@ -1179,7 +1179,7 @@ public class MySqlSyncService
 
         // Only INSERT statements yield a name; UPDATE, DELETE and REPLACE return null, so they are
         // never deduplicated or skipped as bad-table statements.
-        Match match = s_insertTableRegex.Match(sql);
+        System.Text.RegularExpressions.Match match = s_insertTableRegex.Match(sql);
         if (!match.Success)
         {
             return null;

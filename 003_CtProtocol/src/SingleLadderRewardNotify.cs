@@ -1,0 +1,10 @@
+using System.Runtime.InteropServices;
+
+[StructLayout(LayoutKind.Sequential, Pack = 1)]
+public struct SingleLadderRewardNotify
+{
+    public byte teamid;
+    public int damage;
+    public float rewardExp;
+    public float rewardGold;
+}

@@ -1,0 +1,11 @@
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// S0 message registered in S0ProtoDef; fields as the translators build or read it.
+/// </summary>
+[StructLayout(LayoutKind.Sequential, Pack = 1)]
+public struct energy_set_arm_light
+{
+    [MarshalAs(UnmanagedType.ByValArray, SizeConst = 5)]
+    public energy_light[] lights;
+}

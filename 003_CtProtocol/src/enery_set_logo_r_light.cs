@@ -1,0 +1,10 @@
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// S0 message registered in S0ProtoDef; fields as the translators build or read it.
+/// </summary>
+[StructLayout(LayoutKind.Sequential, Pack = 1)]
+public struct enery_set_logo_r_light
+{
+    public uint iconR_color;
+}

@@ -1,0 +1,65 @@
+using System;
+using System.Collections.Concurrent;
+using System.Diagnostics;
+using System.IO;
+using System.Text;
+using System.Threading;
+using System.Xml.Linq;
+using Xunit;
+
+/// <summary>
+/// One server per test process (its services, gate and ports are singletons and fixed): started
+/// once through ServiceManager as Main does, shared by every test class of the "Server" collection.
+/// GameEvents records every event the game service handles, in the order it handles them.
+/// </summary>
+public class ServerFixture
+{
+    public readonly ConcurrentQueue<BaseEvent> GameEvents = new ConcurrentQueue<BaseEvent>();
+
+    public ServerFixture()
+    {
+        Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
+        Common.g_sleep_factor = 1;
+        // The tests use the Redis already running on 127.0.0.1:6379 instead of starting one.
+        var config = XDocument.Load("GameSystemConfig.xml");
+        config.Root.Element("GRedisAddr")?.Remove();
+        config.Save("GameSystemConfig.xml");
+
+        ServiceManager.Instance.Init();
+        var loop = NewGameService.CurrInstance.m_eventLoop;
+        loop.AddEvent((int)EventDef.Svr_AddSession, new Action<ToGameSvr_AddSessionEvent>(GameEvents.Enqueue));
+        loop.AddEvent((int)EventDef.Svr_RemoveSession, new Action<ToGameSvr_RemoveSessionEvent>(GameEvents.Enqueue));
+        loop.AddEvent((int)CourseMatchServer.NewEventDef.ToGameSvr_RecvProto, new Action<ToGameSvr_RecvProtoEvent>(GameEvents.Enqueue));
+        ServiceManager.Instance.Run();
+    }
+
+    /// <summary>Waits up to 5 s for an event of type T that the game service handled and that matches.</summary>
+    public T WaitGameEvent<T>(Func<T, bool> match) where T : BaseEvent
+    {
+        return WaitFor(() =>
+        {
+            foreach (var ev in GameEvents)
+                if (ev is T t && match(t))
+                    return t;
+            return null;
+        });
+    }
+
+    public static T WaitFor<T>(Func<T> probe, int ms = 5000) where T : class
+    {
+        var sw = Stopwatch.StartNew();
+        while (sw.ElapsedMilliseconds < ms)
+        {
+            T val = probe();
+            if (val != null)
+                return val;
+            Thread.Sleep(20);
+        }
+        return null;
+    }
+}
+
+[CollectionDefinition("Server")]
+public class ServerCollection : ICollectionFixture<ServerFixture>
+{
+}
