@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Threading;
 using DotNetty.Buffers;
 using DotNetty.Transport.Bootstrapping;
@@ -16,6 +17,7 @@ public class NetworkingInitHandler
     static IEventLoopGroup smNettyGroup = new MultithreadEventLoopGroup();
     ConnectionMultiplexer redis_connection = null;
     SemaphoreSlim m_LockRedisConnection = new SemaphoreSlim(1, 1);
+    List<IChannel> m_channels = new List<IChannel>();
 
     public void InitNetworking()
     {
@@ -38,7 +40,7 @@ public class NetworkingInitHandler
             // 解码器从数组头部读取，使用非池化缓冲区
             b.ChildOption(ChannelOption.Allocator, UnpooledByteBufferAllocator.Default);
             b.ChildHandler(new ActionChannelInitializer<ISocketChannel>(accepted));
-            b.BindAsync(port).Wait();
+            m_channels.Add(b.BindAsync(port).Result);
             Shell.LogInfo_Debug(LogType.Log_Other, 0, name + " Listen in " + port);
         }
         catch (Exception ex)
@@ -57,12 +59,26 @@ public class NetworkingInitHandler
             b.Option(ChannelOption.SoBroadcast, true);
             b.Option(ChannelOption.Allocator, UnpooledByteBufferAllocator.Default);
             b.Handler(new ActionChannelInitializer<IChannel>(init));
-            b.BindAsync(port).Wait();
+            m_channels.Add(b.BindAsync(port).Result);
             Shell.LogInfo_Debug(LogType.Log_Other, 0, name + " Listen in " + port);
         }
         catch (Exception ex)
         {
             Shell.LogError_Debug(LogType.Log_Other, 0, name + " Listen in " + port + " failed: " + ex.GetBaseException().Message);
+        }
+    }
+
+    // 关闭监听端口与Redis连接
+    public void CloseNetworking()
+    {
+        foreach (var channel in m_channels)
+        {
+            channel.CloseAsync().Wait();
+        }
+        m_channels.Clear();
+        if (redis_connection != null)
+        {
+            redis_connection.Dispose();
         }
     }
 

@@ -301,6 +301,7 @@ public class NewGateMgr : NewGateServiceObject
 
     private void ToAll_OnExit(ToAll_Exit_Event ev)
     {
+        m_network_handler.CloseNetworking();
         NewGateService.CurrInstance.m_exit = true;
     }
 

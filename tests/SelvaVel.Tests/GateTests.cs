@@ -98,8 +98,12 @@ public class GateTests
                 network_session = recv.network_session,
             });
 
+            // the match script may answer the login first
             IPEndPoint from = null;
-            byte[] answer = udp.Receive(ref from);
+            byte[] answer;
+            do
+                answer = udp.Receive(ref from);
+            while (BitConverter.ToUInt16(answer, 0) != 4321);
             Assert.Equal(S1Frame(4321, new byte[] { 7, 8, 9 }), answer);
         }
     }
@@ -161,7 +165,10 @@ public class GateTests
 
             NewGameService.CurrInstance.PostEvent(0, new ToGateSvr_RemoveSessionEvent { network_session = recv.network_session });
 
-            Assert.Equal(0, client.GetStream().Read(new byte[16], 0, 16));
+            var stream = client.GetStream();
+            while (stream.Read(new byte[256], 0, 256) > 0)
+            {
+            }
             Assert.False(NewGateMgr.Instance.ContainsKey_S1TCP(recv.network_session));
         }
     }

@@ -10,9 +10,10 @@ using Xunit;
 /// <summary>
 /// One server per test process (its services, gate and ports are singletons and fixed): started
 /// once through ServiceManager as Main does, shared by every test class of the "Server" collection.
+/// Disposing it closes the server as the program does (Program.CloseServer), which frees the ports.
 /// GameEvents records every event the game service handles, in the order it handles them.
 /// </summary>
-public class ServerFixture
+public class ServerFixture : IDisposable
 {
     public readonly ConcurrentQueue<BaseEvent> GameEvents = new ConcurrentQueue<BaseEvent>();
 
@@ -31,6 +32,11 @@ public class ServerFixture
         loop.AddEvent((int)EventDef.Svr_RemoveSession, new Action<ToGameSvr_RemoveSessionEvent>(GameEvents.Enqueue));
         loop.AddEvent((int)CourseMatchServer.NewEventDef.ToGameSvr_RecvProto, new Action<ToGameSvr_RecvProtoEvent>(GameEvents.Enqueue));
         ServiceManager.Instance.Run();
+    }
+
+    public void Dispose()
+    {
+        typeof(NewGateService).Assembly.GetType("SelvaVel.Program").GetMethod("CloseServer").Invoke(null, null);
     }
 
     /// <summary>Waits up to 5 s for an event of type T that the game service handled and that matches.</summary>

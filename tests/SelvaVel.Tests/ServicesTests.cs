@@ -25,9 +25,11 @@ import ('SelvaVel', 'CtProtocol')
 luanet.load_assembly('Google.Protobuf')
 local function log(s) Shell.LogInfo_Game(LogType.Log_GameProc, 0, 'S11 ' .. s) end
 function Scene_Init(id)
+    NewGameService.CurrInstance.m_timer_mgr:AddTimer(-1, 0.2, 1, function(timer, left) log('timer ' .. left) return 1 end)
     g_mysql_sync:SetBackupInfo('BACKUP')
     g_mysql_sync:EnqueueEncodedSql(""INSERT INTO t7_items (name) VALUES ('enc');\n"")
-    g_mysql_sync:EnqueueBatch(""INSERT INTO t7_items (name) VALUES ('batch');\nINSERT INTO t7_missing (name) VALUES ('x');\n"")
+    g_mysql_sync:EnqueueBatch(""INSERT INTO t7_items (name) VALUES ('batch');\n"")
+    g_mysql_sync:EnqueueSql(""INSERT INTO t7_missing (name) VALUES ('x');\n"")
     g_mysql_sync:NotifyComplete()
 
     log('md5 ' .. Common.BuildMD5String('abc') .. ' ' .. Common.BuildMD5File('md5.txt'))
@@ -37,15 +39,16 @@ function Scene_Init(id)
     local d = luanet.import_type('System.Collections.Generic.Dictionary`2[System.Int64,System.Int64]')()
     log('ddos ' .. tostring(Common.DDOSCheck(d, 7, 60000)) .. ' ' .. tostring(Common.DDOSCheck(d, 7, 60000)))
     log('luastr ' .. Common.CSharpStr_to_LuaStr('中文'))
+    log('split ' .. Common.splitByteArray(luanet.import_type('System.Text.Encoding').UTF8:GetBytes('abcde'), 2).Count)
     log('bits ' .. Utility.BitFromUInt16(0xABCD, 4, 4) .. ' ' .. Utility.GetCycleBackIP():ToString())
     local t = TimeAxis()
     t.m_keyframes:Add(luanet.import_type('System.Tuple`2[System.Single,System.Single]')(1.5, 0))
     t:Tick(1.0)
     t:Tick(1.0)
     log('timeaxis ' .. t.m_keyframes.Count)
-    local k = luanet.import_type('TwoKeyDictionary`3[System.Int32,System.String,System.String]')()
+    local k = luanet.import_type('TwoKeyDictionary`3[[System.Int32, System.Private.CoreLib],[System.String, System.Private.CoreLib],[System.String, System.Private.CoreLib]]')()
     log('twokey ' .. tostring(k:AddVal(1, 'a', 'v')) .. ' ' .. tostring(k:AddVal(2, 'a', 'w')) .. ' ' .. tostring(k:RemoveByKey1(1)) .. ' ' .. k.Count)
-    local q = luanet.import_type('LockFreeQueue.LockFreeQueue`1[System.Int32]')()
+    local q = luanet.import_type('LockFreeQueue.LockFreeQueue`1[[System.Int32, System.Private.CoreLib]]')()
     q:Enqueue(5)
     q:Enqueue(6)
     log('queue ' .. q:Dequeue() .. ' ' .. q.Count)
@@ -94,8 +97,19 @@ end
             File.WriteAllText(Path.Combine(dir, "md5.txt"), "abc");
             File.WriteAllBytes(Path.Combine(dir, "in.png"), Convert.FromBase64String(Png));
         });
-        Svr.WaitLine("S11 attacker", 20000);
-        held.Stop();
+        try
+        {
+            Svr.WaitLine("S11 attacker", 20000);
+        }
+        catch (TimeoutException)
+        {
+            Svr.Dispose();
+            throw;
+        }
+        finally
+        {
+            held.Stop();
+        }
     }
 
     public string Result(string name)
@@ -179,6 +193,7 @@ public class ServicesTests : IClassFixture<ServicesServer>
         Assert.Equal("true", m_s.Result("port"));
         Assert.Equal("false true", m_s.Result("ddos"));
         Assert.Equal("1tDOxA==", m_s.Result("luastr"));
+        Assert.Equal("3", m_s.Result("split"));
         Assert.Equal("12 127.0.0.1", m_s.Result("bits"));
         Assert.Equal("2", m_s.Result("timeaxis"));
         Assert.Equal("true false true 0", m_s.Result("twokey"));
@@ -186,5 +201,7 @@ public class ServicesTests : IClassFixture<ServicesServer>
         Assert.Equal("hi", m_s.Result("protobuf"));
         Assert.Equal("true false", m_s.Result("hit"));
         Assert.Equal("3.0", m_s.Result("attacker"));
+        // the game service ticks the scripts' timers
+        Assert.Equal("0", m_s.Result("timer"));
     }
 }
