@@ -324,7 +324,7 @@ public class NetworkingInitHandler
             // The client handler is added before the game-server connect begins, so data from the
             // client can arrive before the pairing exists in the manager.
             channel_client.Pipeline.AddLast(new S0ClientTcpHandler());
-            var serverAddr = new IPEndPoint(IPAddress.Parse("127.0.0.1"), 54998);
+            var serverAddr = AdapterSvrMgr.Instance.m_server_addr;
             var bootstrap = new Bootstrap();
             bootstrap.Group(smNettyGroup);
             bootstrap.Channel<TcpSocketChannel>();
@@ -398,7 +398,7 @@ public class NetworkingInitHandler
         try
         {
             channel_robot.Pipeline.AddLast(new S0RobotTcpHandler());
-            var serverAddr = new IPEndPoint(IPAddress.Parse("127.0.0.1"), 54998);
+            var serverAddr = AdapterSvrMgr.Instance.m_server_addr;
             var bootstrap = new Bootstrap();
             bootstrap.Group(smNettyGroup);
             bootstrap.Channel<TcpSocketChannel>();
@@ -441,7 +441,7 @@ public class NetworkingInitHandler
         try
         {
             channel_client.Pipeline.AddLast(new S1ClientTcpHandler());
-            var serverAddr = new IPEndPoint(IPAddress.Parse("127.0.0.1"), 54998);
+            var serverAddr = AdapterSvrMgr.Instance.m_server_addr;
             var bootstrap = new Bootstrap();
             bootstrap.Group(smNettyGroup);
             bootstrap.Channel<TcpSocketChannel>();

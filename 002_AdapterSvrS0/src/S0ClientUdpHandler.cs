@@ -31,8 +31,8 @@ public class S0ClientUdpHandler : MyChannelHandlerAdapter
             AdapterSvrMgr.Instance.AddToWarmList(packet.Sender.GetHashCode());
 
             //服务器地址
-            var _host = "127.0.0.1";
-            var _port = 54998;
+            var _host = AdapterSvrMgr.Instance.m_server_addr.Address.ToString();
+            var _port = AdapterSvrMgr.Instance.m_server_addr.Port;
             IPAddress address = IPAddress.Parse(_host);
             IPEndPoint endpoint = new IPEndPoint(address, _port);
             //发起异步连接操作

@@ -219,7 +219,7 @@ public partial class S0RobotTranslator : TranslatorVistor
             s_pid.kp = motorsCfg.SpeedPids[i].kp;
             s_pid.ki = motorsCfg.SpeedPids[i].ki;
             s_pid.kd = motorsCfg.SpeedPids[i].kd;
-            s_pid.max_output = motorsCfg.SpeedPids[i].max_output;
+            s_pid.output_max = motorsCfg.SpeedPids[i].max_output;
             iocTrsetRmMotocsCfg.speed_pid[i] = s_pid;
         }
         //3
@@ -230,9 +230,8 @@ public partial class S0RobotTranslator : TranslatorVistor
             p_pid.kp = motorsCfg.PositionPids[i].kp;
             p_pid.ki = motorsCfg.PositionPids[i].ki;
             p_pid.kd = motorsCfg.PositionPids[i].kd;
-            p_pid.no_response = motorsCfg.PositionPids[i].no_response;
-            p_pid.intergral_limit = motorsCfg.PositionPids[i].intergral_limit;
-            p_pid.max_speed = motorsCfg.PositionPids[i].max_speed;
+            p_pid.integral_max = motorsCfg.PositionPids[i].intergral_limit;
+            p_pid.output_max = motorsCfg.PositionPids[i].max_speed;
             iocTrsetRmMotocsCfg.position_pid[i] = p_pid;
         }
         //4 

@@ -37,7 +37,7 @@ public class S1ClientUdpHandler : MyChannelHandlerAdapter
         {
             AdapterSvrMgr.Instance.AddToWarmList(remote_hash);
 
-            var remote_ep = new IPEndPoint(IPAddress.Parse("127.0.0.1"), 54998);
+            var remote_ep = AdapterSvrMgr.Instance.m_server_addr;
 
             var bootstrap = new Bootstrap();
             bootstrap.Group(MyChannelHandlerAdapter.smNettyGroup)

@@ -30,7 +30,7 @@ public class Timerr
         m_pause = false;
     }
 
-    public void Init(float tick_value, long tick_count)
+    public void Init(float tick_value, long tick_count = -1)
     {
         if (isInit())
         {

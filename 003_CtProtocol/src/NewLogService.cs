@@ -33,7 +33,7 @@ public class NewLogService : BaseService
 
         Directory.CreateDirectory("Log");
         string file = Path.Combine("Log", Common.g_svr_name + "_" + DateTime.Now.ToString("yyyyMMdd_HHmmss") + ".log");
-        m_writer = new StreamWriter(new FileStream(file, FileMode.Append, FileAccess.Write, FileShare.ReadWrite), Encoding.UTF8);
+        m_writer = new StreamWriter(new FileStream(file, FileMode.Append, FileAccess.Write, FileShare.ReadWrite), new UTF8Encoding(false));
         m_writer.AutoFlush = true;
     }
 

@@ -1,0 +1,153 @@
+using System;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Runtime.InteropServices;
+using System.Threading;
+using Xunit;
+
+/// <summary>
+/// One adapter (and one listener on 54998) for every test class that talks to it.
+/// </summary>
+[CollectionDefinition("Adapter")]
+public class AdapterCollection : ICollectionFixture<AdapterFixture> { }
+
+/// <summary>
+/// S0 clients (0xF1 frames) on 15862 (TCP) and 15863 (UDP), through S0ClientTranslator to the
+/// plain listener on 127.0.0.1:54998 that plays SelvaVel's gate, and back.
+/// </summary>
+[Collection("Adapter")]
+public class ClientTests
+{
+    readonly AdapterFixture f;
+    public ClientTests(AdapterFixture fixture) { f = fixture; }
+
+    // An S0 client frame: 7-byte ProtoClientHeader (prefix 0xF1), then the struct.
+    static byte[] S0Frame(int protoId, object body, byte prefix = 0xF1)
+    {
+        var b = ProtoManager.StructToBytes(body);
+        var h = ProtoManager.StructToBytes(new ProtoClientHeader() { prefix = prefix, protoid = (ushort)protoId, datalen = (ushort)b.Length });
+        return h.Concat(b).ToArray();
+    }
+
+    static byte[] S1Frame(ushort protoId, S1ProtoBase proto)
+    {
+        var body = new ByteBuffer();
+        proto.Pack(body);
+        var b = new ByteBuffer();
+        new S1ProtoHeader() { protoID = protoId, dataLen = (uint)body.ToBytes().Length }.Pack(b);
+        b.WriteBytes(body.ToBytes());
+        return b.ToBytes();
+    }
+
+    static byte[] ReadExactly(NetworkStream s, int n)
+    {
+        var buf = new byte[n];
+        s.ReadTimeout = 5000;
+        for (int got = 0; got < n;)
+        {
+            int r = s.Read(buf, got, n - got);
+            if (r == 0) throw new Exception("closed");
+            got += r;
+        }
+        return buf;
+    }
+
+    // Reads one S1 frame the adapter sent to the server.
+    static (S1ProtoHeader, ByteBuffer) ReadS1(NetworkStream s)
+    {
+        var h = new S1ProtoHeader();
+        h.UnPack(null, new ByteBuffer(ReadExactly(s, 12)));
+        return (h, new ByteBuffer(ReadExactly(s, (int)h.dataLen)));
+    }
+
+    static void WaitFor(Func<bool> cond)
+    {
+        for (int i = 0; i < 100 && !cond(); i++) Thread.Sleep(50);
+        Assert.True(cond());
+    }
+
+    static ClientLoginReq Login(byte id) => new ClientLoginReq() { user_id = id, client_version = 7 };
+
+    static void AssertLoginReq(NetworkStream server, byte id)
+    {
+        var (h, body) = ReadS1(server);
+        Assert.Equal(S1ProtoDef.ID_S1ProtoLoginReq, h.protoID);
+        var req = (S1ProtoLoginReq)new S1ProtoLoginReq().UnPack(h, body);
+        Assert.Equal($"s0unit_client_{id}_{id}", req.account);
+        Assert.Equal(7u, req.version);
+    }
+
+    // The server's login ack comes back to the client as an S0 ClientLoginAck.
+    static void AssertLoginAck(byte[] frame)
+    {
+        int hs = Marshal.SizeOf(typeof(ProtoClientHeader));
+        var h = (ProtoClientHeader)ProtoManager.BytesToStruct(frame, 0, typeof(ProtoClientHeader));
+        Assert.Equal(0xF1, h.prefix);
+        Assert.Equal(S0ProtoDef.LoginClientAck, h.protoid);
+        Assert.Equal(0, ((ClientLoginAck)ProtoManager.BytesToStruct(frame, hs, typeof(ClientLoginAck))).result);
+    }
+
+    static readonly byte[] Ack = S1Frame(S1ProtoDef.ID_S1ProtoLoginAck, new S1ProtoLoginAck() { resultID = e_LoginAck_ResultType.elrt_成功 });
+    static readonly int AckLen = Marshal.SizeOf(typeof(ProtoClientHeader)) + Marshal.SizeOf(typeof(ClientLoginAck));
+
+    TcpClient ConnectTcp(out NetworkStream server)
+    {
+        var before = AdapterSvrMgr.Instance.m_translators.Keys.ToArray();
+        var client = new TcpClient("127.0.0.1", 15862);
+        Assert.True(f.Accepted.TryTake(out var serverSide, 5000));
+        WaitFor(() => AdapterSvrMgr.Instance.m_translators.Any(kv => !before.Contains(kv.Key) && kv.Value is S0ClientTranslator));
+        server = serverSide.GetStream();
+        return client;
+    }
+
+    [Fact]
+    public void S0TcpClientLogsInAndGetsTheServersAnswer()
+    {
+        using var client = ConnectTcp(out var server);
+        client.GetStream().Write(S0Frame(S0ProtoDef.LoginClientReq, Login(41)));
+        AssertLoginReq(server, 41);
+
+        server.Write(Ack);
+        AssertLoginAck(ReadExactly(client.GetStream(), AckLen));
+    }
+
+    [Fact]
+    public void S0UdpClientLogsInAndGetsTheServersAnswer()
+    {
+        using var client = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0));
+        var adapter = new IPEndPoint(IPAddress.Loopback, 15863);
+        var login = S0Frame(S0ProtoDef.LoginClientReq, Login(51));
+
+        // The first packet of a new sender only opens its link to the server.
+        client.Send(login, login.Length, adapter);
+        Assert.True(f.Accepted.TryTake(out var serverSide, 5000));
+        int port = ((IPEndPoint)client.Client.LocalEndPoint).Port;
+        WaitFor(() => AdapterSvrMgr.Instance.m_translators.Values.Any(t => t is S0ClientTranslator && t.m_data.GetVistorChannel("udp_wifi") is IPEndPoint ep && ep.Port == port));
+
+        client.Send(login, login.Length, adapter);
+        AssertLoginReq(serverSide.GetStream(), 51);
+
+        serverSide.GetStream().Write(Ack);
+        client.Client.ReceiveTimeout = 5000;
+        IPEndPoint from = null;
+        var frame = client.Receive(ref from);
+        Assert.Equal(AckLen, frame.Length);
+        AssertLoginAck(frame);
+        Assert.Equal(15863, from.Port);
+    }
+
+    [Fact]
+    public void S0FrameWithABadHeaderIsDropped()
+    {
+        using var client = ConnectTcp(out var server);
+        var bad = S0Frame(S0ProtoDef.LoginClientReq, Login(42), prefix: 0xF2);
+        var beat = S0Frame(S0ProtoDef.ClientHeartBeat, new ClientHeartBeatData() { clientid = 9 });
+        client.GetStream().Write(bad.Concat(beat).ToArray());
+
+        // Only the heartbeat that follows the bad frame reaches the server.
+        var (h, body) = ReadS1(server);
+        Assert.Equal(S1ProtoDef.ID_S1ProtoHeartBeatReq, h.protoID);
+        Assert.Equal(9, ((S1ProtoHeartBeatReq)new S1ProtoHeartBeatReq().UnPack(h, body)).s0clientid);
+    }
+}
