@@ -138,11 +138,10 @@ public class GateTests
     {
         using (var bad = Connect(Common.S1_TCP_PORT_CLIENT))
         {
-            var header = new S1ProtoHeader { protoID = S1ProtoDef.ID_S1ProtoLoginReq, dataLen = 20000 };
-            var buffer = new ByteBuffer();
-            header.Pack(buffer);
-            buffer.WriteBytes(new byte[] { 13 });
-            bad.GetStream().Write(buffer.ToBytes());
+            // a whole frame, but over the decoder's 10240-byte limit
+            var body = new byte[10241];
+            body[0] = 13;
+            bad.GetStream().Write(S1Frame(S1ProtoDef.ID_S1ProtoLoginReq, body));
             Thread.Sleep(300);
             Assert.Null(m_server.GameEvents.OfType<ToGameSvr_RecvProtoEvent>().FirstOrDefault(e => e.s1cbody is byte[] b && b.Length > 0 && b[0] == 13));
         }

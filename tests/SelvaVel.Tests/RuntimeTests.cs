@@ -110,16 +110,16 @@ public class RuntimeTests
     public void Program_SighupClosesEveryService_AndEndsWhenEngineIsGone()
     {
         Assert.True(OperatingSystem.IsLinux());
-        string engine = Path.Combine(Path.GetTempPath(), "PelsaNoEngine");
-        File.Copy("/bin/sleep", engine, true);
-        using (var stand_in = Process.Start(engine, "600"))
+        string dir = Directory.CreateTempSubdirectory("selvavel-rt-").FullName;
+        File.Copy("/bin/sleep", Path.Combine(dir, "PelsaNoEngine"));
+        var stand_in = Process.Start(Path.Combine(dir, "PelsaNoEngine"), "600");
+        ServerProcess server = null;
+        try
         {
-            var server = StartServer();
-            Assert.NotNull(ServerFixture.WaitFor(() => server.Output.Contains("NewLogService started") ? "ok" : null, 20000));
+            server = StartServer();
             Thread.Sleep(1500);
             Assert.False(server.Process.HasExited);
 
-            bool redis = RedisAnswers();
             Assert.Equal(0, kill(server.Process.Id, 1)); // SIGHUP
             Assert.True(server.Process.WaitForExit(10000));
             string output = server.Output;
@@ -127,36 +127,23 @@ public class RuntimeTests
             Assert.Contains("NewGateService Thread Exit", output);
             Assert.Contains("NewGameService Thread Exit", output);
             Assert.Contains("NewLogService Thread Exit", output);
-            // the close handler also kills every redis-server: start the one the other tests use again
-            if (redis && !RedisAnswers())
-                Process.Start("redis-server", "--daemonize yes --save \"\"").WaitForExit();
 
             server = StartServer();
-            Assert.NotNull(ServerFixture.WaitFor(() => server.Output.Contains("NewLogService started") ? "ok" : null, 20000));
             stand_in.Kill();
             Assert.True(server.Process.WaitForExit(5000));
             Assert.DoesNotContain("服务器退出", server.Output);
+        }
+        finally
+        {
+            stand_in.Kill();
+            if (server != null && !server.Process.HasExited)
+                server.Process.Kill();
+            Directory.Delete(dir, true);
         }
     }
 
     [DllImport("libc", SetLastError = true)]
     static extern int kill(int pid, int sig);
-
-    static bool RedisAnswers()
-    {
-        try
-        {
-            using (var client = new TcpClient())
-            {
-                client.Connect(IPAddress.Loopback, 6379);
-                return true;
-            }
-        }
-        catch (SocketException)
-        {
-            return false;
-        }
-    }
 
     class ServerProcess
     {
@@ -179,6 +166,8 @@ public class RuntimeTests
             RedirectStandardOutput = true,
             StandardOutputEncoding = Encoding.GetEncoding(936),
         };
-        return new ServerProcess(Process.Start(info));
+        var server = new ServerProcess(Process.Start(info));
+        Assert.NotNull(ServerFixture.WaitFor(() => server.Output.Contains("NewLogService started") ? "ok" : null, 20000));
+        return server;
     }
 }
