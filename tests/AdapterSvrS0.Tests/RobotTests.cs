@@ -144,7 +144,7 @@ public class RobotTests
     public void SamePacketOverUdpWifiIsADuplicateAndLinkFiguresReachRedis()
     {
         var redis = ConnectionMultiplexer.Connect("127.0.0.1:6379").GetDatabase();
-        redis.KeyDelete(new RedisKey[] { "3_1_wifi_uplink_speed", "3_1_wifi_uplink_PLR" });
+        redis.HashDelete("robomaster", new RedisValue[] { "3_1_wifi_uplink_speed", "3_1_wifi_uplink_PLR" });
         var (robot, server) = Connect();
         using (robot)
         using (var wifi = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
@@ -168,9 +168,9 @@ public class RobotTests
             var ack = (S1ProtoRobotNetworkStatusAck)new S1ProtoRobotNetworkStatusAck().UnPack(h, b);
             Assert.Equal((9, 10), ((int)ack.wifi_downlink_PLR, (int)ack.vt_downlink_PLR));
 
-            // Each second the robot's link figures are written to Redis (id 3, type 1).
-            WaitFor(() => (long)redis.StringGet("3_1_wifi_uplink_speed") > 0);
-            Assert.True(redis.KeyExists("3_1_wifi_uplink_PLR"));
+            // Each second the robot's link figures are written to Redis (hash robomaster; id 3, type 1).
+            WaitFor(() => (long)redis.HashGet("robomaster", "3_1_wifi_uplink_speed") > 0);
+            Assert.True(redis.HashExists("robomaster", "3_1_wifi_uplink_PLR"));
         }
     }
 
