@@ -6,9 +6,27 @@ function Scene_Init(id)
     Shell.LogInfo_Game(LogType.Log_GameProc, 0, "Scene_Init " .. Common.g_curr_match)
 end
 
--- A client packet: answer with the S1 game status (time left from the room timer)
+local function SendS1(id, body, session)
+    local header = S1ProtoHeader()
+    header.protoID = id
+    header.dataLen = body:ToBytes().Length
+    local e = ToGateSvr_SendProtoEvent()
+    e.s1cheader = header
+    e.s1cbody = body
+    e.network_session = session
+    NewGameService.CurrInstance:PostProto(e)
+end
+
+-- A client packet: a login is accepted (login ack, result 0); any other packet is answered
+-- with the S1 game status (time left from the room timer)
 function Scene_ProcessPaacket(user, ev)
     if ev.s1cheader == nil then
+        return
+    end
+    if ev.s1cheader.protoID == S1ProtoDef.ID_S1ProtoLoginReq then
+        local body = ByteBuffer()
+        S1ProtoLoginAck():Pack(body)
+        SendS1(S1ProtoDef.ID_S1ProtoLoginAck, body, ev.network_session)
         return
     end
     local id = S1ProtoDef.ID_S1BattleProto2022StuGameStatus
@@ -19,14 +37,7 @@ function Scene_ProcessPaacket(user, ev)
         RemainTime = Room.CurrInstance.m_timer_state.m_left_time,
         SyncTimeStamp = Common.GetCurrTimeStamp(0),
     })
-    local header = S1ProtoHeader()
-    header.protoID = id
-    header.dataLen = body:ToBytes().Length
-    local e = ToGateSvr_SendProtoEvent()
-    e.s1cheader = header
-    e.s1cbody = body
-    e.network_session = ev.network_session
-    NewGameService.CurrInstance:PostProto(e)
+    SendS1(id, body, ev.network_session)
 end
 
 function Scene_ProcessEvent(id, a, b, c)
