@@ -197,13 +197,12 @@ public class AdapterSvrMgr
     {
         var body = new ByteBuffer();
         proto.Pack(body);
-        var bytes = body.ToBytes();
 
         var ev = new ToAdapterSvr_SendProtoEvent();
         ev.st = st;
         ev.uid = t.m_data.m_uid;
-        ev.s1cheader = new S1ProtoHeader() { protoID = (ushort)protoId, dataLen = (uint)bytes.Length };
-        ev.s1cbody = bytes;
+        ev.s1cheader = new S1ProtoHeader() { protoID = (ushort)protoId };
+        ev.s1cbody = body.ToBytes();
         SendProto(ev);
     }
 
@@ -235,18 +234,12 @@ public class AdapterSvrMgr
         var receiver = new module_propert_t() { type = receiverType, id = receiverId };
         ushort seq = ProtoSeqNumManager.Instance.GetSeqNum((int)t.m_data.m_uid);
         ushort cmd = (ushort)RobotProtoIDConvertor.GetRobotCmdID(protoId);
-        byte[] head;
-        if (dt == DecoderSelecType.V3_Decoder)
-        {
-            head = ProtoManager.StructToBytes(new ProtoV3Header() { flag = 0x5A, datalen = (ushort)data.Length, seqnum = seq, robot = robot, receiver = receiver, protoid = cmd });
-            head[head.Length - 1] = CRCCheck.GetCRC8(head, 0, head.Length - 1);
-        }
-        else
-        {
-            var h = new ProtoV1Header() { flag = 0x5A, datalen = (ushort)data.Length, robot = robot, receiver = receiver, seqnum = seq, ack_type = ackType, protoid = cmd };
-            h.crc8 = CRCCheck.GetCRC8(ProtoManager.StructToBytes(h), 0, 3);
-            head = ProtoManager.StructToBytes(h);
-        }
+        // The header's CRC8 covers the bytes before it: the last byte of a V3 header, byte 3 of a V1 header.
+        byte[] head = dt == DecoderSelecType.V3_Decoder
+            ? ProtoManager.StructToBytes(new ProtoV3Header() { flag = 0x5A, datalen = (ushort)data.Length, seqnum = seq, robot = robot, receiver = receiver, protoid = cmd })
+            : ProtoManager.StructToBytes(new ProtoV1Header() { flag = 0x5A, datalen = (ushort)data.Length, robot = robot, receiver = receiver, seqnum = seq, ack_type = ackType, protoid = cmd });
+        int crc8At = dt == DecoderSelecType.V3_Decoder ? head.Length - 1 : 3;
+        head[crc8At] = CRCCheck.GetCRC8(head, 0, crc8At);
         var frame = new byte[head.Length + data.Length + 2];
         head.CopyTo(frame, 0);
         data.CopyTo(frame, head.Length);

@@ -32,16 +32,7 @@ public class S1ClientTranslator : TranslatorVistor
         send.uid = m_data.m_uid;
         send.s1cheader = ev.s1cheader;
         send.s1cbody = ev.s1cbody;
-        if (ev.from_vistor)
-        {
-            m_data.m_vistor_timestamps[ev.channel_type] = Common.GetCurrTimeStamp(1);
-            send.st = SendProtoType.esp_To_Server;
-        }
-        else
-        {
-            m_data.m_server_timestamps[ev.channel_type] = Common.GetCurrTimeStamp(1);
-            send.st = SendProtoType.esp_To_Client;
-        }
+        send.st = ev.from_vistor ? SendProtoType.esp_To_Server : SendProtoType.esp_To_Client;
         AdapterSvrMgr.Instance.SendProto(send);
     }
 }

@@ -35,7 +35,6 @@ public class TranslatorData
     Dictionary<string, IChannel> m_server_channels = new Dictionary<string, IChannel>();
 
     public void SetVistorChannel(string type, object channel) { m_vistor_channels[type] = channel; }
-    public object GetVistorChannel(string type) { return m_vistor_channels.TryGetValue(type, out var ch) ? ch : null; }
     public IEnumerable<KeyValuePair<string, object>> VistorChannels { get { return m_vistor_channels; } }
 
     public void SetServerChannel(string type, IChannel channel) { m_server_channels[type] = channel; }

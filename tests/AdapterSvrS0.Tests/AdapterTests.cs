@@ -37,14 +37,19 @@ public class AdapterFixture : IDisposable
     }
 }
 
-[Collection("Adapter")]
-public class AdapterTests
-{
-    readonly AdapterFixture f;
-    public AdapterTests(AdapterFixture fixture) { f = fixture; }
+/// <summary>
+/// One adapter (and one listener playing SelvaVel's gate) for every test class that talks to it.
+/// </summary>
+[CollectionDefinition("Adapter")]
+public class AdapterCollection : ICollectionFixture<AdapterFixture> { }
 
+/// <summary>
+/// What the test classes send and read on the adapter's links.
+/// </summary>
+public static class Wire
+{
     // An S1 frame: 12-byte header (protoID, protoType, dataLen, sequenceID, ackType, 2 unused), then the body.
-    static byte[] Frame(ushort protoId, byte[] body)
+    public static byte[] S1Frame(ushort protoId, byte[] body)
     {
         var b = new ByteBuffer();
         new S1ProtoHeader() { protoID = protoId, dataLen = (uint)body.Length, sequenceID = 7 }.Pack(b);
@@ -52,7 +57,17 @@ public class AdapterTests
         return b.ToBytes();
     }
 
-    static byte[] ReadExactly(NetworkStream s, int n)
+    public static byte[] S1Frame(ushort protoId, S1ProtoBase proto)
+    {
+        var body = new ByteBuffer();
+        proto.Pack(body);
+        return S1Frame(protoId, body.ToBytes());
+    }
+
+    // The server's answer to a login: success.
+    public static readonly byte[] LoginAck = S1Frame(S1ProtoDef.ID_S1ProtoLoginAck, new S1ProtoLoginAck() { resultID = e_LoginAck_ResultType.elrt_成功 });
+
+    public static byte[] ReadExactly(NetworkStream s, int n)
     {
         var buf = new byte[n];
         s.ReadTimeout = 5000;
@@ -65,11 +80,33 @@ public class AdapterTests
         return buf;
     }
 
-    static void WaitFor(Func<bool> cond)
+    // One S1 frame the adapter sent to the server: its header and its body.
+    public static (S1ProtoHeader, ByteBuffer) ReadS1(NetworkStream s)
+    {
+        var header = new S1ProtoHeader();
+        header.UnPack(null, new ByteBuffer(ReadExactly(s, S1ProtoHeader.GetMaxSize())));
+        return (header, new ByteBuffer(ReadExactly(s, (int)header.dataLen)));
+    }
+
+    public static void WaitFor(Func<bool> cond)
     {
         for (int i = 0; i < 100 && !cond(); i++) Thread.Sleep(50);
         Assert.True(cond());
     }
+
+    // The translator whose client sends from this UDP port exists.
+    public static void WaitForUdpTranslator<T>(int port) where T : Translator
+    {
+        WaitFor(() => AdapterSvrMgr.Instance.m_translators.Values.Any(t => t is T
+            && t.m_data.VistorChannels.Any(kv => kv.Key == "udp_wifi" && kv.Value is IPEndPoint ep && ep.Port == port)));
+    }
+}
+
+[Collection("Adapter")]
+public class AdapterTests
+{
+    readonly AdapterFixture f;
+    public AdapterTests(AdapterFixture fixture) { f = fixture; }
 
     [Fact]
     public void S1TcpClientPassesThroughBothWaysAndClosingItDropsServerLinkAndTranslator()
@@ -78,21 +115,21 @@ public class AdapterTests
         var before = AdapterSvrMgr.Instance.m_translators.Keys.ToArray();
         using var client = new TcpClient("127.0.0.1", 64998);
         Assert.True(f.Accepted.TryTake(out var serverSide, 5000));
-        WaitFor(() => AdapterSvrMgr.Instance.m_translators.Keys.Except(before).Any());
+        Wire.WaitFor(() => AdapterSvrMgr.Instance.m_translators.Keys.Except(before).Any());
         long uid = AdapterSvrMgr.Instance.m_translators.Keys.Except(before).Single();
 
-        var up = Frame(10013, new byte[] { 1, 2, 3, 4, 5 });
+        var up = Wire.S1Frame(10013, new byte[] { 1, 2, 3, 4, 5 });
         client.GetStream().Write(up);
-        Assert.Equal(up, ReadExactly(serverSide.GetStream(), up.Length));
+        Assert.Equal(up, Wire.ReadExactly(serverSide.GetStream(), up.Length));
 
-        var down = Frame(10014, new byte[] { 9, 8, 7 });
+        var down = Wire.S1Frame(10014, new byte[] { 9, 8, 7 });
         serverSide.GetStream().Write(down);
-        Assert.Equal(down, ReadExactly(client.GetStream(), down.Length));
+        Assert.Equal(down, Wire.ReadExactly(client.GetStream(), down.Length));
 
         client.Close();
         serverSide.GetStream().ReadTimeout = 5000;
         Assert.Equal(0, serverSide.GetStream().Read(new byte[16], 0, 16));
-        WaitFor(() => !AdapterSvrMgr.Instance.m_translators.ContainsKey(uid));
+        Wire.WaitFor(() => !AdapterSvrMgr.Instance.m_translators.ContainsKey(uid));
         serverSide.Dispose();
     }
 
@@ -102,18 +139,18 @@ public class AdapterTests
         while (f.Accepted.TryTake(out _)) { }
         using var client = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0));
         var adapter = new IPEndPoint(IPAddress.Loopback, 64999);
-        var up = Frame(10013, new byte[] { 4, 5, 6 });
+        var up = Wire.S1Frame(10013, new byte[] { 4, 5, 6 });
 
         // The first packet of a new sender only opens its link to the server.
         client.Send(up, up.Length, adapter);
         Assert.True(f.Accepted.TryTake(out var serverSide, 5000));
         int port = ((IPEndPoint)client.Client.LocalEndPoint).Port;
-        WaitFor(() => AdapterSvrMgr.Instance.m_translators.Values.Any(t => t.m_data.GetVistorChannel("udp_wifi") is IPEndPoint ep && ep.Port == port));
+        Wire.WaitForUdpTranslator<S1ClientTranslator>(port);
 
         client.Send(up, up.Length, adapter);
-        Assert.Equal(up, ReadExactly(serverSide.GetStream(), up.Length));
+        Assert.Equal(up, Wire.ReadExactly(serverSide.GetStream(), up.Length));
 
-        var down = Frame(10014, new byte[] { 3, 2, 1 });
+        var down = Wire.S1Frame(10014, new byte[] { 3, 2, 1 });
         serverSide.GetStream().Write(down);
         client.Client.ReceiveTimeout = 5000;
         IPEndPoint from = null;
@@ -127,6 +164,6 @@ public class AdapterTests
     {
         var val = Guid.NewGuid().ToString("N");
         AdapterSvr.CurrInstance.PostEvent(-1, new ToGateSvr_RedisSetEvent() { key = "adapter_test", val = val });
-        WaitFor(() => AdapterSvrMgr.Instance.m_network_handler.RedisGet("adapter_test") == val);
+        Wire.WaitFor(() => AdapterSvrMgr.Instance.m_network_handler.RedisGet("adapter_test") == val);
     }
 }

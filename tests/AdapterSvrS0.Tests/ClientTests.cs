@@ -3,18 +3,11 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Runtime.InteropServices;
-using System.Threading;
 using Xunit;
 
 /// <summary>
-/// One adapter (and one listener on 54998) for every test class that talks to it.
-/// </summary>
-[CollectionDefinition("Adapter")]
-public class AdapterCollection : ICollectionFixture<AdapterFixture> { }
-
-/// <summary>
 /// S0 clients (0xF1 frames) on 15862 (TCP) and 15863 (UDP), through S0ClientTranslator to the
-/// plain listener on 127.0.0.1:54998 that plays SelvaVel's gate, and back.
+/// fixture's listener that plays SelvaVel's gate, and back.
 /// </summary>
 [Collection("Adapter")]
 public class ClientTests
@@ -30,48 +23,11 @@ public class ClientTests
         return h.Concat(b).ToArray();
     }
 
-    static byte[] S1Frame(ushort protoId, S1ProtoBase proto)
-    {
-        var body = new ByteBuffer();
-        proto.Pack(body);
-        var b = new ByteBuffer();
-        new S1ProtoHeader() { protoID = protoId, dataLen = (uint)body.ToBytes().Length }.Pack(b);
-        b.WriteBytes(body.ToBytes());
-        return b.ToBytes();
-    }
-
-    static byte[] ReadExactly(NetworkStream s, int n)
-    {
-        var buf = new byte[n];
-        s.ReadTimeout = 5000;
-        for (int got = 0; got < n;)
-        {
-            int r = s.Read(buf, got, n - got);
-            if (r == 0) throw new Exception("closed");
-            got += r;
-        }
-        return buf;
-    }
-
-    // Reads one S1 frame the adapter sent to the server.
-    static (S1ProtoHeader, ByteBuffer) ReadS1(NetworkStream s)
-    {
-        var h = new S1ProtoHeader();
-        h.UnPack(null, new ByteBuffer(ReadExactly(s, 12)));
-        return (h, new ByteBuffer(ReadExactly(s, (int)h.dataLen)));
-    }
-
-    static void WaitFor(Func<bool> cond)
-    {
-        for (int i = 0; i < 100 && !cond(); i++) Thread.Sleep(50);
-        Assert.True(cond());
-    }
-
     static ClientLoginReq Login(byte id) => new ClientLoginReq() { user_id = id, client_version = 7 };
 
     static void AssertLoginReq(NetworkStream server, byte id)
     {
-        var (h, body) = ReadS1(server);
+        var (h, body) = Wire.ReadS1(server);
         Assert.Equal(S1ProtoDef.ID_S1ProtoLoginReq, h.protoID);
         var req = (S1ProtoLoginReq)new S1ProtoLoginReq().UnPack(h, body);
         Assert.Equal($"s0unit_client_{id}_{id}", req.account);
@@ -88,7 +44,6 @@ public class ClientTests
         Assert.Equal(0, ((ClientLoginAck)ProtoManager.BytesToStruct(frame, hs, typeof(ClientLoginAck))).result);
     }
 
-    static readonly byte[] Ack = S1Frame(S1ProtoDef.ID_S1ProtoLoginAck, new S1ProtoLoginAck() { resultID = e_LoginAck_ResultType.elrt_成功 });
     static readonly int AckLen = Marshal.SizeOf(typeof(ProtoClientHeader)) + Marshal.SizeOf(typeof(ClientLoginAck));
 
     TcpClient ConnectTcp(out NetworkStream server)
@@ -96,7 +51,7 @@ public class ClientTests
         var before = AdapterSvrMgr.Instance.m_translators.Keys.ToArray();
         var client = new TcpClient("127.0.0.1", 15862);
         Assert.True(f.Accepted.TryTake(out var serverSide, 5000));
-        WaitFor(() => AdapterSvrMgr.Instance.m_translators.Any(kv => !before.Contains(kv.Key) && kv.Value is S0ClientTranslator));
+        Wire.WaitFor(() => AdapterSvrMgr.Instance.m_translators.Any(kv => !before.Contains(kv.Key) && kv.Value is S0ClientTranslator));
         server = serverSide.GetStream();
         return client;
     }
@@ -108,8 +63,8 @@ public class ClientTests
         client.GetStream().Write(S0Frame(S0ProtoDef.LoginClientReq, Login(41)));
         AssertLoginReq(server, 41);
 
-        server.Write(Ack);
-        AssertLoginAck(ReadExactly(client.GetStream(), AckLen));
+        server.Write(Wire.LoginAck);
+        AssertLoginAck(Wire.ReadExactly(client.GetStream(), AckLen));
     }
 
     [Fact]
@@ -123,12 +78,12 @@ public class ClientTests
         client.Send(login, login.Length, adapter);
         Assert.True(f.Accepted.TryTake(out var serverSide, 5000));
         int port = ((IPEndPoint)client.Client.LocalEndPoint).Port;
-        WaitFor(() => AdapterSvrMgr.Instance.m_translators.Values.Any(t => t is S0ClientTranslator && t.m_data.GetVistorChannel("udp_wifi") is IPEndPoint ep && ep.Port == port));
+        Wire.WaitForUdpTranslator<S0ClientTranslator>(port);
 
         client.Send(login, login.Length, adapter);
         AssertLoginReq(serverSide.GetStream(), 51);
 
-        serverSide.GetStream().Write(Ack);
+        serverSide.GetStream().Write(Wire.LoginAck);
         client.Client.ReceiveTimeout = 5000;
         IPEndPoint from = null;
         var frame = client.Receive(ref from);
@@ -146,7 +101,7 @@ public class ClientTests
         client.GetStream().Write(bad.Concat(beat).ToArray());
 
         // Only the heartbeat that follows the bad frame reaches the server.
-        var (h, body) = ReadS1(server);
+        var (h, body) = Wire.ReadS1(server);
         Assert.Equal(S1ProtoDef.ID_S1ProtoHeartBeatReq, h.protoID);
         Assert.Equal(9, ((S1ProtoHeartBeatReq)new S1ProtoHeartBeatReq().UnPack(h, body)).s0clientid);
     }

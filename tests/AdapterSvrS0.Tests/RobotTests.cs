@@ -3,7 +3,6 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Threading;
 using StackExchange.Redis;
 using Xunit;
 
@@ -52,40 +51,13 @@ public class RobotTests
         return frame.Concat(BitConverter.GetBytes((ushort)(bad ? ~crc : crc))).ToArray();
     }
 
-    static byte[] ReadExactly(NetworkStream s, int n)
-    {
-        var buf = new byte[n];
-        s.ReadTimeout = 5000;
-        for (int got = 0; got < n;)
-        {
-            int r = s.Read(buf, got, n - got);
-            if (r == 0) throw new Exception("closed");
-            got += r;
-        }
-        return buf;
-    }
-
-    // One S1 frame from the adapter: its header and its body.
-    static (S1ProtoHeader, ByteBuffer) ReadS1(NetworkStream s)
-    {
-        var header = new S1ProtoHeader();
-        header.UnPack(null, new ByteBuffer(ReadExactly(s, S1ProtoHeader.GetMaxSize())));
-        return (header, new ByteBuffer(ReadExactly(s, (int)header.dataLen)));
-    }
-
-    static void WaitFor(Func<bool> cond)
-    {
-        for (int i = 0; i < 100 && !cond(); i++) Thread.Sleep(50);
-        Assert.True(cond());
-    }
-
     // A robot on 15861 with its link to the server open.
     (TcpClient robot, NetworkStream server) Connect()
     {
         var before = AdapterSvrMgr.Instance.m_translators.Keys.ToArray();
         var robot = new TcpClient("127.0.0.1", 15861);
         Assert.True(f.Accepted.TryTake(out var serverSide, 5000));
-        WaitFor(() => AdapterSvrMgr.Instance.m_translators.Keys.Except(before).Any());
+        Wire.WaitFor(() => AdapterSvrMgr.Instance.m_translators.Keys.Except(before).Any());
         return (robot, serverSide.GetStream());
     }
 
@@ -95,16 +67,13 @@ public class RobotTests
         var req = new byte[8];
         BitConverter.GetBytes(0x11223344u).CopyTo(req, 0);
         robot.Write(V1(type, id, 1, S0ProtoDef.RobotLoginReq, req));
-        var (h, body) = ReadS1(server);
+        var (h, body) = Wire.ReadS1(server);
         Assert.Equal(S1ProtoDef.ID_S1ProtoLoginReq, h.protoID);
         var login = (S1ProtoLoginReq)new S1ProtoLoginReq().UnPack(h, body);
         Assert.Equal($"s0unit_robot_{id}_{type}", login.account);
         Assert.Equal(0x11223344, login.hash);
 
-        var ack = new ByteBuffer();
-        new S1ProtoHeader() { protoID = S1ProtoDef.ID_S1ProtoLoginAck, dataLen = 4 }.Pack(ack);
-        ack.WriteInt((int)e_LoginAck_ResultType.elrt_成功);
-        server.Write(ack.ToBytes());
+        server.Write(Wire.LoginAck);
     }
 
     [Fact]
@@ -117,12 +86,12 @@ public class RobotTests
             Login(rs, server, 3, 2);
 
             // The login answer reaches the robot as a V1 RobotLoginAck frame.
-            var h = ReadExactly(rs, 15);
+            var h = Wire.ReadExactly(rs, 15);
             Assert.Equal(0x5A, h[0]);
             Assert.Equal(CRCCheck.GetCRC8(h, 0, 3), h[3]);
             int len = BitConverter.ToUInt16(h, 1) & 0xFFF;
             Assert.Equal(RobotProtoIDConvertor.GetRobotCmdID(S0ProtoDef.RobotLoginAck), BitConverter.ToUInt16(h, 13));
-            var rest = ReadExactly(rs, len + 2);
+            var rest = Wire.ReadExactly(rs, len + 2);
             var frame = h.Concat(rest.Take(len)).ToArray();
             Assert.Equal(CRCCheck.GetCRC16(frame, 0, frame.Length), BitConverter.ToUInt16(rest, len));
             Assert.Equal(0u, BitConverter.ToUInt32(rest, 0));
@@ -133,7 +102,7 @@ public class RobotTests
             stamp[4] = 3;
             BitConverter.GetBytes(1234u).CopyTo(stamp, 5);
             rs.Write(V3(3, 2, 9, S0ProtoDef.CMD_MARK_DATE_RSP, stamp));
-            var (sh, sb) = ReadS1(server);
+            var (sh, sb) = Wire.ReadS1(server);
             Assert.Equal(10189, (int)sh.protoID);
             var ts = (S1BattleProto2022RobotCheckinTimestamp)new S1BattleProto2022RobotCheckinTimestamp().UnPack(sh, sb);
             Assert.Equal((0xA5A5u, 3, 1234u), (ts.magic, (int)ts.data_ver, ts.timestamp));
@@ -151,12 +120,12 @@ public class RobotTests
         {
             var rs = robot.GetStream();
             Login(rs, server, 1, 3);
-            ReadExactly(rs, 15 + 4 + 2); // the login answer
+            Wire.ReadExactly(rs, 15 + 4 + 2); // the login answer
 
             // Network status of the robot (wifi and video loss), once over TCP and the same packet over wifi.
             var status = V1(1, 3, 50, S0ProtoDef.RobotNetworkStatus_Rsp, new byte[] { 7, 0, 8, 0 });
             rs.Write(status);
-            var (h, b) = ReadS1(server);
+            var (h, b) = Wire.ReadS1(server);
             Assert.Equal(S1ProtoDef.ID_S1ProtoRobotNetworkStatusAck, h.protoID);
             var wifiAdapter = new IPEndPoint(IPAddress.Loopback, 62101);
             wifi.Send(status, status.Length, wifiAdapter);
@@ -164,12 +133,12 @@ public class RobotTests
             // The next packet over wifi is new: it is the next thing the server gets.
             var next = V1(1, 3, 51, S0ProtoDef.RobotNetworkStatus_Rsp, new byte[] { 9, 0, 10, 0 });
             wifi.Send(next, next.Length, wifiAdapter);
-            (h, b) = ReadS1(server);
+            (h, b) = Wire.ReadS1(server);
             var ack = (S1ProtoRobotNetworkStatusAck)new S1ProtoRobotNetworkStatusAck().UnPack(h, b);
             Assert.Equal((9, 10), ((int)ack.wifi_downlink_PLR, (int)ack.vt_downlink_PLR));
 
             // Each second the robot's link figures are written to Redis (hash robomaster; id 3, type 1).
-            WaitFor(() => (long)redis.HashGet("robomaster", "3_1_wifi_uplink_speed") > 0);
+            Wire.WaitFor(() => (long)redis.HashGet("robomaster", "3_1_wifi_uplink_speed") > 0);
             Assert.True(redis.HashExists("robomaster", "3_1_wifi_uplink_PLR"));
         }
     }
