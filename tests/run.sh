@@ -1,6 +1,7 @@
 #!/usr/bin/env bash
-# Builds every project of the solution and runs all tests, one test project after another
-# (the server's and the adapter's tests bind the same fixed ports).
+# Builds every project of the solution and runs all tests, one test project after another (the
+# server's and the adapter's tests bind the same fixed ports; the server's come last, because closing
+# the server kills redis-server, which the adapter's tests use).
 # Starts the servers the tests talk to when they are installed and not running:
 # Redis on 127.0.0.1:6379, MariaDB on 127.0.0.1:3306 with the database and user of GameSystemConfig.xml.
 set -e
@@ -18,4 +19,9 @@ if command -v mysql >/dev/null; then
     CREATE USER IF NOT EXISTS 'selvavel'@'127.0.0.1' IDENTIFIED BY 'selvavel';
     GRANT ALL ON selvavel.* TO 'selvavel'@'localhost'; GRANT ALL ON selvavel.* TO 'selvavel'@'127.0.0.1';"
 fi
-dotnet test SelvaVel.sln -m:1
+dotnet build SelvaVel.sln
+status=0
+for t in Tools SoftException AdapterSvrS0 SelvaVel; do
+  dotnet test tests/$t.Tests --no-build || status=1
+done
+exit $status

@@ -18,12 +18,10 @@ public partial class NewGameService
     {
         m_timer_mgr.Init();
 
-        if (GameSystemManagerConfig.MySqlEnabled)
-        {
-            m_mysql_sync = new MySqlSyncService();
-            m_mysql_sync.Init();
-            GSScriptMgr.Instance.m_lua["g_mysql_sync"] = m_mysql_sync;
-        }
+        // 未启用时同步服务自己丢弃脚本的SQL
+        m_mysql_sync = new MySqlSyncService();
+        m_mysql_sync.Init();
+        GSScriptMgr.Instance.m_lua["g_mysql_sync"] = m_mysql_sync;
 
         m_match = new GeneralMatch();
         m_room = new Room();
@@ -54,10 +52,7 @@ public partial class NewGameService
     {
         m_room.Room_Release();
         m_match.Scene_Release();
-        if (m_mysql_sync != null)
-        {
-            m_mysql_sync.Shutdown();
-        }
+        m_mysql_sync.Shutdown();
     }
 
     private void OnMatch_AddSession(ToGameSvr_AddSessionEvent ev)

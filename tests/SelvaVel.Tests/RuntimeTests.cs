@@ -1,6 +1,5 @@
 using System;
 using CtProtocol;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -100,7 +99,15 @@ public class RuntimeTests
         using (var reader = new StreamReader(new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
             return reader.ReadToEnd().Split('\n').Select(l => l.TrimEnd('\r')).ToArray();
     }
+}
 
+/// <summary>
+/// Runs with the other out-of-process servers, after the "Server" collection: closing the program
+/// kills redis-server, which the gate tests use.
+/// </summary>
+[Collection("SelvaVel server")]
+public class ProgramExitTests
+{
     /// <summary>
     /// The built program itself, beside a process named PelsaNoEngine (a copy of sleep): SIGHUP runs
     /// CloseServer, which returns once every service thread has stopped; without the engine the
@@ -110,64 +117,35 @@ public class RuntimeTests
     public void Program_SighupClosesEveryService_AndEndsWhenEngineIsGone()
     {
         Assert.True(OperatingSystem.IsLinux());
-        string dir = Directory.CreateTempSubdirectory("selvavel-rt-").FullName;
-        File.Copy("/bin/sleep", Path.Combine(dir, "PelsaNoEngine"));
-        var stand_in = Process.Start(Path.Combine(dir, "PelsaNoEngine"), "600");
-        ServerProcess server = null;
-        try
+        using (var server = StartServer())
         {
-            server = StartServer();
             Thread.Sleep(1500);
-            Assert.False(server.Process.HasExited);
+            Assert.False(server.Server.HasExited);
 
-            Assert.Equal(0, kill(server.Process.Id, 1)); // SIGHUP
-            Assert.True(server.Process.WaitForExit(10000));
-            string output = server.Output;
+            Assert.Equal(0, kill(server.Server.Id, 1)); // SIGHUP
+            Assert.True(server.Server.WaitForExit(10000));
+            string output = string.Join("\n", server.Lines);
             Assert.Contains("服务器退出", output);
             Assert.Contains("NewGateService Thread Exit", output);
             Assert.Contains("NewGameService Thread Exit", output);
             Assert.Contains("NewLogService Thread Exit", output);
-
-            server = StartServer();
-            stand_in.Kill();
-            Assert.True(server.Process.WaitForExit(5000));
-            Assert.DoesNotContain("服务器退出", server.Output);
         }
-        finally
+
+        using (var server = StartServer())
         {
-            stand_in.Kill();
-            if (server != null && !server.Process.HasExited)
-                server.Process.Kill();
-            Directory.Delete(dir, true);
+            server.Engine.Kill();
+            Assert.True(server.Server.WaitForExit(5000));
+            Assert.DoesNotContain("服务器退出", string.Join("\n", server.Lines));
         }
     }
 
     [DllImport("libc", SetLastError = true)]
     static extern int kill(int pid, int sig);
 
-    class ServerProcess
+    static ScriptServer StartServer()
     {
-        public Process Process;
-        readonly StringBuilder m_output = new StringBuilder();
-        public string Output { get { lock (m_output) return m_output.ToString(); } }
-
-        public ServerProcess(Process process)
-        {
-            Process = process;
-            process.OutputDataReceived += (s, e) => { lock (m_output) m_output.AppendLine(e.Data); };
-            process.BeginOutputReadLine();
-        }
-    }
-
-    static ServerProcess StartServer()
-    {
-        var info = new ProcessStartInfo(Path.Combine(AppContext.BaseDirectory, "SelvaVel"), "svr:RuntimeTest match:S0Scene0")
-        {
-            RedirectStandardOutput = true,
-            StandardOutputEncoding = Encoding.GetEncoding(936),
-        };
-        var server = new ServerProcess(Process.Start(info));
-        Assert.NotNull(ServerFixture.WaitFor(() => server.Output.Contains("NewLogService started") ? "ok" : null, 20000));
+        var server = new ScriptServer("svr:RuntimeTest match:S0Scene0");
+        server.WaitLine("NewLogService started", 20000);
         return server;
     }
 }

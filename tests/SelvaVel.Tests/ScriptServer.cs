@@ -3,6 +3,7 @@ using System.Collections.Concurrent;
 using System.Diagnostics;
 using System.IO;
 using System.Net.Sockets;
+using System.Text;
 using System.Threading;
 using Xunit;
 
@@ -11,15 +12,15 @@ using Xunit;
 public class SelvaVelServerCollection { }
 
 /// <summary>
-/// Runs the built server ("dotnet SelvaVel.dll key:value ...") from a copy of the test output, with
-/// its own GameSystemConfig.xml, beside a process named PelsaNoEngine that the watchdog looks for.
+/// Runs the built server ("SelvaVel key:value ...") from a copy of the test output, with its own
+/// GameSystemConfig.xml, beside a process named PelsaNoEngine that the watchdog looks for.
 /// </summary>
 public sealed class ScriptServer : IDisposable
 {
     public readonly string Dir;
     public readonly ConcurrentQueue<string> Lines = new ConcurrentQueue<string>();
-    private readonly Process m_server;
-    private readonly Process m_engine;
+    public readonly Process Server;
+    public readonly Process Engine;
 
     public ScriptServer(string args, string config = "", Action<string> prepare = null)
     {
@@ -32,18 +33,21 @@ public sealed class ScriptServer : IDisposable
         }
 
         File.Copy("/bin/sleep", Path.Combine(Dir, "PelsaNoEngine"));
-        m_engine = Process.Start(Path.Combine(Dir, "PelsaNoEngine"), "600");
+        Engine = Process.Start(Path.Combine(Dir, "PelsaNoEngine"), "600");
 
-        var psi = new ProcessStartInfo("dotnet", "SelvaVel.dll " + args);
+        Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
+        var psi = new ProcessStartInfo(Path.Combine(Dir, "SelvaVel"), args);
         psi.WorkingDirectory = Dir;
         psi.RedirectStandardOutput = true;
+        // the program writes its console in code page 936
+        psi.StandardOutputEncoding = Encoding.GetEncoding(936);
         psi.RedirectStandardError = true;
         psi.RedirectStandardInput = true;
-        m_server = Process.Start(psi);
-        m_server.OutputDataReceived += (s, e) => { if (e.Data != null) Lines.Enqueue(e.Data); };
-        m_server.ErrorDataReceived += (s, e) => { if (e.Data != null) Lines.Enqueue(e.Data); };
-        m_server.BeginOutputReadLine();
-        m_server.BeginErrorReadLine();
+        Server = Process.Start(psi);
+        Server.OutputDataReceived += (s, e) => { if (e.Data != null) Lines.Enqueue(e.Data); };
+        Server.ErrorDataReceived += (s, e) => { if (e.Data != null) Lines.Enqueue(e.Data); };
+        Server.BeginOutputReadLine();
+        Server.BeginErrorReadLine();
     }
 
     private static void Copy(string from, string to)
@@ -96,7 +100,7 @@ public sealed class ScriptServer : IDisposable
 
     public void Dispose()
     {
-        foreach (Process p in new[] { m_server, m_engine })
+        foreach (Process p in new[] { Server, Engine })
         {
             try { p.Kill(true); p.WaitForExit(5000); } catch (InvalidOperationException) { }
         }

@@ -9,7 +9,7 @@ end
 local function SendS1(id, body, session)
     local header = S1ProtoHeader()
     header.protoID = id
-    header.dataLen = body:ToBytes().Length
+    header.dataLen = body.Length
     local e = ToGateSvr_SendProtoEvent()
     e.s1cheader = header
     e.s1cbody = body
