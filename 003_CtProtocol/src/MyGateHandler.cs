@@ -35,6 +35,7 @@ public class S0ClientTcpHandler : ChannelHandlerAdapter
                     break;
                 }
                 stGameSvrEvt.network_session = context.Channel.Id.GetHashCode();
+                System.Threading.Interlocked.Increment(ref Common.g_recv_packets_count);
 
                 NewGateService.CurrInstance.PostEvent((int)EventDef.kMessagePack, stGameSvrEvt);
             }
@@ -100,6 +101,7 @@ public class S0ClientUdpHandler : ChannelHandlerAdapter
                 return;
             }
             stGameSvrEvt2.network_session = addr_hash;
+            System.Threading.Interlocked.Increment(ref Common.g_recv_packets_count);
             NewGateService.CurrInstance.PostEvent((int)EventDef.kMessagePack, stGameSvrEvt2);
         }
         ReferenceCountUtil.Release(message);

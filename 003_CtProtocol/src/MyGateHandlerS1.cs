@@ -53,6 +53,7 @@ public class S1ClientTcpHandler : ChannelHandlerAdapter
                     }
                 }
                 stGameSvrEvt.network_session = context.Channel.Id.GetHashCode();
+                System.Threading.Interlocked.Increment(ref Common.g_recv_packets_count);
                 NewGateService.CurrInstance.PostEvent((int)EventDef.kMessagePack, stGameSvrEvt);
             }
         }
@@ -121,6 +122,7 @@ public class S1ClientUdpHandler : ChannelHandlerAdapter
                 return;
             }
             stGameSvrEvt2.network_session = _addr_hash;
+            System.Threading.Interlocked.Increment(ref Common.g_recv_packets_count);
             NewGateService.CurrInstance.PostEvent((int)EventDef.kMessagePack, stGameSvrEvt2);
         }
         ReferenceCountUtil.Release(message);

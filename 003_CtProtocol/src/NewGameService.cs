@@ -49,6 +49,7 @@ public partial class NewGameService : BaseService
 
             m_updateLoop.Update();
             UpdateMatch();
+            SendServerStatus();
 
             while (true)
             {
@@ -69,6 +70,46 @@ public partial class NewGameService : BaseService
             long endTimeStamp = Common.GetCurrTimeStamp(1);
 
             deltaTime = (endTimeStamp - startTimeStamp) * 0.001f;
+        }
+    }
+
+    long m_status_time = Common.GetCurrTimeStamp(1);
+    int m_status_frames = 0;
+
+    // Once a second: ServerStatusNotify (S0 proto 171) to every S0 TCP session (the log viewer), as the
+    // log service sends ServerLogNotify. delta_time is the mean frame time of that second in ms.
+    private void SendServerStatus()
+    {
+        m_status_frames++;
+        long now = Common.GetCurrTimeStamp(1);
+        if (now - m_status_time < 1000)
+        {
+            return;
+        }
+
+        ServerStatusNotify p = new ServerStatusNotify();
+        p.role_count = m_match.m_users.GetCountOfCurr();
+        p.timer_count = m_timer_mgr.GetCountOfTimers();
+        p.delta_time = (float)(now - m_status_time) / m_status_frames;
+        p.curr_state = m_room.m_timer_state.m_state;
+        p.time_left = m_room.m_timer_state.m_left_time;
+        p.qps = System.Threading.Interlocked.Exchange(ref Common.g_recv_packets_count, 0);
+        p.rps = System.Threading.Interlocked.Exchange(ref Common.g_send_packets_count, 0);
+        m_status_time = now;
+        m_status_frames = 0;
+
+        foreach (int session in NewGateMgr.Instance.Keys_S0TCP())
+        {
+            ProtoClientHeader header = new ProtoClientHeader();
+            header.prefix = 0xF1;
+            header.protoid = (ushort)S0ProtoDef.ServerStatusNotify;
+
+            ToGateSvr_SendProtoEvent e = new ToGateSvr_SendProtoEvent();
+            e.s0cheader = header;
+            e.s0cbody = p;
+            e.s0cbodyflag = 1;
+            e.network_session = session;
+            PostProto(e);
         }
     }
 }

@@ -350,6 +350,7 @@ public class NewGateMgr : NewGateServiceObject
             IByteBuffer buffer = Unpooled.Buffer();
             buffer.WriteBytes(writeByte_S0);
             this.GetVal_S0TCP(ev.network_session).WriteAndFlushAsync(buffer);
+            Interlocked.Increment(ref Common.g_send_packets_count);
             return;
         }
 
@@ -363,6 +364,7 @@ public class NewGateMgr : NewGateServiceObject
             IByteBuffer buffer = Unpooled.Buffer();
             buffer.WriteBytes(writeByte_S1);
             this.GetVal_S1TCP(ev.network_session).WriteAndFlushAsync(buffer);
+            Interlocked.Increment(ref Common.g_send_packets_count);
             return;
         }
 
@@ -377,6 +379,7 @@ public class NewGateMgr : NewGateServiceObject
             buffer.WriteBytes(writeByte_S0);
             DatagramPacket packet = new DatagramPacket(buffer, this.GetVal_S0UDP(ev.network_session));
             Send_S0UDPChannel(packet);
+            Interlocked.Increment(ref Common.g_send_packets_count);
             return;
         }
 
@@ -391,6 +394,7 @@ public class NewGateMgr : NewGateServiceObject
             buffer.WriteBytes(writeByte_S1);
             DatagramPacket packet = new DatagramPacket(buffer, this.GetVal_S1UDP(ev.network_session));
             Send_S1UDPChannel(packet);
+            Interlocked.Increment(ref Common.g_send_packets_count);
             return;
         }
     }

@@ -91,6 +91,7 @@ public static class S0ProtoDef
     public static int TechStudentDataSync = DefType(168, typeof(TechStudentDataSyncToClient));
     public static int MessageToServerUI = DefType(169, typeof(ServerUIMessage));
     public static int ConfirmResendOrder = DefType(170, typeof(ConfirmResendOrder));
+    public static int ServerStatusNotify = DefType(171, typeof(ServerStatusNotify));
     #region 客户端包
     public static int RuneSync = DefType(205, typeof(RuneSync));
     public static int RuneControl = DefType(206, typeof(RuneControl));

@@ -66,6 +66,11 @@ public class TimerMgr
         this.m_timers.Remove(timerID);
     }
 
+    public int GetCountOfTimers()
+    {
+        return this.m_timers.Count;
+    }
+
     public virtual void Update()
     {
         List<int> rm = new List<int>();

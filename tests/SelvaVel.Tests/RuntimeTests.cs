@@ -82,11 +82,12 @@ public class RuntimeTests
                 stream.ReadExactly(header);
                 var body = new byte[BitConverter.ToUInt16(header, 5)];
                 stream.ReadExactly(body);
+                if (BitConverter.ToUInt16(header, 3) != 152)
+                    continue;
                 var notify = (ServerLogNotify)ProtoManager.BytesToStruct(body, 0, typeof(ServerLogNotify));
                 if (Encoding.UTF8.GetString(notify.log).TrimEnd('\0') == text)
                 {
                     Assert.Equal(0xF1, header[0]);
-                    Assert.Equal(152, BitConverter.ToUInt16(header, 3));
                     Assert.Equal((int)LogType.Log_GameProc, notify.logType);
                     break;
                 }

@@ -25,6 +25,7 @@ namespace SelvaVelLog
         const string ServerHost = "127.0.0.1";
         const int ServerPort = 25862;
         const ushort ServerLogNotifyId = 152;
+        const ushort ServerStatusNotifyId = 171;
 
         public SvrInfos m_svr_infos;
         public object m_lock_svr_infos = new object();
@@ -214,11 +215,13 @@ namespace SelvaVelLog
         /// <summary>
         /// Connects to the server's S0 gate and reads its frames (0xF1 ProtoClientHeader of 7 bytes:
         /// prefix, receiver, sender, protoid, datalen; then the body); each ServerLogNotify becomes a
-        /// LogDataItem on the window's thread. Reconnects every second while the server is away.
+        /// LogDataItem on the window's thread; each ServerStatusNotify becomes m_svr_infos. Reconnects every
+        /// second while the server is away.
         /// </summary>
         private void ReceiveServerLog()
         {
             int notifySize = Marshal.SizeOf(typeof(ServerLogNotify));
+            int statusSize = Marshal.SizeOf(typeof(ServerStatusNotify));
             while (true)
             {
                 try
@@ -234,12 +237,25 @@ namespace SelvaVelLog
                             ushort protoid = BitConverter.ToUInt16(header, 3);
                             var body = new byte[BitConverter.ToUInt16(header, 5)];
                             ReadFull(stream, body);
+                            if (header[0] == 0xF1 && protoid == ServerStatusNotifyId && body.Length >= statusSize)
+                            {
+                                var s = ToStruct<ServerStatusNotify>(body);
+                                lock (m_lock_svr_infos)
+                                {
+                                    m_svr_infos = new SvrInfos
+                                    {
+                                        role_count = s.role_count, timer_count = s.timer_count,
+                                        delay_send1 = s.delay_send1, delay_send2 = s.delay_send2, delay_send3 = s.delay_send3,
+                                        buff_count = s.buff_count, item_count = s.item_count, delta_time = s.delta_time,
+                                        curr_state = s.curr_state, time_left = s.time_left, qps = s.qps, rps = s.rps,
+                                    };
+                                }
+                                continue;
+                            }
                             if (header[0] != 0xF1 || protoid != ServerLogNotifyId || body.Length < notifySize)
                                 continue;
 
-                            var handle = GCHandle.Alloc(body, GCHandleType.Pinned);
-                            var notify = (ServerLogNotify)Marshal.PtrToStructure(handle.AddrOfPinnedObject(), typeof(ServerLogNotify));
-                            handle.Free();
+                            var notify = ToStruct<ServerLogNotify>(body);
 
                             int len = Array.IndexOf(notify.log, (byte)0);
                             var item = new LogDataItem
@@ -260,6 +276,14 @@ namespace SelvaVelLog
                     Thread.Sleep(1000);
                 }
             }
+        }
+
+        private static T ToStruct<T>(byte[] body)
+        {
+            var handle = GCHandle.Alloc(body, GCHandleType.Pinned);
+            var value = (T)Marshal.PtrToStructure(handle.AddrOfPinnedObject(), typeof(T));
+            handle.Free();
+            return value;
         }
 
         private static void ReadFull(NetworkStream stream, byte[] buffer)
