@@ -3,13 +3,14 @@ using System.Runtime.InteropServices;
 
 /// <summary>
 /// S0 proto 171: the server's status, sent once a second by the game service to every S0 TCP session
-/// (the log viewer's SvrStatus, FPS chart and PC performance record, fields in the order of SvrInfos).
+/// (the log viewer's MainWindow.m_svr_infos, read under m_lock_svr_infos by SvrStatus, the FPS chart and
+/// the PC performance record; null until the first record arrives).
 /// delta_time is the game service's mean frame time in ms over that second, time_left the room's seconds
 /// left in curr_state, qps/rps the packets the gate received/sent in that second. The server keeps no
 /// count of delayed sends, buffs or items: those fields are 0.
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Pack = 1)]
-public struct ServerStatusNotify
+public class ServerStatusNotify
 {
     public int role_count;
     public int timer_count;

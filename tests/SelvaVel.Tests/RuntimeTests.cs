@@ -78,16 +78,9 @@ public class RuntimeTests
             var stream = viewer.GetStream();
             while (true)
             {
-                var header = new byte[7];
-                stream.ReadExactly(header);
-                var body = new byte[BitConverter.ToUInt16(header, 5)];
-                stream.ReadExactly(body);
-                if (BitConverter.ToUInt16(header, 3) != 152)
-                    continue;
-                var notify = (ServerLogNotify)ProtoManager.BytesToStruct(body, 0, typeof(ServerLogNotify));
+                var notify = ServerFixture.ReadS0<ServerLogNotify>(stream, 152);
                 if (Encoding.UTF8.GetString(notify.log).TrimEnd('\0') == text)
                 {
-                    Assert.Equal(0xF1, header[0]);
                     Assert.Equal((int)LogType.Log_GameProc, notify.logType);
                     break;
                 }

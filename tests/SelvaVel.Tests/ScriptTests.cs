@@ -66,22 +66,6 @@ public class ScriptTests
         }
     }
 
-    // The next ServerStatusNotify (S0 proto 171) on an S0 TCP session; other frames (log lines) are skipped.
-    private static ServerStatusNotify ReadStatus(NetworkStream v)
-    {
-        while (true)
-        {
-            byte[] head = new byte[7];
-            v.ReadExactly(head);
-            byte[] body = new byte[BitConverter.ToUInt16(head, 5)];
-            v.ReadExactly(body);
-            if (BitConverter.ToUInt16(head, 3) == 171)
-            {
-                return (ServerStatusNotify)ProtoManager.BytesToStruct(body, 0, typeof(ServerStatusNotify));
-            }
-        }
-    }
-
     [Fact]
     public void ServerStatusEachSecondToS0Session_RoomTimeAndPacketsReceived()
     {
@@ -91,15 +75,15 @@ public class ScriptTests
         {
             viewer.ReceiveTimeout = 5000;
             NetworkStream v = viewer.GetStream();
-            ReadStatus(v);
+            ServerFixture.ReadS0<ServerStatusNotify>(v, 171);
             S1BattleProto2022StuGameStatus st = null;
             for (int i = 0; i < 20; i++)
             {
                 st = Ask(c);
             }
             // the 20 packets fall in the next one or two seconds
-            ServerStatusNotify next = ReadStatus(v);
-            ServerStatusNotify last = ReadStatus(v);
+            ServerStatusNotify next = ServerFixture.ReadS0<ServerStatusNotify>(v, 171);
+            ServerStatusNotify last = ServerFixture.ReadS0<ServerStatusNotify>(v, 171);
             Assert.InRange(next.qps + last.qps, 20, 30);
             Assert.Equal(2, last.role_count);
             Assert.Equal(st.GameStatus, last.curr_state);

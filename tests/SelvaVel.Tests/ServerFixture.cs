@@ -2,6 +2,7 @@ using System;
 using System.Collections.Concurrent;
 using System.Diagnostics;
 using System.IO;
+using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using System.Xml.Linq;
@@ -49,6 +50,23 @@ public class ServerFixture : IDisposable
                     return t;
             return null;
         });
+    }
+
+    /// <summary>The next S0 record of this id on an S0 TCP session; frames of other ids are skipped.</summary>
+    public static T ReadS0<T>(NetworkStream stream, ushort protoid)
+    {
+        while (true)
+        {
+            var header = new byte[7];
+            stream.ReadExactly(header);
+            var body = new byte[BitConverter.ToUInt16(header, 5)];
+            stream.ReadExactly(body);
+            if (BitConverter.ToUInt16(header, 3) == protoid)
+            {
+                Assert.Equal(0xF1, header[0]);
+                return (T)ProtoManager.BytesToStruct(body, 0, typeof(T));
+            }
+        }
     }
 
     public static T WaitFor<T>(Func<T> probe, int ms = 5000) where T : class

@@ -27,7 +27,7 @@ namespace SelvaVelLog
         const ushort ServerLogNotifyId = 152;
         const ushort ServerStatusNotifyId = 171;
 
-        public SvrInfos m_svr_infos;
+        public ServerStatusNotify m_svr_infos;
         public object m_lock_svr_infos = new object();
         public System.Windows.Forms.DataVisualization.Charting.Series AverageFpsSeries =
             new System.Windows.Forms.DataVisualization.Charting.Series("FPS");
@@ -239,17 +239,9 @@ namespace SelvaVelLog
                             ReadFull(stream, body);
                             if (header[0] == 0xF1 && protoid == ServerStatusNotifyId && body.Length >= statusSize)
                             {
-                                var s = ToStruct<ServerStatusNotify>(body);
+                                var status = ToStruct<ServerStatusNotify>(body);
                                 lock (m_lock_svr_infos)
-                                {
-                                    m_svr_infos = new SvrInfos
-                                    {
-                                        role_count = s.role_count, timer_count = s.timer_count,
-                                        delay_send1 = s.delay_send1, delay_send2 = s.delay_send2, delay_send3 = s.delay_send3,
-                                        buff_count = s.buff_count, item_count = s.item_count, delta_time = s.delta_time,
-                                        curr_state = s.curr_state, time_left = s.time_left, qps = s.qps, rps = s.rps,
-                                    };
-                                }
+                                    m_svr_infos = status;
                                 continue;
                             }
                             if (header[0] != 0xF1 || protoid != ServerLogNotifyId || body.Length < notifySize)
