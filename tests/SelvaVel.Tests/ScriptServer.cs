@@ -35,12 +35,11 @@ public sealed class ScriptServer : IDisposable
         File.Copy("/bin/sleep", Path.Combine(Dir, "PelsaNoEngine"));
         Engine = Process.Start(Path.Combine(Dir, "PelsaNoEngine"), "600");
 
-        Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
         var psi = new ProcessStartInfo(Path.Combine(Dir, "SelvaVel"), args);
         psi.WorkingDirectory = Dir;
         psi.RedirectStandardOutput = true;
-        // the program writes its console in code page 936
-        psi.StandardOutputEncoding = Encoding.GetEncoding(936);
+        // off Windows the program writes its console in UTF-8
+        psi.StandardOutputEncoding = Encoding.UTF8;
         psi.RedirectStandardError = true;
         psi.RedirectStandardInput = true;
         Server = Process.Start(psi);

@@ -110,7 +110,8 @@ namespace SelvaVel
              
             // 编码格式使配置与message正确显示
             Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
-            Console.OutputEncoding = Encoding.GetEncoding(936);
+            if (OperatingSystem.IsWindows())
+                Console.OutputEncoding = Encoding.GetEncoding(936);
 
             //绑定事件，关闭窗体执行事件
             Environment.CurrentDirectory = AppContext.BaseDirectory;
