@@ -49,17 +49,20 @@ class ProtoSeqNumManager
     /// <returns></returns>
     public UInt16 GetSeqNum(int userid)
     {
-        // 判断是该设备是否已经存在Seq
-        if (DeviceSeqNum.ContainsKey(userid))
+        lock (m_singleLock)
         {
-            DeviceSeqNum[userid]++;
-        }
-        else
-        {
-            DeviceSeqNum.Add(userid, 1);
-        }
+            // 判断是该设备是否已经存在Seq
+            if (DeviceSeqNum.ContainsKey(userid))
+            {
+                DeviceSeqNum[userid]++;
+            }
+            else
+            {
+                DeviceSeqNum.Add(userid, 1);
+            }
 
-        return DeviceSeqNum[userid];
+            return DeviceSeqNum[userid];
+        }
     }
 
     /// <summary>
