@@ -1121,7 +1121,7 @@ public class S0ClientTranslator : TranslatorVistor
         cdata.deathSubState = proto.DeathSubState;
         cdata.wifiWeak = proto.WifiWeak;
         cdata.moduleOnline = proto.ModuleOnline;
-        cdata.batteryLow = proto.ModuleOnline;
+        cdata.batteryLow = proto.BatteryLow;
         cdata.idConflict = proto.IdConflict;
         cdata.isCanReliveByClient = proto.IsCanReliveByClient;
 

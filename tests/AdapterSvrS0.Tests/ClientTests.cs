@@ -65,6 +65,14 @@ public class ClientTests
 
         server.Write(Wire.LoginAck);
         AssertLoginAck(Wire.ReadExactly(client.GetStream(), AckLen));
+
+        // A robot's status from the server reaches the client with each flag in its own field.
+        server.Write(Wire.S1Frame(S1ProtoDef.ID_S1BattleProto2022ClientRobotStatusNotify, new S1BattleProto2022ClientRobotStatusNotify() { RobotUserId = 3, ModuleOnline = 1 }));
+        int hs = Marshal.SizeOf(typeof(ProtoClientHeader));
+        var frame = Wire.ReadExactly(client.GetStream(), hs + Marshal.SizeOf(typeof(RobotStatusNotify)));
+        Assert.Equal(S0ProtoDef.RobotStatusNotifiy, ((ProtoClientHeader)ProtoManager.BytesToStruct(frame, 0, typeof(ProtoClientHeader))).protoid);
+        var status = (RobotStatusNotify)ProtoManager.BytesToStruct(frame, hs, typeof(RobotStatusNotify));
+        Assert.Equal((3, 1, 0), (status.robotUserId, (int)status.moduleOnline, (int)status.batteryLow));
     }
 
     [Fact]
