@@ -50,6 +50,7 @@ public class S0ClientUdpHandler : MyChannelHandlerAdapter
                 if (AdapterSvrMgr.Instance.ContainsKey_S0ClientUDP(packet.Sender))
                 {
                     Shell.LogError_Debug(LogType.Log_Other, 0, String.Format("[S0Client Udp Handler Error] EndPoint 已经建立tcp连接，无需重复建立"));
+                    channel_server.CloseAsync();
                     return;
                 }
 
