@@ -594,11 +594,11 @@ public partial class S0RobotTranslator : TranslatorVistor
     {
         var s0_proto = (RobotArmorLife)body;
         var s1_proto = new S1BattleProto2023RobotArmorLife();
-        var header_v1 = header as ProtoV1Header;
+        var header_v3 = header as ProtoV3Header;
         s1_proto.ModuleId = s0_proto.ID;
         s1_proto.TargetMcu = s0_proto.target_mcu;
-        s1_proto.AckModuleId = header_v1.sender.id;
-        s1_proto.AckModuleType = header_v1.sender.type;
+        s1_proto.AckModuleId = header_v3.sender.id;
+        s1_proto.AckModuleType = header_v3.sender.type;
         s1_proto.PeriphVersion = s0_proto.periph_version;
         s1_proto.SensorVersion = s0_proto.sensor_version;
         s1_proto.ErrorCode = s0_proto.error_code;

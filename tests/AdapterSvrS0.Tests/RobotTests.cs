@@ -106,6 +106,13 @@ public class RobotTests
             Assert.Equal(10189, (int)sh.protoID);
             var ts = (S1BattleProto2022RobotCheckinTimestamp)new S1BattleProto2022RobotCheckinTimestamp().UnPack(sh, sb);
             Assert.Equal((0xA5A5u, 3, 1234u), (ts.magic, (int)ts.data_ver, ts.timestamp));
+
+            // V3: an armor module's life record goes to the server as S1 RobotArmorLife, acked by its sender.
+            rs.Write(V3(3, 2, 10, S0ProtoDef.ArmorLifeNewResult, ProtoManager.StructToBytes(new RobotArmorLife() { ID = 4, bullet_count = 17 })));
+            (sh, sb) = Wire.ReadS1(server);
+            Assert.Equal(S1ProtoDef.ID_S1BattleProto2023RobotArmorLife, sh.protoID);
+            var life = (S1Battle.S1BattleProto2023RobotArmorLife)new S1Battle.S1BattleProto2023RobotArmorLife().UnPack(sh, sb);
+            Assert.Equal((4, 1, 17u), ((int)life.ModuleId, (int)life.AckModuleType, life.BulletCount));
         }
     }
 
