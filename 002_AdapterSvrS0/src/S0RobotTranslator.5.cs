@@ -598,9 +598,9 @@ public partial class S0RobotTranslator : TranslatorVistor
         {
             if (i < s1RobotVTMSetting.ListCnt0)
                 s0RobotVTMSetting.official_game[i] = TranslatorVistor.ConvertMatchInfo(s1RobotVTMSetting.OfficialGame[i]);
-            if (i < s1RobotVTMSetting.ListCnt0)
+            if (i < s1RobotVTMSetting.ListCnt1)
                 s0RobotVTMSetting.student_japan[i] = TranslatorVistor.ConvertMatchInfo(s1RobotVTMSetting.StudentJapan[i]);
-            if (i < s1RobotVTMSetting.ListCnt0)
+            if (i < s1RobotVTMSetting.ListCnt2)
                 s0RobotVTMSetting.reserve[i] = TranslatorVistor.ConvertMatchInfo(s1RobotVTMSetting.Reserve[i]);
         }
 
