@@ -100,7 +100,7 @@ public partial class S0RobotTranslator : TranslatorVistor
             {
                 Queue<Int32> seqs = m_seqnums_dic[key]; // 最近接收的 100 个包的 seqnum  队列
 
-                if (seqs.Contains(seq))
+                if (seqs.Contains(seq) && m_seqnums_timestamp_dic[key].ContainsKey(seq))
                 {
                     var old_time = m_seqnums_timestamp_dic[key][seq]; // 上一次收到 seq 的时间
                     if ((time - old_time) >= 60000)
@@ -164,7 +164,7 @@ public partial class S0RobotTranslator : TranslatorVistor
             }
             if (header.pack_type == (byte)SquenceType.PackageProto)
             {
-                return true; // 对于双链路的飞镖命中，始终会返回1， 所以这里忽略序列号的验证，
+                return false; // 对于双链路的飞镖命中，始终会返回1， 所以这里忽略序列号的验证，
             }
             UInt16 seq = header.seqnum;
             String key = Retransmis.Instance.BuildRedundantPacketKey(header);
