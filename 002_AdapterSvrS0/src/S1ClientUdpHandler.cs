@@ -99,6 +99,7 @@ public class S1ClientUdpHandler : MyChannelHandlerAdapter
             if (AdapterSvrMgr.Instance.ContainsKey_S1ClientUDP(packet.Sender) == true)
             {
                 Shell.LogError_Debug(LogType.Log_Other, 0, "[S1Client Udp Handler Error] EndPoint 已经建立tcp连接，无需重复建立");
+                channel_server.CloseAsync();
                 return;
             }
 
