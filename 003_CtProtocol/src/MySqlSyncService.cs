@@ -204,12 +204,15 @@ public class MySqlSyncService
 
         if (m_syncThread != null && m_syncThread.IsAlive)
         {
-            // Join is capped at 5 s; if the final flush takes longer, CloseConnection below can
-            // run while the thread is still using the connection.
+            // Join is capped at 5 s; if the final flush takes longer, the thread keeps the
+            // connection and closes it itself when it exits.
             m_syncThread.Join(5000);
         }
 
-        CloseConnection();
+        if (m_syncThread == null || !m_syncThread.IsAlive)
+        {
+            CloseConnection();
+        }
 
         Shell.LogInfo_Debug(LogType.Log_GameProc, 0,
             "[MySqlSync] Shutdown. Enqueued:{0} Executed:{1} Failed:{2} SkippedDup:{3} Remaining:{4}",
@@ -381,6 +384,10 @@ public class MySqlSyncService
                 // === 阶段 2: 收到完整 dump 信号 → 全量写入 ===
                 if (m_completeSignal.IsSet)
                 {
+                    // Reset before the work starts, so a NotifyComplete that arrives during
+                    // execution starts the next cycle.
+                    m_completeSignal.Reset();
+
                     // 把阶段 1 残留的队列内容也纳入本次处理
                     List<string> remainBatch = new List<string>();
                     // Catches anything enqueued between the empty check and here, so
@@ -434,10 +441,6 @@ public class MySqlSyncService
                     // then rests on the backup and failed files.
                     allSqlStatements.Clear();
 
-                    // Reset only after the work is done, so a NotifyComplete that arrives during
-                    // execution is lost.
-                    m_completeSignal.Reset();
-
                     Shell.LogInfo_Debug(LogType.Log_GameProc, 0,
                         "[MySqlSync] Complete cycle finished. Enqueued:{0} Executed:{1} Failed:{2} SkippedDup:{3}",
                     m_totalEnqueued, m_totalExecuted, m_totalFailed, m_totalSkippedDup);
@@ -457,6 +460,7 @@ public class MySqlSyncService
 
         // 线程退出前尽可能写入剩余数据
         FlushRemaining(allSqlStatements);
+        CloseConnection();
 
         Shell.LogInfo_Debug(LogType.Log_GameProc, 0,
             "[MySqlSync] Sync thread exited.");
@@ -468,15 +472,17 @@ public class MySqlSyncService
     private void FlushRemaining(List<string> allSqlStatements)
     {
         // 排空队列
+        List<string> drained = new List<string>();
         {
             string sql;
             while (m_sqlQueue.TryDequeue(out sql))
             {
                 // Statements already in allSqlStatements were appended to the backup file in phase
                 // 1; only newly dequeued ones are new to the file.
-                allSqlStatements.Add(sql);
+                drained.Add(sql);
             }
         }
+        allSqlStatements.AddRange(drained);
 
         if (allSqlStatements.Count == 0)
         {
@@ -487,7 +493,7 @@ public class MySqlSyncService
             "[MySqlSync] Flushing {0} remaining SQL statements...", allSqlStatements.Count);
 
         // 先写本地备份文件（无论 MySQL 是否可用，本地备份始终写入）
-        WriteToBackupFile(allSqlStatements);
+        WriteToBackupFile(drained);
 
         // 复制到远程目录
         CopyBackupFile();
@@ -959,6 +965,7 @@ public class MySqlSyncService
         successCount = 0;
         failCount = 0;
         skipCount = 0;
+        int failedMark = m_failedSqlStatements.Count;
 
         for (int attempt = 0; attempt < MAX_RETRY_PER_BATCH; attempt++)
         {
@@ -982,6 +989,7 @@ public class MySqlSyncService
                 }
 
                 // 重置统计
+                m_failedSqlStatements.RemoveRange(failedMark, m_failedSqlStatements.Count - failedMark);
                 successCount = 0;
                 failCount = 0;
                 skipCount = 0;
@@ -1101,6 +1109,7 @@ public class MySqlSyncService
         }
 
         // 重试用尽 → 批次失败
+        m_failedSqlStatements.RemoveRange(failedMark, m_failedSqlStatements.Count - failedMark);
         failCount = batch.Count;
         successCount = 0;
         skipCount = 0;
