@@ -34,7 +34,8 @@ public class MyWebServer : IDisposable
                 TcpClient client = await _listener.AcceptTcpClientAsync().ConfigureAwait(false);
 
                 // 跟踪活跃连接
-                var connectionTask = HandleClientAsync(client, _cts.Token).ContinueWith(t =>
+                var handlerTask = HandleClientAsync(client, _cts.Token);
+                var connectionTask = handlerTask.ContinueWith(t =>
                 {
                     lock (_activeConnections)
                     {
@@ -49,7 +50,7 @@ public class MyWebServer : IDisposable
 
                 lock (_activeConnections)
                 {
-                    _activeConnections.Add(connectionTask);
+                    if (!handlerTask.IsCompleted) _activeConnections.Add(handlerTask);
                 }
             }
         }
@@ -91,31 +92,40 @@ public class MyWebServer : IDisposable
             using (NetworkStream stream = client.GetStream())
             {
                 byte[] buffer = System.Buffers.ArrayPool<byte>.Shared.Rent(4096); // 使用缓冲池
+                var pending = new List<byte>();
                 try
                 {
                     while (!cancellationToken.IsCancellationRequested)
                     {
-                        int bytesRead;
-                        try
+                        int requestLength = GetCompleteRequestLength(pending);
+                        if (requestLength < 0)
                         {
-                            bytesRead = await stream.ReadAsync(buffer, 0, buffer.Length, cancellationToken)
-                                .ConfigureAwait(false);
-                        }
-                        catch (IOException ex) when (ex.InnerException is SocketException se &&
-                                                     (se.SocketErrorCode == SocketError.ConnectionReset ||
-                                                      se.SocketErrorCode == SocketError.ConnectionAborted))
-                        {
-                            Console.WriteLine("Client disconnected abruptly");
-                            break;
+                            int bytesRead;
+                            try
+                            {
+                                bytesRead = await stream.ReadAsync(buffer, 0, buffer.Length, cancellationToken)
+                                    .ConfigureAwait(false);
+                            }
+                            catch (IOException ex) when (ex.InnerException is SocketException se &&
+                                                         (se.SocketErrorCode == SocketError.ConnectionReset ||
+                                                          se.SocketErrorCode == SocketError.ConnectionAborted))
+                            {
+                                Console.WriteLine("Client disconnected abruptly");
+                                break;
+                            }
+
+                            if (bytesRead == 0)
+                            {
+                                Console.WriteLine("Client disconnected gracefully");
+                                break;
+                            }
+
+                            pending.AddRange(buffer.Take(bytesRead));
+                            continue;
                         }
 
-                        if (bytesRead == 0)
-                        {
-                            Console.WriteLine("Client disconnected gracefully");
-                            break;
-                        }
-
-                        string requestText = Encoding.UTF8.GetString(buffer, 0, bytesRead);
+                        string requestText = Encoding.UTF8.GetString(pending.ToArray(), 0, requestLength);
+                        pending.RemoveRange(0, requestLength);
                         Console.WriteLine("Received request:\n" + requestText);
 
                         var request = ParseHttpRequest(requestText);
@@ -149,6 +159,33 @@ public class MyWebServer : IDisposable
         {
             Console.WriteLine("Error handling client: " + ex.Message);
         }
+    }
+
+    private int GetCompleteRequestLength(List<byte> data)
+    {
+        int headerEnd = -1;
+        for (int i = 0; i < data.Count && headerEnd < 0; i++)
+        {
+            if (data[i] != '\n') continue;
+            if (i + 1 < data.Count && data[i + 1] == '\n') headerEnd = i + 2;
+            else if (i + 2 < data.Count && data[i + 1] == '\r' && data[i + 2] == '\n') headerEnd = i + 3;
+        }
+        if (headerEnd < 0) return -1;
+
+        int bodyLength = 0;
+        string headerText = Encoding.UTF8.GetString(data.ToArray(), 0, headerEnd);
+        foreach (string line in headerText.Split('\n'))
+        {
+            int colonIndex = line.IndexOf(':');
+            if (colonIndex > 0 &&
+                line.Substring(0, colonIndex).Trim().Equals("Content-Length", StringComparison.OrdinalIgnoreCase) &&
+                int.TryParse(line.Substring(colonIndex + 1).Trim(), out int contentLength) && contentLength > 0)
+            {
+                bodyLength = contentLength;
+            }
+        }
+        if (data.Count - headerEnd < bodyLength) return -1;
+        return headerEnd + bodyLength;
     }
 
     private bool IsKeepAlive(HttpRequest request)
@@ -205,8 +242,8 @@ public class MyWebServer : IDisposable
                 int.TryParse(lengthStr, out int contentLength) && contentLength > 0)
             {
                 char[] buffer = new char[contentLength];
-                reader.Read(buffer, 0, contentLength);
-                request.Body = new string(buffer);
+                int charsRead = reader.Read(buffer, 0, contentLength);
+                request.Body = new string(buffer, 0, charsRead);
             }
 
             return request;

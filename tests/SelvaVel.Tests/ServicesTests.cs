@@ -162,13 +162,18 @@ public class ServicesTests : IClassFixture<ServicesServer>
         }
     }
 
-    private static string Http(string request)
+    // The request's parts are written one after another, a moment apart.
+    private static string Http(params string[] parts)
     {
         using (TcpClient c = new TcpClient("127.0.0.1", Common.Web_Svr_Port))
         {
             NetworkStream s = c.GetStream();
-            byte[] data = Encoding.ASCII.GetBytes(request);
-            s.Write(data, 0, data.Length);
+            foreach (string part in parts)
+            {
+                byte[] data = Encoding.ASCII.GetBytes(part);
+                s.Write(data, 0, data.Length);
+                Thread.Sleep(200);
+            }
             return new StreamReader(s).ReadToEnd();
         }
     }
@@ -180,6 +185,7 @@ public class ServicesTests : IClassFixture<ServicesServer>
         Assert.StartsWith("HTTP/1.1 200 OK", page);
         Assert.Contains("<html>", page);
         Assert.StartsWith("HTTP/1.1 400 Bad Request", Http("HELLO\r\n\r\n"));
+        Assert.StartsWith("HTTP/1.1 200 OK", Http("GE", "T / HTTP/1.1\r\nHost: localhost\r\n\r\n"));
     }
 
     [Fact]
