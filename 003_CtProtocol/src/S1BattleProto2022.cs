@@ -94,6 +94,8 @@ public class S1BattleProto2022GameLimit : S1ProtoBase
     {
         return  8 //4个ushort
                 + 4//个数
+                + 1 * this.PowerHurtTabCount//数值个数
+                + 4//个数
                 + this.ShooterLimits.Sum(item => item.GetSize())//n个外部结构体
 
 
@@ -145,7 +147,7 @@ public class S1BattleProto2022ShooterLimit : S1ProtoBase
         return 4//float
                 + 2//ushort
                 + 4//个数
-                + 2 * this.ShooterSqdHurtTabCount;
+                + 1 * this.ShooterSqdHurtTabCount;
     }
 }
 
