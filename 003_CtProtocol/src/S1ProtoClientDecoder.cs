@@ -18,6 +18,7 @@ public static class S1ProtoClientDecoder
         {
             string text = string.Format("Too Larget Data!");
             Shell.LogError_Debug(LogType.Log_Other, 0, text);
+            input.Clear();
             return null;
         }
 

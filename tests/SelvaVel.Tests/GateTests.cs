@@ -151,6 +151,15 @@ public class GateTests
             good.GetStream().Write(S1Frame(S1ProtoDef.ID_S1ProtoLoginReq, new byte[] { 14 }));
             Assert.NotNull(WaitS1(S1ProtoDef.ID_S1ProtoLoginReq, 14));
         }
+
+        // a header over the limit is dropped, and the connection reads the next frame
+        using (var same = Connect(Common.S1_TCP_PORT_CLIENT))
+        {
+            same.GetStream().Write(S1Frame(S1ProtoDef.ID_S1ProtoLoginReq, new byte[10241]).Take(S1ProtoHeader.GetMaxSize()).ToArray());
+            Thread.Sleep(300);
+            same.GetStream().Write(S1Frame(S1ProtoDef.ID_S1ProtoLoginReq, new byte[] { 16 }));
+            Assert.NotNull(WaitS1(S1ProtoDef.ID_S1ProtoLoginReq, 16));
+        }
     }
 
     [Fact]
