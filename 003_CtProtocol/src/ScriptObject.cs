@@ -141,7 +141,6 @@ public class ScriptObject
             Shell.LogError_Debug(LogType.Log_Other, 0, text);
             Common._Trace(text);
 
-            Thread.Sleep(3600 * 1000);
             return null;
         }
     }

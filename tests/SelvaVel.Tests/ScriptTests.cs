@@ -119,12 +119,16 @@ public class ScriptTests
     }
 
     [Fact]
-    public void ScriptWithSyntaxErrorIsLoggedAndServerGoesOn()
+    public void ScriptWithSyntaxOrRuntimeErrorIsLoggedAndServerGoesOn()
     {
         using (ScriptServer svr = new ScriptServer("match:S0Scene0", "", dir =>
-            File.WriteAllText(Path.Combine(dir, "Lua", "S0Scene0", "Scene.lua"), "function Scene_Init(\n")))
+        {
+            File.WriteAllText(Path.Combine(dir, "Lua", "S0Scene0", "Scene.lua"), "function Scene_Init(\n");
+            File.AppendAllText(Path.Combine(dir, "Lua", "S0Scene0", "Room.lua"), "\nfunction Room_Init(id) error('room init') end\n");
+        }))
         {
             svr.WaitLine("LoadScript exception");
+            svr.WaitLine("Call Script Func Room_Init exception");
             using (TcpClient c = svr.ConnectS1())
             {
                 svr.WaitLine("Room user enter ");
