@@ -122,7 +122,7 @@ public static class S0ProtoRobotDecoder
 
         if (input.ReadableBytes < _header_size + _header.datalen + 2)
         {
-            input.Clear();
+            input.ResetReaderIndex();
             return null;
         }
 
@@ -150,6 +150,7 @@ public static class S0ProtoRobotDecoder
         if (_header.pack_type == 1)
         {
             body = BitConverter.ToUInt16(input.Array, input.ArrayOffset + readerStartIndex + _header_size);
+            input.SkipBytes(_header_size + _header.datalen + 2);
         }
         else if (_header.pack_type == 0)
         {
@@ -164,7 +165,7 @@ public static class S0ProtoRobotDecoder
                 _pack = ProtoManager.BytesToStruct(input.Array, input.ArrayOffset + readerStartIndex + _header_size, _type);
 
             }
-            input.Clear();
+            input.SkipBytes(_header_size + _header.datalen + 2);
             body = _pack;
         }
         else
