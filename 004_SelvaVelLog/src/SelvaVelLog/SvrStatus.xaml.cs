@@ -26,6 +26,7 @@ namespace SelvaVelLog
 
             this.MouseDown += mouse_down;
             this.KeyUp += key_up;
+            this.Closed += (s, args) => { readDataTimer.Stop(); fpsGetTimer.Stop(); };
 
             readDataTimer.Tick += new EventHandler(timer_handler);
             // The labels refresh every 100 ms, ten times a second.
