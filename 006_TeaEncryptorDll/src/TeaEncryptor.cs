@@ -231,6 +231,7 @@ namespace TeaEncryptorDll
         public static void TeaEncryptAllLuaFiles(string directory, string suffix, string secretKey, string[] excludeFiles)
         {
             if (excludeFiles == null) excludeFiles = new string[] { };
+            TeaEncryptor.files.Clear();
             GetAllDirectories(directory);
 
             var files = TeaEncryptor.files;
@@ -263,6 +264,7 @@ namespace TeaEncryptorDll
         public static void TeaDecryptAllLuaFiles(string directory, string suffix, string secretKey, string[] excludeFiles)
         {
             if (excludeFiles == null) excludeFiles = new string[] { };
+            TeaEncryptor.files.Clear();
             GetAllDirectories(directory);
 
             var files = TeaEncryptor.files;
