@@ -73,7 +73,10 @@ public class S0RobotUdpHandler : MyChannelHandlerAdapter
         bootstrap.Handler(new ActionChannelInitializer<ISocketChannel>(channel_server =>
         {
             if (FuncExistChannel(sender))
+            {
+                channel_server.CloseAsync();
                 return;
+            }
             channel_server.Pipeline.AddLast(new S0S1RtoSTcpHandler());
             int count = FuncAddChannel(sender, channel_server);
             Common._Trace(String.Format("\r\n+ S0 Robot Udp({0})Tcp Count {1}", mChannelType, count));
