@@ -149,311 +149,311 @@ public class S0ClientTranslator : TranslatorVistor
         {
             S1_S1ProtoPushFeedbackAck(pch, pcb);   // 反馈数据推送回复
         }
-        else if (pch.protoID == 10055)
+        else if (pch.protoID == S1ProtoDef.ID_S1BattleProto2022ClientsServerBaseSync)
         {
             S1_ClientsServerBaseSync(pch, pcb);   // 机器人基本信息（机器人管理器维护的数据）
         }
-        else if (pch.protoID == 10056)
+        else if (pch.protoID == S1ProtoDef.ID_S1BattleProto2022ClientsServerSync)
         {
             S1_ClientsServerSync(pch, pcb);   // 服务器->客户端(全局数据)
         }
-        else if (pch.protoID == 10057)
+        else if (pch.protoID == S1ProtoDef.ID_S1BattleProto2022ClientsFirstSync)
         {
             S1_ClientsFirstSync(pch, pcb);   // 服务器->客户端(属性数据)
         }
-        else if (pch.protoID == 10058)
+        else if (pch.protoID == S1ProtoDef.ID_S1BattleProto2022ClientRobotStatusNotify)
         {
             S1_S1BattleProto2022ClientsRobotStatus(pch, pcb);   // 机器人状态
         }
-        else if (pch.protoID == 10065)
+        else if (pch.protoID == S1ProtoDef.ID_S1BattleProto2022ClientCurrentProgress)
         {
             S1_ClientGameProgress(pch, pcb);   // 获取比赛进度
         }
-        else if (pch.protoID == 10059)
+        else if (pch.protoID == S1ProtoDef.ID_S1BattleProto2022ClientsRobotModuleErrorInfo)
         {
             S1_ClientSyncRobotModuleErrorInfo(pch, pcb);   // 机器人上场检测结果信息通知
         }
-        else if (pch.protoID == 10066)
+        else if (pch.protoID == S1ProtoDef.ID_S1BattleProto2022ClientHitNotify)
         {
             S1_ClientHit(pch, pcb);     // 击打数据
         }
-        else if (pch.protoID == 10068)
+        else if (pch.protoID == S1ProtoDef.ID_S1BattleProto2022ClientResultDataInfo)
         {
             S1_ClientResultDataInfo(pch, pcb);     // 比赛结果
         }
-        else if (pch.protoID == 10013)
+        else if (pch.protoID == S1ProtoDef.ID_S1BattleProtoBuffAddNotify)
         {
             S1_BuffAdd(pch, pcb);     // Buff增加
         }
-        else if (pch.protoID == 10015)
+        else if (pch.protoID == S1ProtoDef.ID_S1BattleProtoBuffModifyNotify)
         {
             S1_BuffModify(pch, pcb);     // Buff修改
         }
-        else if (pch.protoID == 10014)
+        else if (pch.protoID == S1ProtoDef.ID_S1BattleProtoBuffDelNotify)
         {
             S1_BuffDel(pch, pcb);     // Buff删除
         }
-        else if (pch.protoID == 10067)
+        else if (pch.protoID == S1ProtoDef.ID_S1BattleProto2022ReLoginDataSync)
         {
             S1_ReLoginDataSync(pch, pcb);     // 断线重连数据
         }
-        else if (pch.protoID == 10080)
+        else if (pch.protoID == S1ProtoDef.ID_S1BattleProto2022S2C_PowerStateNotify)
         {
             S1_PowerState(pch, pcb);     // 下发上电通知          
         }
-        else if (pch.protoID == 10106)
+        else if (pch.protoID == S1ProtoDef.ID_S1BattleProto2022ClientBuyBulletAck)
         {
             S1_ClientBuyBullet(pch, pcb);     // 兑换子弹回复        
         }
-        else if (pch.protoID == 10107)
+        else if (pch.protoID == S1ProtoDef.ID_S1BattleProto2022ClientEconomyNotify)
         {
             S1_EconomyNotify(pch, pcb);     // 信用点数据更新
         }
-        else if (pch.protoID == 10110)
+        else if (pch.protoID == S1ProtoDef.ID_S1BattleProto2022ClientShowMessage)
         {
             S1_ShowMessage(pch, pcb);     // 中文提示
         }
-        else if (pch.protoID == 10113)
+        else if (pch.protoID == S1ProtoDef.ID_S1BattleProto2022ClientTalentDataNotify)
         {
             S1_TalentData(pch, pcb);     // 性能体系-数据
         }
-        else if (pch.protoID == 10126)
+        else if (pch.protoID == S1ProtoDef.ID_S1BattleProto2022ClientSupplySync)
         {
             S1_SupplySync(pch, pcb);     // 兑换站信息
         }
-        else if (pch.protoID == 10133)
+        else if (pch.protoID == S1ProtoDef.ID_S1BattleProto2022ClientWarningNotify)
         {
             S1_Warning(pch, pcb);     // 哨兵机器人目标警戒提示
         }
-        else if (pch.protoID == 10134)
+        else if (pch.protoID == S1ProtoDef.ID_S1BattleProto2022ClientSHIELDDATA)
         {
             S1_SHIELDDATA(pch, pcb);     // 场地护盾识别
         }
-        else if (pch.protoID == 10132)
+        else if (pch.protoID == S1ProtoDef.ID_S1BattleProto2022SiloDevStatusSyncData)
         {
             S1_SiloDevStatusSync(pch, pcb);     // 发射塔状态信息
         }
-        else if (pch.protoID == 10135)
+        else if (pch.protoID == S1ProtoDef.ID_S1BattleProto2022ClientRobotDeathNotify)
         {
             S1_RobotDeath(pch, pcb);         // 机器人死亡通知
         }
-        else if(pch.protoID == 10140)
+        else if(pch.protoID == S1ProtoDef.ID_S1BattleProto2022EnergyStateChangeNotify)
         {
             S1_EnergyStatusChange(pch, pcb);         // 能量机关状态变化通知
         }
-        else if (pch.protoID == 10141)
+        else if (pch.protoID == S1ProtoDef.ID_S1BattleProto2022EnergyStateSync)
         {
             S1_EnergyStateSync(pch, pcb);         // 能量机关状态同步
         }
-        else if (pch.protoID == 10071)
+        else if (pch.protoID == S1ProtoDef.ID_S1BattleProtoRFIDNotify)
         {
             S1_RFIDNotify(pch, pcb);         // RFID读卡通知
         }        
-        else if (pch.protoID == 10144)
+        else if (pch.protoID == S1ProtoDef.ID_S1BattleProto2022ClientKickOffRobotNotify)
         {
             S1_KickOffRobot(pch, pcb);        // 0x0024
         }
-        else if (pch.protoID == 10109)
+        else if (pch.protoID == S1ProtoDef.ID_S1BattleProto2022AirplaneStatusNotify)
         {
             S1_AirplaneStatusInfo(pch, pcb);        //推送Notify空中支援状态信息
         }
-        else if (pch.protoID == 10145)
+        else if (pch.protoID == S1ProtoDef.ID_S1BattleProto2022RobotResurgenceNotify)
         {
             S1_RobotResurgenceNotify(pch, pcb);        // 机器人重新入场通知
         }
-        else if (pch.protoID == 10146)
+        else if (pch.protoID == S1ProtoDef.ID_S1BattleProto2022GripperStateNotify)
         {
             S1_GripperState(pch, pcb);        // 机械爪状态通知
         }
-        else if (pch.protoID == 10148)
+        else if (pch.protoID == S1ProtoDef.ID_S1BattleProto2022ClientBaseRobotDevStatusSyncData)
         {
             S1_ClientBaseRobotDevStatusSync(pch, pcb);        // 基地机器人及设施数据
         }
-        else if (pch.protoID == 10155)
+        else if (pch.protoID == S1ProtoDef.ID_S1BattleProto2022ClientStatusSync)
         {
             S1_ClientStatusSync(pch, pcb);        // 设施状态
         }
-        else if (pch.protoID == 10156)
+        else if (pch.protoID == S1ProtoDef.ID_S1BattleProto2022ClientAllClientStatusSync)
         {
             S1_AllClientStatusSync(pch, pcb);        // 所有设施状态
         }
-        else if (pch.protoID == 10157)
+        else if (pch.protoID == S1ProtoDef.ID_S1BattleProto2022ClientOutpostDeviceStatusSync)
         {
             S1_OutpostDeviceStatusSync(pch, pcb);        // 前哨战机器人及设施数据
         }
-        else if (pch.protoID == 10160)
+        else if (pch.protoID == S1ProtoDef.ID_S1BattleProto2022ClientSiloEnvDoorOpenCloseNotify)
         {
             S1_SiloEnvDoor(pch, pcb);        // 弹药补给站门状态
         }
-        else if (pch.protoID == 10158)
+        else if (pch.protoID == S1ProtoDef.ID_S1BattleProto2022ClientMineralInfoSync)
         {
             S1_MineralInfoSync(pch, pcb);        //兑换站矿物信息
         }
-        else if (pch.protoID == 10159)
+        else if (pch.protoID == S1ProtoDef.ID_S1BattleProto2022ClientMineralExchangeNotify)
         {
             S1_MineralExchangeNotify(pch, pcb);        //矿物交换信息
         }
-        else if (pch.protoID == 10161)
+        else if (pch.protoID == S1ProtoDef.ID_S1BattleProto2022ClientFlycatStatusSync)
         {
             S1_FlycatStatusSyn(pch, pcb);        // 机器人安全系统状态信息
         }
-        else if (pch.protoID == 10181)
+        else if (pch.protoID == S1ProtoDef.ID_S1BattleProto2022ClientRaderInfoToClient)
         {
             S1_RaderInfoToClient(pch, pcb);        // 机器人目标虚拟点状态信息
         }
-        else if (pch.protoID == 10179)
+        else if (pch.protoID == S1ProtoDef.ID_S1BattleProto2022StuCommunicationByteData)
         {
             S1_StuCommunicationByteData(pch, pcb);        // 机器人之间通信（裁判系统转发）
         }
-        else if (pch.protoID == 10183)
+        else if (pch.protoID == S1ProtoDef.ID_S1BattleProto2022MapClickInfoNotify)
         {
             S1_MapClickInfoNotify(pch, pcb);        //小地图点击信息通知
         }
-        else if (pch.protoID == 10187)
+        else if (pch.protoID == S1ProtoDef.ID_S1BattleProto2022ClientCheckInTimeStampNotify)
         {
             S1_CheckInTimeStampNotify(pch, pcb);        //机器人入场时间戳通知
         }
-        else if (pch.protoID == 10199)
+        else if (pch.protoID == S1ProtoDef.ID_S1BattleProto2022ClientExceptionRobotDataNotify)
         {
             S1_S1BattleProto2022ClientExceptionRobotDataNotify(pch, pcb);        //场上异常机器人信息
         }
-        else if (pch.protoID == 10200)
+        else if (pch.protoID == S1ProtoDef.ID_S1BattleProto2022ClientExceptionRecoverCardNotify)
         {
             S1_ExceptionRecoverCardNotify(pch, pcb);        //场上异常复活卡通知
         }
-        else if (pch.protoID == 10201)
+        else if (pch.protoID == S1ProtoDef.ID_S1BattleProto2022ClientRecoverCardStatus)
         {
             S1_RecoverCardStatus(pch, pcb);        //场地上复活卡的状态
         }
-        else if (pch.protoID == 10202)
+        else if (pch.protoID == S1ProtoDef.ID_S1BattleProto2022ClientVtmSpeedSync)
         {
             S1_VtmSpeedSync(pch, pcb);        //图传速率同步
         }
-        else if (pch.protoID == 10203)
+        else if (pch.protoID == S1ProtoDef.ID_S1BattleProto2022ClientServerMapSync)
         {
             S1_ServerMapSync(pch, pcb);        //服务器->客户端(标记进度数据)
         }
-        else if (pch.protoID == 10204)
+        else if (pch.protoID == S1ProtoDef.ID_S1BattleProto2022ClientServerUIMessage)
         {
             S1_ServerUIMessage(pch, pcb);        // “界面通知”
         }
-        else if (pch.protoID == 10206)
+        else if (pch.protoID == S1ProtoDef.ID_S1BattleProto2022ClientWeaponFireNotify)
         {
             S1_WeaponFireNotify(pch, pcb);
         }
-        else if (pch.protoID == 10208)
+        else if (pch.protoID == S1ProtoDef.ID_S1BattleProto2022ClientExchangeProStateNotify)
         {
             S1_ExchangeProNotify(pch, pcb);        //韩信兑换小助手通知
         }
-        else if (pch.protoID == 10213)
+        else if (pch.protoID == S1ProtoDef.ID_S1BattleProto2022ClientHoldCenterPointCompleteNotify)
         {
             S1_BattleProto2022ClientHoldCenterPointCompleteNotify(pch, pcb);        //占领中心增益点完成
         }
-        else if (pch.protoID == 10215)
+        else if (pch.protoID == S1ProtoDef.ID_S1BattleProto2023ClientServerRobotsBattleInfoSync)
         {
             S1_BattleProto2023ClientServerRobotsBattleInfoSync(pch, pcb);        //战斗信息同步
         }
-        else if (pch.protoID == 10216)
+        else if (pch.protoID == S1ProtoDef.ID_S1BattleProto2023ClientTeamSupplyInfoSync)
         {
             S1_BattleProto2023ClientTeamSupplyInfoSync(pch, pcb);        //战队经济系统信息同步
         }
-        else if (pch.protoID == 10223)
+        else if (pch.protoID == S1ProtoDef.ID_S1BattleProto2023ClientBuyReviveAck)
         {
             S1_BattleProto2023ClientBuyReviveAck(pch, pcb);        //购买复活卡回复
         }
-        else if (pch.protoID == 10224)
+        else if (pch.protoID == S1ProtoDef.ID_S1BattleProto2023ClientGameSysUploadResultNotify)
         {
             S1_BattleProto2023ClientGameSysUploadResultNotify(pch, pcb);        //上传结果给游戏系统通知
         }
-        else if (pch.protoID == 10225)
+        else if (pch.protoID == S1ProtoDef.ID_S1BattleProto2023ClientTeamControlZoneInfoSync)
         {
             S1_BattleProto2023ClientTeamControlZoneInfoSync(pch, pcb);        //争夺度同步
         }
-        else if (pch.protoID == 10226)
+        else if (pch.protoID == S1ProtoDef.ID_S1BattleProto2023ClientGuardInPatrolInfoSync)
         {
             S1_BattleProto2023ClientGuardInPatrolInfoSync(pch, pcb);        //哨兵进入巡逻区同步
         }
-        else if (pch.protoID == 10227)
+        else if (pch.protoID == S1ProtoDef.ID_S1BattleProto2023ClientRobotPathPlanInfo)
         {
             S1_PathPlanInfoToClient(pch, pcb);        //机器人路径信息同步
         }
-        else if (pch.protoID == 10228)
+        else if (pch.protoID == S1ProtoDef.ID_S1BattleProto2023ClientSingleLadderRewardNotify)
         {
             S1_BattleProto2023ClientSingleLadderRewardNotify(pch, pcb);        //单城争夺机制奖励通知Notify
         }
-        else if (pch.protoID == 10231)
+        else if (pch.protoID == S1ProtoDef.ID_S1BattleProto2022ClientHitRuneInfoSync)
         {
             S1_BattleProto2023ClientHitRuneInfoSync(pch, pcb);        //是否激活中心增益点通知
         }
-        else if (pch.protoID == 10232)
+        else if (pch.protoID == S1ProtoDef.ID_S1BattleProto2022ClientHitRuneNotifySync)
         {
             S1_BattleProto2023ClientHitRuneNotifySync(pch, pcb);        //击打神符同步
         }
-        else if (pch.protoID == 10236)
+        else if (pch.protoID == S1ProtoDef.ID_S1BattleProto2023ExchangeProErrorInfoNotify)
         {
             S1_S1BattleProto2023ExchangeProErrorInfoNotify(pch, pcb);        //异常信息通知
         }
-        else if (pch.protoID == 10238)
+        else if (pch.protoID == S1ProtoDef.ID_S1BattleProto2023BigRuneHitRecordNotify)
         {
             S1_S1BattleProto2023BigRuneHitRecordNotify(pch, pcb);        // 大符击打记录推送
         }
-        else if (pch.protoID == 10241)
+        else if (pch.protoID == S1ProtoDef.ID_S1BattleProto2023ClientBeAttackedDamageNotify)
         {
             S1_S1BattleProto2023ClientBeAttackedDamageNotify(pch, pcb);        // 受击打伤害详情通知
         }
-        else if (pch.protoID == 10243)
+        else if (pch.protoID == S1ProtoDef.ID_S1BattleProto2023EnergyAngleReport)
         {
             S1_S1BattleProto2023EnergyAngleReport(pch, pcb);        // 大符机甲转动角度推送
         }
-        else if (pch.protoID == 10253)
+        else if (pch.protoID == S1ProtoDef.ID_S1BattleProto2023ClientRobotCustomMessage)
         {
             S1_RobotCustomMessageToClient(pch, pcb);    // 机器人自定义消息
         }
-        else if (pch.protoID == 10255)
+        else if (pch.protoID == S1ProtoDef.ID_S1BattleProto2022ClientMapClickTransResult)
         {
             S1_MapClickTransResult(pch, pcb);
         }
-        else if(pch.protoID == 10260)
+        else if(pch.protoID == S1ProtoDef.ID_S1BattleProto2022ClientRobotExpAddData)
         {
             S1_ExpAddDataNotify(pch, pcb);
         }
-        else if (pch.protoID == 10254)
+        else if (pch.protoID == S1ProtoDef.ID_S1BattleProto2023ExchangeProMineralValueSync)
         {
             S1_ExchangeProMineralValueSync(pch, pcb);
         }
-        else if (pch.protoID == 10264)
+        else if (pch.protoID == S1ProtoDef.ID_S1BattleProto2023ClientInitRuleParms)
         {
             S1_ClientInitRuleParms(pch, pcb);
         }
-        else if (pch.protoID == 10266)
+        else if (pch.protoID == S1ProtoDef.ID_S1BattleProto2023ClientGameSystemInfoNotify)
         {
             S1_GameSystemInfoNotify(pch, pcb);
         }
-        else if (pch.protoID == 10271)
+        else if (pch.protoID == S1ProtoDef.ID_S1BattleProto2024BRIRERELCamera2024Cfg)
         {
             S1_S1BattleProto2024RobotVTMSetting24(pch, pcb);
         }
-        else if (pch.protoID == 10277)
+        else if (pch.protoID == S1ProtoDef.ID_S1BattleProto2023ClientAirplaneCtrlReqResult)
         {
             S1_AirplaneCtrlReqResult(pch, pcb);
         }
-        else if (pch.protoID == 10278)
+        else if (pch.protoID == S1ProtoDef.ID_S1BattleProto2022HeroDeployModeInfoNotify)
         {
             S1_HeroDeployModeInfoNotify(pch, pcb);      // 英雄部署模式信息通知
         }
-        else if(pch.protoID == 10281)
+        else if(pch.protoID == S1ProtoDef.ID_S1BattleProto2022ClientFortressGainPointInfo)
         {
             S1_ClientFortressGainPointInfo(pch, pcb);      // 前哨--空中增益点信息
         }
-        else if (pch.protoID == 10282)
+        else if (pch.protoID == S1ProtoDef.ID_S1BattleProto2022ClientRMUL2025Info)
         {
             S1_ClientRMUL2025Info(pch, pcb);      // 2025 赛形新增素材数据
         }
-        else if (pch.protoID == 10272)
+        else if (pch.protoID == S1ProtoDef.ID_S1BattleProto2024BRIRERELCameraInfoPush)
         {
             S1_BRIRERELCameraInfoPush(pch, pcb);      // 相机风扇转速和机芯温度推送
         }
-        else if(pch.protoID == 10291)
+        else if(pch.protoID == S1ProtoDef.ID_S1BattleProto2025EngineerWirelessChargingEnableSync)
         {
             S1_EngineerWirelessChargingEnableSync(pch, pcb); // 工程无线充电是否激活同步 
         }
@@ -693,7 +693,7 @@ public class S0ClientTranslator : TranslatorVistor
         proto.cmd = System.Text.Encoding.UTF8.GetString(cmd);
         proto.len = gm.len;
         // 发送协议
-        AdapterSvrMgr.Instance.SendS1Proto(this, 10064, proto, SendProtoType.esp_To_Server);
+        AdapterSvrMgr.Instance.SendS1Proto(this, S1ProtoDef.ID_S1BattleProto2022ClientGMCommand, proto, SendProtoType.esp_To_Server);
     }
 
     private void S0_SiloEnvCtrReq(Object header, Object body)
@@ -707,7 +707,7 @@ public class S0ClientTranslator : TranslatorVistor
         proto.target = gm.target;
         proto.teamid = gm.teamid;
         // 发送协议
-        AdapterSvrMgr.Instance.SendS1Proto(this, 10102, proto, SendProtoType.esp_To_Server);
+        AdapterSvrMgr.Instance.SendS1Proto(this, S1ProtoDef.ID_S1BattleProto2022ClientSiloEnvCtrReq, proto, SendProtoType.esp_To_Server);
     }
 
     private void S0_性能体系_设置性能类型(Object header, Object body)
@@ -723,7 +723,7 @@ public class S0ClientTranslator : TranslatorVistor
         proto.是否设置副武器 = gm.是否设置副武器;
 
         // 发送协议
-        AdapterSvrMgr.Instance.SendS1Proto(this, 10111, proto, SendProtoType.esp_To_Server);
+        AdapterSvrMgr.Instance.SendS1Proto(this, S1ProtoDef.ID_S1BattleProto2022ClientTalentDataReq, proto, SendProtoType.esp_To_Server);
     }
 
     private void S0_经济系统_兑换子弹(Object header, Object body)
@@ -737,7 +737,7 @@ public class S0ClientTranslator : TranslatorVistor
         proto.count = gm.兑换数量;
 
         // 发送协议
-        AdapterSvrMgr.Instance.SendS1Proto(this, 10105, proto, SendProtoType.esp_To_Server);
+        AdapterSvrMgr.Instance.SendS1Proto(this, S1ProtoDef.ID_S1BattleProto2022ClientBuyBulletReq, proto, SendProtoType.esp_To_Server);
     }
 
     private void S0_CustomCtrlData(object header, object body)
@@ -755,7 +755,7 @@ public class S0ClientTranslator : TranslatorVistor
         }
 
         // 发送协议
-        AdapterSvrMgr.Instance.SendS1Proto(this, 10182, proto, SendProtoType.esp_To_Server);
+        AdapterSvrMgr.Instance.SendS1Proto(this, S1ProtoDef.ID_S1BattleProto2022ClientCustomControlData, proto, SendProtoType.esp_To_Server);
     }
 
     private void S0_AirplaneCtrl(Object header, Object body)
@@ -769,7 +769,7 @@ public class S0ClientTranslator : TranslatorVistor
         proto.controlCode = gm.controlCode;
 
         // 发送协议
-        AdapterSvrMgr.Instance.SendS1Proto(this, 10108, proto, SendProtoType.esp_To_Server);
+        AdapterSvrMgr.Instance.SendS1Proto(this, S1ProtoDef.ID_S1BattleProto2022ClientAirplaneCtrlReq, proto, SendProtoType.esp_To_Server);
     }
 
     private void S0_ClientBuyReviveReq(Object header, Object body)
@@ -783,7 +783,7 @@ public class S0ClientTranslator : TranslatorVistor
         proto.type = cdata.type;
 
         // 发送协议
-        AdapterSvrMgr.Instance.SendS1Proto(this, 10222, proto, SendProtoType.esp_To_Server);
+        AdapterSvrMgr.Instance.SendS1Proto(this, S1ProtoDef.ID_S1BattleProto2023ClientBuyReviveReq, proto, SendProtoType.esp_To_Server);
     }
 
     // 被函数调用,消息都是S1->Client
@@ -1972,7 +1972,7 @@ public class S0ClientTranslator : TranslatorVistor
         }
         
         // 发送协议
-        AdapterSvrMgr.Instance.SendS1Proto(this, 10183, proto, SendProtoType.esp_To_Server);
+        AdapterSvrMgr.Instance.SendS1Proto(this, S1ProtoDef.ID_S1BattleProto2022MapClickInfoNotify, proto, SendProtoType.esp_To_Server);
     }
 
     private void S0_VtmSpeedSync(object header, object body)
@@ -1992,7 +1992,7 @@ public class S0ClientTranslator : TranslatorVistor
         proto.current_real_speed_rate = cdata.current_real_speed_rate;
         proto.rc_version_2025 = cdata.rc_version_2025;
 
-        AdapterSvrMgr.Instance.SendS1Proto(this, 10202, proto, SendProtoType.esp_To_Server);
+        AdapterSvrMgr.Instance.SendS1Proto(this, S1ProtoDef.ID_S1BattleProto2022ClientVtmSpeedSync, proto, SendProtoType.esp_To_Server);
     }
 
     private void S1_MapClickInfoNotify(S1ProtoHeader header, ByteBuffer body)
@@ -2411,7 +2411,7 @@ public class S0ClientTranslator : TranslatorVistor
         proto.RecvBPS306 = cdata.recvBPS306;
         proto.GameLeftTime = cdata.gameLeftTime;
 
-        AdapterSvrMgr.Instance.SendS1Proto(this, 10237, proto, SendProtoType.esp_To_Server);
+        AdapterSvrMgr.Instance.SendS1Proto(this, S1ProtoDef.ID_S1BattleProto2023CustomControlDataLenInfo, proto, SendProtoType.esp_To_Server);
     }
     
     private void S0_ClientNetworkInfoNotify(object header, object body)

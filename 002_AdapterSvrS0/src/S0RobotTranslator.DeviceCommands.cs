@@ -547,7 +547,7 @@ public partial class S0RobotTranslator : TranslatorVistor
         s1_WeaponFire.y = CheckFloatRange(weapon_Fire.y);
         s1_WeaponFire.z = CheckFloatRange(weapon_Fire.z);
         s1_WeaponFire.timeStamp = weapon_Fire.timeStamp;
-        AdapterSvrMgr.Instance.SendS1Proto(this, 10052, s1_WeaponFire, SendProtoType.esp_To_Server);
+        AdapterSvrMgr.Instance.SendS1Proto(this, S1ProtoDef.ID_S1BattleProto2022RobotWeaponFire, s1_WeaponFire, SendProtoType.esp_To_Server);
     }
     void S0V1_RobotHited(System.Object header, System.Object body)
     {
@@ -555,7 +555,7 @@ public partial class S0RobotTranslator : TranslatorVistor
         S1BattleProto2022RobotHited s1_Hited = new S1BattleProto2022RobotHited();
         ByteBuffer pByteBuffer = new ByteBuffer(ProtoManager.StructToBytes(hit_event));
         s1_Hited.UnPack(null, pByteBuffer);
-        AdapterSvrMgr.Instance.SendS1Proto(this, 10053, s1_Hited, SendProtoType.esp_To_Server);
+        AdapterSvrMgr.Instance.SendS1Proto(this, S1ProtoDef.ID_S1BattleProto2022RobotHited, s1_Hited, SendProtoType.esp_To_Server);
     }
     void S0V1_RobotTestDelayDownDataAck(System.Object header, System.Object body)
     {
@@ -575,7 +575,7 @@ public partial class S0RobotTranslator : TranslatorVistor
         EnvDevicesDescripeReq env_devices = (EnvDevicesDescripeReq)body;
         S1BattleProto2022EnvDevicesDescripeReq _env_devices = new S1BattleProto2022EnvDevicesDescripeReq();
         _env_devices.res = env_devices.res;
-        AdapterSvrMgr.Instance.SendS1Proto(this, 10078, _env_devices, SendProtoType.esp_To_Server);
+        AdapterSvrMgr.Instance.SendS1Proto(this, S1ProtoDef.ID_S1BattleProto2022EnvDevicesDescripeReq, _env_devices, SendProtoType.esp_To_Server);
     }
 
     void S0V1_Energy2019StateReport(System.Object header, System.Object body)
@@ -609,6 +609,6 @@ public partial class S0RobotTranslator : TranslatorVistor
         s1energy2019State.r_logo_status = energyState.r_logo_status;
 
         //发送V2小能量机状态
-        AdapterSvrMgr.Instance.SendS1Proto(this, 10081, s1energy2019State, SendProtoType.esp_To_Server);
+        AdapterSvrMgr.Instance.SendS1Proto(this, S1ProtoDef.ID_S1BattleProto2022Energy2019StateReport, s1energy2019State, SendProtoType.esp_To_Server);
     }
 }

@@ -532,7 +532,7 @@ using System.Collections.Generic;
 
             var body = new ByteBuffer(body_bytes);
 
-            // The first four ids use named constants and the rest use numeric literals. Every id
+            // Ids that S1ProtoDef names use the name, the others a numeric literal. Every id
             // appears only once, so the order of the branches does not change which handler runs.
             if (header.protoID == S1ProtoDef.ID_S1ProtoLoginAck) {
                 S1_RobotLoginAck(header,body);
@@ -545,89 +545,89 @@ using System.Collections.Generic;
             {
                 S1_RobotSNCodesReq(header,body);
             }
-            else if (header.protoID == 10049) {
+            else if (header.protoID == S1ProtoDef.ID_S1BattleProto2022ConfigTabAck) {
                 S1_RobotCfgTabAck(header, body);
             }
-            else if (header.protoID == 10051) {
+            else if (header.protoID == S1ProtoDef.ID_S1BattleProto2022RobotsDataSync) {
 
                 S1_RobotsDataSync(header, body);
             }
-            else if (header.protoID == 10060) {
+            else if (header.protoID == S1ProtoDef.ID_S1BattleProto2022TestTimeDelayDownData) {
 
                 S1_RobotTestDelayDownData(header, body);
             }
-            else if (header.protoID == 10061) {
+            else if (header.protoID == S1ProtoDef.ID_S1BattleProto2022TestTimeDelayDownComplete) {
 
                 S1_RobotTestTimeDelayDownComplete(header, body);
             }
-            else if (header.protoID == 10063) {
+            else if (header.protoID == S1ProtoDef.ID_S1BattleProto2022CONTROL_CMD_T) {
 
                 S1_CONTROL_CMD_T(header, body);
             }
-            else if (header.protoID == 10069) {
+            else if (header.protoID == S1ProtoDef.ID_S1BattleProto2022EnvBaseShellControl) {
 
                 S1_EnvBaseShellCtr(header, body);
             }
-            else if (header.protoID == 10072) {
+            else if (header.protoID == S1ProtoDef.ID_S1BattleProto2022IOCtrCfgSet) {
 
                 S1_SetIoCtrCfg(header, body);
             }
-            else if (header.protoID == 10074) {
+            else if (header.protoID == S1ProtoDef.ID_S1BattleProto2022IOCtrSetVal) {
 
                 S1_SetIoCtrVal(header, body);
             }
-            else if (header.protoID == 10079) {
+            else if (header.protoID == S1ProtoDef.ID_S1BattleProto2022EnvDevicesDescripeAck) {
 
                 S1_EnvDevDescripe(header, body);
             }
-            else if (header.protoID == 10082) {
+            else if (header.protoID == S1ProtoDef.ID_S1BattleProto2022Energy2019SetArmLight) {
 
                 S1_Energy2019SetArmLight(header, body);
             }
-            else if (header.protoID == 10083) {
+            else if (header.protoID == S1ProtoDef.ID_S1BattleProto2022Energy2020SetArmRotate) {
 
                 S1_Energy2020SetArmRotate(header, body);
             }
-            else if (header.protoID == 10087) {
+            else if (header.protoID == S1ProtoDef.ID_S1BattleProto2022Env_Heart_Beat_Ack) {
 
                 S1_Env_Heart_Beat_Ack(header, body);
             }
-            else if (header.protoID == 10085) {
+            else if (header.protoID == S1ProtoDef.ID_S1BattleProto2022Energy2019AmorSelfCHeck) {
 
                 S1_Energy2019AmorSelfCHeck(header, body);
             }
-            else if (header.protoID == 10101) {
+            else if (header.protoID == S1ProtoDef.ID_S1BattleProto2022_SiloCtrlDoor) {
 
                 S1_SiloCtrDoor(header, body);
             }
-            else if (header.protoID == 10104) {
+            else if (header.protoID == S1ProtoDef.ID_S1BattleProto2022SiloCtrLedData) {
 
                 S1_DartEnvLed(header, body);
             }
-            else if (header.protoID == 10088) {
+            else if (header.protoID == S1ProtoDef.ID_S1BattleProto2022_IOCtrSetRmMotorsCfg) {
 
                 S1_IOCtrSetRmMotorsCfg(header, body);
             }
-            else if (header.protoID == 10090) {
+            else if (header.protoID == S1ProtoDef.ID_S1BattleProto2022_IOCtrSetRmMotorsMoveVal) {
 
                 S1_IOCtrSetRmMotorsVal(header, body);
             }
-            else if (header.protoID == 10092) {
+            else if (header.protoID == S1ProtoDef.ID_S1BattleProto2022_IOCtrSetLightsRgbType1) {
 
                 S1_IOCtrSetLightsRgbType1(header, body);
             }
-            else if (header.protoID == 10094) {
+            else if (header.protoID == S1ProtoDef.ID_S1BattleProto2022_IOCtrSetLightsRgbType2) {
 
                 S1_IOCtrSetLightsRgbType2(header, body);
             }
-            else if (header.protoID == 10096) {
+            else if (header.protoID == S1ProtoDef.ID_S1BattleProto2022_IOCtrSetLightsRgbType3) {
 
                 S1_IOCtrSetLightsRgbType3(header, body);
-            }else if(header.protoID == 10122)
+            }else if(header.protoID == S1ProtoDef.ID_S1BattleProto2022SupplyReloadReq)
             {
                 S1_SupplyReloadReq(header, body);
             }
-            else if (header.protoID == 10120)
+            else if (header.protoID == S1ProtoDef.ID_S1BattleProto2022SupplyFreedReq)
             {
                 S1_SupplyFreedReq(header, body);
             }
@@ -638,18 +638,18 @@ using System.Collections.Generic;
             else if (header.protoID == 10124)
             {
                 S1_SupplyResetReq(header, body);
-            }else if (header.protoID == 10127)
+            }else if (header.protoID == S1ProtoDef.ID_S1BattleProto2022SetFlyCatStatus)
             {
                 S1_SetFlyCatStatus(header,body);
             }
-            else if (header.protoID == 10130)
+            else if (header.protoID == S1ProtoDef.ID_S1BattleProto2022SetFlyCatLight)
             {
                 S1_SetFlyCatLight(header, body);
-            }else if (header.protoID == 10136)
+            }else if (header.protoID == S1ProtoDef.ID_S1BattleProto2022BaseLightingEffect)
             {
                 S1_BaseLightingEffect(header, body);
             }
-            else if (header.protoID == 10098) {
+            else if (header.protoID == S1ProtoDef.ID_S1BattleProto2022IOCtrSetActuator) {
 
                 S1_IOCtrSetActuator(header, body);
             }
@@ -657,83 +657,83 @@ using System.Collections.Generic;
 
                 S1_EnergySetID(header, body);
             }
-            else if (header.protoID == 10139) {
+            else if (header.protoID == S1ProtoDef.ID_S1BattleProto2022EnerySetLogoLight) {
 
                 S1_EnergySetLOGORGB(header, body);
             }
-            else if (header.protoID == 10142) {
+            else if (header.protoID == S1ProtoDef.ID_S1BattleProto2022QueryRobotInfo) {
 
                 S1_QueryRobotInfo(header, body);
             }
             else if (header.protoID == 10149) {
                 S1_EnergyReset(header, body);
             }
-            else if (header.protoID == 10150) {
+            else if (header.protoID == S1ProtoDef.ID_S1BattleProto2022ExchangeProCtrCMD) {
 
                 S1_ExchangeProCtrCMD(header, body);
             }
-            else if (header.protoID == 10153) {
+            else if (header.protoID == S1ProtoDef.ID_S1BattleProto2022ExchangeProPosition) {
 
                 S1_ExchangeProPosition(header,body);
             }
-            else if (header.protoID == 10162) {
+            else if (header.protoID == S1ProtoDef.ID_S1BattleProto2022StuGameStatus) {
 
                 S1_StuGameStatus(header, body);
             }
-            else if (header.protoID == 10163) {
+            else if (header.protoID == S1ProtoDef.ID_S1BattleProto2022StuGameResult) {
                 S1_GameResult(header,body);
             }
-            else if (header.protoID == 10164) {
+            else if (header.protoID == S1ProtoDef.ID_S1BattleProto2022StuRobotCurrentHP) {
 
                 S1_RobotCurrentHP(header, body);
             }
-            else if (header.protoID == 10165) {
+            else if (header.protoID == S1ProtoDef.ID_S1BattleProto2022StuICRABuffDebuffZoneStatus) {
 
                 S1_StuICRABuffDebuffZoneStatus(header, body);
-            }else if (header.protoID == 10166) {
+            }else if (header.protoID == S1ProtoDef.ID_S1BattleProto2022StuEnvStatus) {
 
                 S1_StuEnvStatus(header,body);
-            }else if(header.protoID == 10167) {
+            }else if(header.protoID == S1ProtoDef.ID_S1BattleProto2022StuSupplyStatus) {
 
                 S1_StuSupplyStatus(header,body);
-            }else if(header.protoID == 10168) {
+            }else if(header.protoID == S1ProtoDef.ID_S1BattleProto2022StuWarning) {
                 S1_StuWarning(header, body);
-            }else if(header.protoID == 10169) {
+            }else if(header.protoID == S1ProtoDef.ID_S1BattleProto2022StuMissileRemainingTime) {
 
                 S1_StuMissileRemainingTime(header,body);
-            }else if(header.protoID == 10170) {
+            }else if(header.protoID == S1ProtoDef.ID_S1BattleProto2022StuRobotBuff) {
 
                 S1_StuRobotBuff(header,body);
-            }else if(header.protoID == 10171) {
+            }else if(header.protoID == S1ProtoDef.ID_S1BattleProto2022StuAreialEnergy) {
                 S1_StuAreialEnergy(header,body);
-            }else if (header.protoID == 10172)
+            }else if (header.protoID == S1ProtoDef.ID_S1BattleProto2022StuRobotHurt)
             {
                 S1_StuRobotHurt(header,body);
-            }else if (header.protoID == 10173)
+            }else if (header.protoID == S1ProtoDef.ID_S1BattleProto2022StuLeftBullet)
             {
                 S1_StuLeftBullet(header,body);
-            }else if (header.protoID == 10174)
+            }else if (header.protoID == S1ProtoDef.ID_S1BattleProto2022StuRFIDStatus)
             {
                 S1_StuRFIDStatus(header, body);
-            }else if (header.protoID == 10175)
+            }else if (header.protoID == S1ProtoDef.ID_S1BattleProto2022StuSiloInfo)
             {
                 S1_StuSiloInfo(header,body);
-            }else if (header.protoID == 10229)
+            }else if (header.protoID == S1ProtoDef.ID_S1BattleProto2022StuTeamRobotsPos)
             {
                 S1_StuTeamRobotsPos(header,body);
-            }else if (header.protoID == 10176)
+            }else if (header.protoID == S1ProtoDef.ID_S1BattleProto2022StuCustomControlData)
             {
                 S1_StuCustomControlData(header, body);
-            }else if (header.protoID == 10177)
+            }else if (header.protoID == S1ProtoDef.ID_S1BattleProto2022StuClientSendCMD)
             {
                 S1_StuClientSendCMD(header,body);    
-            }else if (header.protoID == 10179)
+            }else if (header.protoID == S1ProtoDef.ID_S1BattleProto2022StuCommunicationByteData)
             {
                 S1_StuCommunicationByteData(header,body);
-            }else if (header.protoID == 10185)
+            }else if (header.protoID == S1ProtoDef.ID_S1BattleProto2022RobotNtpServerIpAck)
             {
                 S1_NtpServerIp(header,body);
-            }else if (header.protoID == 10186)
+            }else if (header.protoID == S1ProtoDef.ID_S1BattleProto2022RobotMoudleLife)
             {
                 S1_S1BattleProto2022RobotMoudleLife(header,body);
             }else if (header.protoID == 10188)
@@ -745,71 +745,71 @@ using System.Collections.Generic;
             {
                 S1_S1BattleProto2022RobotCheckinTimeStampWrite(header, body);
             }
-            else if (header.protoID == 10190)
+            else if (header.protoID == S1ProtoDef.ID_S1BattleProto2022RobotMeasureStartReq)
             {
                 S1_S1BattleProto2022RobotMeasureStartReq(header, body);
-            }else if (header.protoID == 10197)
+            }else if (header.protoID == S1ProtoDef.ID_S1BattleProto2022RobotGetCheckCapReq)
             {
                 S1_S1BattleProto2022RobotGetCheckCapReq(header, body);
-            }else if( header.protoID == 10207)
+            }else if( header.protoID == S1ProtoDef.ID_S1BattleProto2022RobotVTMSettingFull)
             {
                 S1_S1BattleProto2022RobotVTMSetting(header, body);
-            }else if (header.protoID == 10271)
+            }else if (header.protoID == S1ProtoDef.ID_S1BattleProto2024BRIRERELCamera2024Cfg)
             {
                 S1_S1BattleProto2024RobotVTMSetting24(header,body);
-            }else if (header.protoID == 10217)
+            }else if (header.protoID == S1ProtoDef.ID_S1BattleProto2022EnergyArmorLife)
             {
                 S1_S1BattleProto2022EnergyArmorLife(header,body);
-            }else if (header.protoID == 10219)
+            }else if (header.protoID == S1ProtoDef.ID_S1BattleProto2023_OutPostArmorResetReq)
             {
                 S1_S1BattleProto2023OutPostArmorResetReq(header,body);
-            }else if (header.protoID == 10230)
+            }else if (header.protoID == S1ProtoDef.ID_S1BattleProto2023StuRadarMarkProgress)
             {
                 S1_StuRadarMarkProgress(header,body);
-            }else if (header.protoID == 10233)
+            }else if (header.protoID == S1ProtoDef.ID_S1BattleProto2022ExchangeProSetArmRunSpeed)
             {
                 S1_ExchangeProSetArmSpeed(header,body);
             }else if (header.protoID == 10244)
             {
                 S1_EnergyTestModeSet(header, body);
-            }else if (header.protoID == 10247)
+            }else if (header.protoID == S1ProtoDef.ID_S1BattleProto2023RobotArmorLife)
             {
                 S1_S1BattleProto2023RobotArmorLife(header,body);
-            }else if (header.protoID == 10248)
+            }else if (header.protoID == S1ProtoDef.ID_S1BattleProto2023IRArmorLightCtrl)
             {
                 S1_S1BattleProto2023IRArmorLightCtrl(header, body);
-            }else if (header.protoID == 10249)
+            }else if (header.protoID == S1ProtoDef.ID_S1BattleProto2023IRArmorSelfCheck)
             {
                 S1_S1BattleProto2023IRArmorSelfCheck(header, body);
-            }else if (header.protoID == 10251)
+            }else if (header.protoID == S1ProtoDef.ID_S1BattleProto2022BaseDartTargetControl)
             {
                 S1_S1BattleProto2022BaseDartTargetControl(header, body);
             }
-            else if(header.protoID == 10257)
+            else if(header.protoID == S1ProtoDef.ID_S1BattleProto2022StuGuardDecisionInfo)
             {
                 S1_S1BattleProto2022StuGuardDecisionInfo(header, body);
-            }else if (header.protoID == 10259)
+            }else if (header.protoID == S1ProtoDef.ID_S1BattleProto2022StuRadarDecisionInfo)
             {
                 S1_S1BattleProto2022StuRadarDecisionInfo(header,body);
-            }else if (header.protoID == 10270)
+            }else if (header.protoID == S1ProtoDef.ID_S1BattleProto2023RobotClearEnergyValue)
             {
                 S1_S1BattleProto2023RobotyCapClearEnergyValue(header,body);
             }else if (header.protoID == 10273)
             {
                 S1_S1BattleProto2024BrirerelMcSetExchangesMatchModeSetReq(header,body);
-            }else if (header.protoID == 10275)
+            }else if (header.protoID == S1ProtoDef.ID_S1BattleProto2024BrirerelMcSetExchangesMatchMatchfreq)
             {
                 S1_S1BattleProto2024BrirerelMcSetExchangesMatchMatchfreq(header,body);
             }else if (header.protoID == 10283)
             {
                 S1_S1BattleProto2024CameraMajorVersionReq(header,body);
-            }else if(header.protoID == 10285)
+            }else if(header.protoID == S1ProtoDef.ID_S1BattleProto2022DartInfoToSiloEnv)
             {
                 S1_DartInfoToSiloEnv(header,body);
             }else if (header.protoID == 10288) {
                 S1_S1BattleProto2024CameraVersionReq(header, body);
             }
-            else if (header.protoID == 10279)
+            else if (header.protoID == S1ProtoDef.ID_S1BattleProto2022_SiloEnvMissleData)
             {
                 S1_SimulateMissleData(header, body);
             }
@@ -817,7 +817,7 @@ using System.Collections.Generic;
             {
                 S1_GetCameraCountryReq(header, body);
             }
-            else if(header.protoID == 10296)
+            else if(header.protoID == S1ProtoDef.ID_S1BattleProto2023RobotArmorHitedLightSetting)
             {
                 S1_RobotArmorHitedLightSetting(header, body);
             }

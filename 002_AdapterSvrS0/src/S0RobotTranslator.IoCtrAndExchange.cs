@@ -23,7 +23,7 @@ public partial class S0RobotTranslator : TranslatorVistor
         outRsp.ModuleId = h.sender.id;
         outRsp.ModuleType = h.sender.type;
 
-        AdapterSvrMgr.Instance.SendS1Proto(this, 10099, outRsp, SendProtoType.esp_To_Server);
+        AdapterSvrMgr.Instance.SendS1Proto(this, S1ProtoDef.ID_S1BattleProto2022IOCtrSetActuatorAck, outRsp, SendProtoType.esp_To_Server);
 
     }
 
@@ -41,7 +41,7 @@ public partial class S0RobotTranslator : TranslatorVistor
 
         outRsp.ModuleId = h.sender.id;
         outRsp.ModuleType = h.sender.type;
-        AdapterSvrMgr.Instance.SendS1Proto(this, 10095,
+        AdapterSvrMgr.Instance.SendS1Proto(this, S1ProtoDef.ID_S1BattleProto2022_IOCtrSetLightsRgbType2Ack,
             outRsp, SendProtoType.esp_To_Server);
     }
 
@@ -58,7 +58,7 @@ public partial class S0RobotTranslator : TranslatorVistor
 
         outRsp.ModuleId = h.sender.id;
         outRsp.ModuleType = h.sender.type;
-        AdapterSvrMgr.Instance.SendS1Proto(this, 10097,
+        AdapterSvrMgr.Instance.SendS1Proto(this, S1ProtoDef.ID_S1BattleProto2022_IOCtrSetLightsRgbType3Ack,
             outRsp,
             SendProtoType.esp_To_Server);
     }
@@ -137,7 +137,7 @@ public partial class S0RobotTranslator : TranslatorVistor
         ProtoV3Header h = header as ProtoV3Header;
         outPack.ModuleId = h.sender.id;
         outPack.ModuleType = h.sender.type;
-        AdapterSvrMgr.Instance.SendS1Proto(this, 10076,
+        AdapterSvrMgr.Instance.SendS1Proto(this, S1ProtoDef.ID_S1BattleProto2022IOCtrState,
           outPack, SendProtoType.esp_To_Server);
     }
 
@@ -209,7 +209,7 @@ public partial class S0RobotTranslator : TranslatorVistor
         S1BattleProto2023ExchangeProErrorInfo inPack=new S1BattleProto2023ExchangeProErrorInfo();
         inPack.StackErrorCode=errInfo.StackErrorCode;
         inPack.Reserved= errInfo.Reserved;
-        AdapterSvrMgr.Instance.SendS1Proto(this, 10235,
+        AdapterSvrMgr.Instance.SendS1Proto(this, S1ProtoDef.ID_S1BattleProto2023ExchangeProErrorInfo,
              inPack, SendProtoType.esp_To_Server);
     }
 
@@ -227,7 +227,7 @@ public partial class S0RobotTranslator : TranslatorVistor
         inpack.ModuleID = v3_header.sender.id;
         inpack.ModuleType = v3_header.sender.type;
 
-        AdapterSvrMgr.Instance.SendS1Proto(this, 10234,
+        AdapterSvrMgr.Instance.SendS1Proto(this, S1ProtoDef.ID_S1BattleProto2022ExchangeProSetArmRunSpeedAck,
             inpack, SendProtoType.esp_To_Server);
 
     }
@@ -248,7 +248,7 @@ public partial class S0RobotTranslator : TranslatorVistor
         inpack.ModuleID= v3_header.sender.id;
         inpack.ModuleType= v3_header.sender.type;
 
-        AdapterSvrMgr.Instance.SendS1Proto(this, 10151,
+        AdapterSvrMgr.Instance.SendS1Proto(this, S1ProtoDef.ID_S1BattleProto2022ExchangeProCtrCMDAck,
             inpack, SendProtoType.esp_To_Server);
 
     }
@@ -263,7 +263,7 @@ public partial class S0RobotTranslator : TranslatorVistor
         inpack.ModuleID = v3_header.sender.id;
         inpack.ModuleType = v3_header.sender.type;
 
-        AdapterSvrMgr.Instance.SendS1Proto(this, 10152,
+        AdapterSvrMgr.Instance.SendS1Proto(this, S1ProtoDef.ID_S1BattleProto2022ExchangeProLidarInfo,
             inpack, SendProtoType.esp_To_Server);
 
     }
@@ -288,7 +288,7 @@ public partial class S0RobotTranslator : TranslatorVistor
         inpack.ModuleID = v3_header.sender.id;
         inpack.ModuleType = v3_header.sender.type;
 
-        AdapterSvrMgr.Instance.SendS1Proto(this, 10154,
+        AdapterSvrMgr.Instance.SendS1Proto(this, S1ProtoDef.ID_S1BattleProto2022ExchangeProRealPosition,
             inpack, SendProtoType.esp_To_Server);
     }
 
@@ -301,7 +301,7 @@ public partial class S0RobotTranslator : TranslatorVistor
         ProtoV3Header h = header as ProtoV3Header;
         outPack.ModuleId = h.sender.id;
         outPack.ModuleType = h.sender.type;
-        AdapterSvrMgr.Instance.SendS1Proto(this, 10220, 
+        AdapterSvrMgr.Instance.SendS1Proto(this, S1ProtoDef.ID_S1BattleProto2023_OutPostArmorResetAck, 
             outPack, SendProtoType.esp_To_Server);
     }
 
@@ -316,7 +316,7 @@ public partial class S0RobotTranslator : TranslatorVistor
         ProtoV1Header h = header as ProtoV1Header;
         outPack.ModuleId = h.sender.id;
         outPack.ModuleType = h.sender.type;
-        AdapterSvrMgr.Instance.SendS1Proto(this, 10221,
+        AdapterSvrMgr.Instance.SendS1Proto(this, S1ProtoDef.ID_S1BattleProto2023_OutPostArmorResetFinish,
             outPack, SendProtoType.esp_To_Server);
     }
     #region...S1...

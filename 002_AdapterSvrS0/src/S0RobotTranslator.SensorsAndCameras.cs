@@ -43,7 +43,7 @@ public partial class S0RobotTranslator : TranslatorVistor
     {
         flash_timestamp_t dartcheckintimestamp = (flash_timestamp_t)body;
         S1BattleProto2022RobotCheckinTimestamp s1darttimestamp = new S1BattleProto2022RobotCheckinTimestamp() { data_ver = dartcheckintimestamp.data_ver, magic = dartcheckintimestamp.magic, timestamp = dartcheckintimestamp.timestamp };
-        AdapterSvrMgr.Instance.SendS1Proto(this, 10189, s1darttimestamp, SendProtoType.esp_To_Server);
+        AdapterSvrMgr.Instance.SendS1Proto(this, S1ProtoDef.ID_S1BattleProto2022RobotCheckinTimestamp, s1darttimestamp, SendProtoType.esp_To_Server);
     }
     /// <summary>
     /// Network status ack. Only the wifi and VT downlink loss rates are forwarded; the header is
@@ -70,7 +70,7 @@ public partial class S0RobotTranslator : TranslatorVistor
             recharging_current = s0card.recharging_current,
             status = s0card.status
         };
-        AdapterSvrMgr.Instance.SendS1Proto(this, 10196, s1card, SendProtoType.esp_To_Server);
+        AdapterSvrMgr.Instance.SendS1Proto(this, S1ProtoDef.ID_S1BattleProto2022RobotPushSensorInfo, s1card, SendProtoType.esp_To_Server);
     }
     /// <summary>
     /// Capacitor measurement result. The recharing_q_energy spelling is used on both sides, so
@@ -89,7 +89,7 @@ public partial class S0RobotTranslator : TranslatorVistor
             measure_cap = s0cap.measure_cap,
             check_cap = s0cap.check_cap,
         };
-        AdapterSvrMgr.Instance.SendS1Proto(this, 10194, s1capinfo, SendProtoType.esp_To_Server);
+        AdapterSvrMgr.Instance.SendS1Proto(this, S1ProtoDef.ID_S1BattleProto2022RobotPushCAPInfo, s1capinfo, SendProtoType.esp_To_Server);
     }
     /// <summary>
     /// Real-time capacitor push. It sends every field of the full result except voltage_final and
@@ -109,7 +109,7 @@ public partial class S0RobotTranslator : TranslatorVistor
             recharing_q_energy = s0rtinfo.recharing_q_energy,
             output_q_energy = s0rtinfo.output_q_energy
         };
-        AdapterSvrMgr.Instance.SendS1Proto(this, 10195, s1rtinfo, SendProtoType.esp_To_Server);
+        AdapterSvrMgr.Instance.SendS1Proto(this, S1ProtoDef.ID_S1BattleProto2022RobotPushCAPRTInfo, s1rtinfo, SendProtoType.esp_To_Server);
 
     }
     /// <summary>
@@ -130,7 +130,7 @@ public partial class S0RobotTranslator : TranslatorVistor
             date = getcheckcapack.date,
             time = getcheckcapack.time,
         };
-        AdapterSvrMgr.Instance.SendS1Proto(this, 10198, s1getcheckcapack, SendProtoType.esp_To_Server);
+        AdapterSvrMgr.Instance.SendS1Proto(this, S1ProtoDef.ID_S1BattleProto2022RobotGetCheckCapAck, s1getcheckcapack, SendProtoType.esp_To_Server);
     }
     /// <summary>
     /// Measure start reply. The module's type and id are flattened into the S1 message next to the
@@ -140,7 +140,7 @@ public partial class S0RobotTranslator : TranslatorVistor
     {
         MeasureStartRsp measurestartrsp = (MeasureStartRsp)body;
         S1BattleProto2022RobotMeasureStartRsp s1measurestartrsp = new S1BattleProto2022RobotMeasureStartRsp() { type = measurestartrsp.module.type, id = measurestartrsp.module.id, status = measurestartrsp.status };
-        AdapterSvrMgr.Instance.SendS1Proto(this, 10191, s1measurestartrsp, SendProtoType.esp_To_Server);
+        AdapterSvrMgr.Instance.SendS1Proto(this, S1ProtoDef.ID_S1BattleProto2022RobotMeasureStartRsp, s1measurestartrsp, SendProtoType.esp_To_Server);
     }
     /// <summary>
     /// Measure stop reply. Only the result code is carried.
@@ -149,7 +149,7 @@ public partial class S0RobotTranslator : TranslatorVistor
     {
         MeasureStopRsp measurestartmrsp = (MeasureStopRsp)body;
         S1BattleProto2022RobotMeasureStopRsp s1measurestopmrsp = new S1BattleProto2022RobotMeasureStopRsp() { res = measurestartmrsp.res };
-        AdapterSvrMgr.Instance.SendS1Proto(this, 10193, s1measurestopmrsp, SendProtoType.esp_To_Server);
+        AdapterSvrMgr.Instance.SendS1Proto(this, S1ProtoDef.ID_S1BattleProto2022RobotMeasureStopRsp, s1measurestopmrsp, SendProtoType.esp_To_Server);
     }
     /// <summary>
     /// The device heartbeat becomes a server heartbeat request keyed by robotIdentifier. The body
@@ -222,7 +222,7 @@ public partial class S0RobotTranslator : TranslatorVistor
             item.temperature= s0SiloEnvCamerasInfo.siloEnvCameraStatuses[i].temperature;
             s1SiloEnvCamerasInfo.siloEnvCameraStatuses.Add(item);
         }
-        AdapterSvrMgr.Instance.SendS1Proto(this, 10280, s1SiloEnvCamerasInfo, SendProtoType.esp_To_Server);
+        AdapterSvrMgr.Instance.SendS1Proto(this, S1ProtoDef.ID_S1BattleProto2022_SiloEnvCamerasInfo, s1SiloEnvCamerasInfo, SendProtoType.esp_To_Server);
     }
 
     /// <summary>
@@ -250,7 +250,7 @@ public partial class S0RobotTranslator : TranslatorVistor
         brirerel_vt_get_camera_major_version_get_rsp s0MajorVersionRsp = (brirerel_vt_get_camera_major_version_get_rsp)body;
         S1BattleProto2024CameraMajorVersionRsq s1BattleProto = ConvertToS1BattleProto(s0MajorVersionRsp);
 
-        AdapterSvrMgr.Instance.SendS1Proto(this, 10284, s1BattleProto, SendProtoType.esp_To_Server);
+        AdapterSvrMgr.Instance.SendS1Proto(this, S1ProtoDef.ID_S1BattleProto2024CameraMajorVersionRsq, s1BattleProto, SendProtoType.esp_To_Server);
     }
 
     /// <summary>
@@ -311,7 +311,7 @@ public partial class S0RobotTranslator : TranslatorVistor
         baseDartTargetActionFeedBack s0DartTargetActionFeedBack = (baseDartTargetActionFeedBack)body;
         s1DartTargetActionFeedBack.cost_time = s0DartTargetActionFeedBack.cost_time;
         s1DartTargetActionFeedBack.errorcode = s0DartTargetActionFeedBack.errorcode;
-        AdapterSvrMgr.Instance.SendS1Proto(this, 10286, s1DartTargetActionFeedBack, SendProtoType.esp_To_Server);
+        AdapterSvrMgr.Instance.SendS1Proto(this, S1ProtoDef.ID_S1BattleProto2022BaseDartTargetActionFeedBack, s1DartTargetActionFeedBack, SendProtoType.esp_To_Server);
 
 
     }
@@ -342,7 +342,7 @@ public partial class S0RobotTranslator : TranslatorVistor
         // Relayed to receiver type 32, id 2, the same address S1_SimulateMissleData uses for
         // MissileDataReq.
         RobotTransferRobotProto(RobotID, 128, e_LoginAck_ResultType.elrt_成功, S0ProtoDef.MissileDataReq, s0SiloEnvMissleData, DecoderSelecType.V1_Decoder, 1, 32, 2);
-        AdapterSvrMgr.Instance.SendS1Proto(this, 10279, s1SiloEnvMissleData, SendProtoType.esp_To_Server);
+        AdapterSvrMgr.Instance.SendS1Proto(this, S1ProtoDef.ID_S1BattleProto2022_SiloEnvMissleData, s1SiloEnvMissleData, SendProtoType.esp_To_Server);
 
     }
     /// <summary>
@@ -353,7 +353,7 @@ public partial class S0RobotTranslator : TranslatorVistor
         S1BattleProto2023RobotSensorTotalEnergy s1SensorTotalEnergy = new S1BattleProto2023RobotSensorTotalEnergy();
         SensorTotalEnergy s0SensorTotalEnergy = (SensorTotalEnergy)body;
         s1SensorTotalEnergy.TotalEnergy = s0SensorTotalEnergy.total_energy;
-        AdapterSvrMgr.Instance.SendS1Proto(this, 10269, s1SensorTotalEnergy, SendProtoType.esp_To_Server);
+        AdapterSvrMgr.Instance.SendS1Proto(this, S1ProtoDef.ID_S1BattleProto2023RobotSensorTotalEnergy, s1SensorTotalEnergy, SendProtoType.esp_To_Server);
     }
     /// <summary>
     /// SN code ack. The module id and type come from the V3 header's sender and not from the body.
@@ -400,7 +400,7 @@ public partial class S0RobotTranslator : TranslatorVistor
         robotHMSData.heartbeat_loss_rate = HMSData.heartbeat_loss_rate;
         robotHMSData.theory_heartbeat_count = HMSData.theory_heartbeat_count;
         robotHMSData.real_heartbeat_count = HMSData.real_heatbeat_count;
-        AdapterSvrMgr.Instance.SendS1Proto(this, 10287, robotHMSData, SendProtoType.esp_To_Server);
+        AdapterSvrMgr.Instance.SendS1Proto(this, S1ProtoDef.ID_S1BattleProto2022DeviceHMSCommonData, robotHMSData, SendProtoType.esp_To_Server);
     }
 
     #endregion
@@ -453,7 +453,7 @@ public partial class S0RobotTranslator : TranslatorVistor
         RobotChargeData s0RobotChargeData = (RobotChargeData)body;
         s1RobotChargeData.averageCurrent = s0RobotChargeData.averageCurrent;
         s1RobotChargeData.chargingEnergy = s0RobotChargeData.chargingEnergy;
-        AdapterSvrMgr.Instance.SendS1Proto(this, 10297, s1RobotChargeData, SendProtoType.esp_To_Server);
+        AdapterSvrMgr.Instance.SendS1Proto(this, S1ProtoDef.ID_S1BattleProto2023RobotChargeData, s1RobotChargeData, SendProtoType.esp_To_Server);
 
     }
     /// <summary>
@@ -634,7 +634,7 @@ public partial class S0RobotTranslator : TranslatorVistor
         ExchangeProClearOreRes s0ExchangeProClearOreRes = (ExchangeProClearOreRes)body;
         S1BattleProto2022ExchangeProClearOreRes s1ExchangeProClearOreRes = new S1BattleProto2022ExchangeProClearOreRes();
         s1ExchangeProClearOreRes.Res = s0ExchangeProClearOreRes.res;
-        AdapterSvrMgr.Instance.SendS1Proto(this, 10212, s1ExchangeProClearOreRes, SendProtoType.esp_To_Server);
+        AdapterSvrMgr.Instance.SendS1Proto(this, S1ProtoDef.ID_S1BattleProto2022ExchangeProClearOreRes, s1ExchangeProClearOreRes, SendProtoType.esp_To_Server);
     }
 
     private void S1_S1BattleProto2022EnergyArmorLife(object header, object body)
@@ -683,7 +683,7 @@ public partial class S0RobotTranslator : TranslatorVistor
             FanSpeed = Push.FanSpeed,
             Temperature = Push.Temperature
         };
-        AdapterSvrMgr.Instance.SendS1Proto(this, 10272, s1Push, SendProtoType.esp_To_Server);
+        AdapterSvrMgr.Instance.SendS1Proto(this, S1ProtoDef.ID_S1BattleProto2024BRIRERELCameraInfoPush, s1Push, SendProtoType.esp_To_Server);
     }
     private void S0V1_S1BattleProto2024BrirerelMcExchangesMatchModeSetRsp(object header, object body)
     {

@@ -641,7 +641,7 @@ public partial class S0RobotTranslator : TranslatorVistor
         }
         s1_proto.ResCount = length;
         
-        AdapterSvrMgr.Instance.SendS1Proto(this, 10048, s1_proto, SendProtoType.esp_To_Server);
+        AdapterSvrMgr.Instance.SendS1Proto(this, S1ProtoDef.ID_S1BattleProto2022RobotInitCfgTab, s1_proto, SendProtoType.esp_To_Server);
 
         Logger.LogInfo(string.Format("[LOGIN][V1] RobotConfigTabReq robotid:{0} robottype:{1} {2}", header2.robot.id, header2.robot.type , m_data.GetServerChannel("tcp").LocalAddress));
         m_last_login_info_dic["recv_robot_cfg_req"] = DateTime.Now;
