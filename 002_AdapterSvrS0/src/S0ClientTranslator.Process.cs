@@ -2087,50 +2087,50 @@ public class S0ClientTranslator : TranslatorVistor
 
     private void S1_RecoverCardStatus(S1ProtoHeader header, ByteBuffer body)
     {
-        S1BattleProto2022ClientRecoverCardStatus proto_exc = new S1BattleProto2022ClientRecoverCardStatus();
-        proto_exc.UnPack((S1ProtoHeader)header, (ByteBuffer)body);
+        S1BattleProto2022ClientRecoverCardStatus proto = new S1BattleProto2022ClientRecoverCardStatus();
+        proto.UnPack((S1ProtoHeader)header, (ByteBuffer)body);
 
         RecoverCardStatus cdata = new RecoverCardStatus();
-        cdata.redcard = proto_exc.redcard;
-        cdata.bluecard = proto_exc.bluecard;
+        cdata.redcard = proto.redcard;
+        cdata.bluecard = proto.bluecard;
 
         AdapterSvrMgr.Instance.SendS0ClientProto(this, S0ProtoDef.RecoverCardStatus, cdata, SendProtoType.esp_To_Client);
     }
 
     private void S1_VtmSpeedSync(S1ProtoHeader header, ByteBuffer body)
     {
-        S1BattleProto2022ClientVtmSpeedSync proto_exc = new S1BattleProto2022ClientVtmSpeedSync();
-        proto_exc.UnPack((S1ProtoHeader)header, (ByteBuffer)body);
+        S1BattleProto2022ClientVtmSpeedSync proto = new S1BattleProto2022ClientVtmSpeedSync();
+        proto.UnPack((S1ProtoHeader)header, (ByteBuffer)body);
 
         vtm_speed_sync cdata = new vtm_speed_sync();
-        cdata.clientid = proto_exc.clientid;
-        cdata.current_freq = proto_exc.current_freq;
-        cdata.tx_connect = proto_exc.tx_connect;
-        cdata.current_speed_rate = proto_exc.current_speed_rate;
-        cdata.current_tx_temperature = proto_exc.current_tx_temperature;
+        cdata.clientid = proto.clientid;
+        cdata.current_freq = proto.current_freq;
+        cdata.tx_connect = proto.tx_connect;
+        cdata.current_speed_rate = proto.current_speed_rate;
+        cdata.current_tx_temperature = proto.current_tx_temperature;
 
         AdapterSvrMgr.Instance.SendS0ClientProto(this, S0ProtoDef.TuchuanSpeed, cdata, SendProtoType.esp_To_Client);
     }
 
     private void S1_ServerMapSync(S1ProtoHeader header, ByteBuffer body)
     {
-        S1BattleProto2022ClientServerMapSync proto_exc = new S1BattleProto2022ClientServerMapSync();
+        S1BattleProto2022ClientServerMapSync proto = new S1BattleProto2022ClientServerMapSync();
         ServerMapSync cdata = new ServerMapSync();
 
-        proto_exc.UnPack((S1ProtoHeader)header, (ByteBuffer)body);
+        proto.UnPack((S1ProtoHeader)header, (ByteBuffer)body);
 
-        cdata.yaw_offset = proto_exc.yaw_offset;
-        cdata.anchor_mask = proto_exc.anchor_mask;
+        cdata.yaw_offset = proto.yaw_offset;
+        cdata.anchor_mask = proto.anchor_mask;
         cdata.MapData = new RobotMapData[22];
 
         for (int i = 0; i < 22; i++)
         {
             cdata.MapData[i] = new RobotMapData();
-            cdata.MapData[i].joinstate = proto_exc.robotidList[i].joinstate;
-            cdata.MapData[i].isAlive = proto_exc.robotidList[i].isAlive;
-            cdata.MapData[i].x = proto_exc.robotidList[i].x;
-            cdata.MapData[i].y = proto_exc.robotidList[i].y;
-            cdata.MapData[i].yaw = proto_exc.robotidList[i].yaw;
+            cdata.MapData[i].joinstate = proto.robotidList[i].joinstate;
+            cdata.MapData[i].isAlive = proto.robotidList[i].isAlive;
+            cdata.MapData[i].x = proto.robotidList[i].x;
+            cdata.MapData[i].y = proto.robotidList[i].y;
+            cdata.MapData[i].yaw = proto.robotidList[i].yaw;
         }
 
         AdapterSvrMgr.Instance.SendS0ClientProto(this, S0ProtoDef.ServerMapSync, cdata, SendProtoType.esp_To_Client);    // 发送协议
@@ -2138,12 +2138,12 @@ public class S0ClientTranslator : TranslatorVistor
 
     private void S1_ServerUIMessage(S1ProtoHeader header, ByteBuffer body)
     {
-        S1BattleProto2022ClientServerUIMessage proto_exc = new S1BattleProto2022ClientServerUIMessage();
+        S1BattleProto2022ClientServerUIMessage proto = new S1BattleProto2022ClientServerUIMessage();
         ServerUIMessage cdata = new ServerUIMessage();
 
-        proto_exc.UnPack((S1ProtoHeader)header, (ByteBuffer)body);
+        proto.UnPack((S1ProtoHeader)header, (ByteBuffer)body);
 
-        byte[] rawdata = System.Convert.FromBase64String(proto_exc.msg);
+        byte[] rawdata = System.Convert.FromBase64String(proto.msg);
 
         cdata.msg = new byte[256];
         cdata.len = rawdata.Length;
@@ -2155,46 +2155,46 @@ public class S0ClientTranslator : TranslatorVistor
 
     private void S1_WeaponFireNotify(S1ProtoHeader header, ByteBuffer body)
     {
-        S1BattleProto2022ClientWeaponFireNotify proto_exc = new S1BattleProto2022ClientWeaponFireNotify();
+        S1BattleProto2022ClientWeaponFireNotify proto = new S1BattleProto2022ClientWeaponFireNotify();
         WeaponFireNotify cdata = new WeaponFireNotify();
 
-        proto_exc.UnPack((S1ProtoHeader)header, (ByteBuffer)body);
+        proto.UnPack((S1ProtoHeader)header, (ByteBuffer)body);
 
-        cdata.robotid = proto_exc.robotid;
-        cdata.bullet_type = proto_exc.bullet_type;
-        cdata.speed = proto_exc.speed;
-        cdata.angle = proto_exc.angle;
+        cdata.robotid = proto.robotid;
+        cdata.bullet_type = proto.bullet_type;
+        cdata.speed = proto.speed;
+        cdata.angle = proto.angle;
 
         AdapterSvrMgr.Instance.SendS0ClientProto(this, S0ProtoDef.WeaponFire, cdata, SendProtoType.esp_To_Client);
     }
 
     private void S1_ExchangeProNotify(S1ProtoHeader header, ByteBuffer body)
     {
-        S1BattleProto2022ClientExchangeProStateNotify proto_exc = new S1BattleProto2022ClientExchangeProStateNotify();
+        S1BattleProto2022ClientExchangeProStateNotify proto = new S1BattleProto2022ClientExchangeProStateNotify();
         ExchangeProState cdata = new ExchangeProState();
 
-        proto_exc.UnPack((S1ProtoHeader)header, (ByteBuffer)body);
+        proto.UnPack((S1ProtoHeader)header, (ByteBuffer)body);
 
-        cdata.robot_id = proto_exc.robot_id;
-        cdata.is_online = proto_exc.is_online;
-        cdata.exchange_level = proto_exc.exchange_level;
-        cdata.IrState = proto_exc.IrState;
-        cdata.IR1 = proto_exc.IR1;
-        cdata.IR2 = proto_exc.IR2;
-        cdata.x = proto_exc.x;
-        cdata.y = proto_exc.y;
-        cdata.z = proto_exc.z;
-        cdata.pitch = proto_exc.pitch;
-        cdata.roll = proto_exc.roll;
-        cdata.yaw = proto_exc.yaw;
-        cdata.error_code = proto_exc.error_code;
-        cdata.gold_count = proto_exc.gold_count;
-        cdata.silver_count = proto_exc.silver_count;
-        cdata.state = proto_exc.state;
-        cdata.mineral_rfid_state = proto_exc.mineral_rfid_state;
-        cdata.coins_exchange = proto_exc.coins_exchange;
-        cdata.coins_add_rate = proto_exc.coins_add_rate;
-        cdata.engineer_level = proto_exc.engineer_level;
+        cdata.robot_id = proto.robot_id;
+        cdata.is_online = proto.is_online;
+        cdata.exchange_level = proto.exchange_level;
+        cdata.IrState = proto.IrState;
+        cdata.IR1 = proto.IR1;
+        cdata.IR2 = proto.IR2;
+        cdata.x = proto.x;
+        cdata.y = proto.y;
+        cdata.z = proto.z;
+        cdata.pitch = proto.pitch;
+        cdata.roll = proto.roll;
+        cdata.yaw = proto.yaw;
+        cdata.error_code = proto.error_code;
+        cdata.gold_count = proto.gold_count;
+        cdata.silver_count = proto.silver_count;
+        cdata.state = proto.state;
+        cdata.mineral_rfid_state = proto.mineral_rfid_state;
+        cdata.coins_exchange = proto.coins_exchange;
+        cdata.coins_add_rate = proto.coins_add_rate;
+        cdata.engineer_level = proto.engineer_level;
         AdapterSvrMgr.Instance.SendS0ClientProto(this, S0ProtoDef.ExchangeProStateNotify, cdata, SendProtoType.esp_To_Client);
     }
 

@@ -255,64 +255,64 @@ public partial class S0RobotTranslator : TranslatorVistor
     void S1_IOCtrSetRmMotorsVal(System.Object header, System.Object body)
     {
         //1
-        IOCtrSetRmMotorsMoveVal iocTrsetRmMotocsCfg = new IOCtrSetRmMotorsMoveVal();
+        IOCtrSetRmMotorsMoveVal moveVal = new IOCtrSetRmMotorsMoveVal();
         S1BattleProto2022_IOCtrSetRmMotorsMoveVal motorsMoveVal = new S1BattleProto2022_IOCtrSetRmMotorsMoveVal();
         motorsMoveVal.UnPack(header as S1ProtoHeader, body as ByteBuffer);
         //2
-        iocTrsetRmMotocsCfg.loop_mode = new byte[motorsMoveVal.LoopModeListLen];
-        iocTrsetRmMotocsCfg.expect_val = new long[motorsMoveVal.len];
+        moveVal.loop_mode = new byte[motorsMoveVal.LoopModeListLen];
+        moveVal.expect_val = new long[motorsMoveVal.len];
         for (int i = 0; i < motorsMoveVal.LoopModeListLen; i++)
         {
-            iocTrsetRmMotocsCfg.loop_mode[i] = motorsMoveVal.LoopMode[i];
+            moveVal.loop_mode[i] = motorsMoveVal.LoopMode[i];
         }
         for (int i = 0; i < motorsMoveVal.len; i++)
         {
-            iocTrsetRmMotocsCfg.expect_val[i] = motorsMoveVal.ExpectVal[i];
+            moveVal.expect_val[i] = motorsMoveVal.ExpectVal[i];
         }
-        AdapterSvrMgr.Instance.SendS0RobotProto(this, S0ProtoDef.IOCtr_SetRmMotorsMoveVal, iocTrsetRmMotocsCfg,
+        AdapterSvrMgr.Instance.SendS0RobotProto(this, S0ProtoDef.IOCtr_SetRmMotorsMoveVal, moveVal,
            SendProtoType.esp_To_Client, DecoderSelecType.V1_Decoder, 0, motorsMoveVal.ModuleType, motorsMoveVal.ModuleId);
     }
     
     void S1_IOCtrSetLightsRgbType1(System.Object header, System.Object body)
     {
         //1
-        IOCtrSetLightsRgbType1 iocTrsetRmMotocsCfg = new IOCtrSetLightsRgbType1();
+        IOCtrSetLightsRgbType1 lightsType1 = new IOCtrSetLightsRgbType1();
         S1BattleProto2022_IOCtrSetLightsRgbType1 lightsRgb = new S1BattleProto2022_IOCtrSetLightsRgbType1();
         lightsRgb.UnPack(header as S1ProtoHeader, body as ByteBuffer);
-        iocTrsetRmMotocsCfg.start_led_index = lightsRgb.StartLedIndex;
-        iocTrsetRmMotocsCfg.led_num = lightsRgb.LedNum;
+        lightsType1.start_led_index = lightsRgb.StartLedIndex;
+        lightsType1.led_num = lightsRgb.LedNum;
         //2
-        iocTrsetRmMotocsCfg.color = new LedColor();
-        iocTrsetRmMotocsCfg.color.R = lightsRgb.Color.R;
-        iocTrsetRmMotocsCfg.color.G = lightsRgb.Color.G;
-        iocTrsetRmMotocsCfg.color.B = lightsRgb.Color.B;
-        iocTrsetRmMotocsCfg.seq = lightsRgb.seq;
-        AdapterSvrMgr.Instance.SendS0RobotProto(this, S0ProtoDef.IOCtr_SetLightsRgbType1, iocTrsetRmMotocsCfg,
+        lightsType1.color = new LedColor();
+        lightsType1.color.R = lightsRgb.Color.R;
+        lightsType1.color.G = lightsRgb.Color.G;
+        lightsType1.color.B = lightsRgb.Color.B;
+        lightsType1.seq = lightsRgb.seq;
+        AdapterSvrMgr.Instance.SendS0RobotProto(this, S0ProtoDef.IOCtr_SetLightsRgbType1, lightsType1,
            SendProtoType.esp_To_Client, DecoderSelecType.V1_Decoder, 0, lightsRgb.ModuleType, lightsRgb.ModuleId);
     }
     void S1_IOCtrSetLightsRgbType3(System.Object header, System.Object body)
     {
         //1
-        IOCtrSetLightsRgbType3 iocTrsetRmMotocsCfg = new IOCtrSetLightsRgbType3();
+        IOCtrSetLightsRgbType3 lightsType3 = new IOCtrSetLightsRgbType3();
         S1BattleProto2022_IOCtrSetLightsRgbType3 lightsRgb = new S1BattleProto2022_IOCtrSetLightsRgbType3();
         lightsRgb.UnPack(header as S1ProtoHeader, body as ByteBuffer);
-        iocTrsetRmMotocsCfg.light_effect = lightsRgb.light_effect;
-        iocTrsetRmMotocsCfg.time_span = lightsRgb.time_span;
-        iocTrsetRmMotocsCfg.seq = lightsRgb.seq;
-        AdapterSvrMgr.Instance.SendS0RobotProto(this, S0ProtoDef.IOCtr_SetLightsRgbType3, iocTrsetRmMotocsCfg,
+        lightsType3.light_effect = lightsRgb.light_effect;
+        lightsType3.time_span = lightsRgb.time_span;
+        lightsType3.seq = lightsRgb.seq;
+        AdapterSvrMgr.Instance.SendS0RobotProto(this, S0ProtoDef.IOCtr_SetLightsRgbType3, lightsType3,
            SendProtoType.esp_To_Client, DecoderSelecType.V1_Decoder, 1, lightsRgb.ModuleType, lightsRgb.ModuleId);
     }
     void S1_IOCtrSetLightsRgbType2(System.Object header, System.Object body)
     {
         //1
-        IOCtrSetLightsRgbType2 iocTrsetRmMotocsCfg = new IOCtrSetLightsRgbType2();
+        IOCtrSetLightsRgbType2 lightsType2 = new IOCtrSetLightsRgbType2();
         S1BattleProto2022_IOCtrSetLightsRgbType2 lightsRgb = new S1BattleProto2022_IOCtrSetLightsRgbType2();
         lightsRgb.UnPack(header as S1ProtoHeader, body as ByteBuffer);
-        iocTrsetRmMotocsCfg.start_led_index = lightsRgb.StartLedIndex;
-        iocTrsetRmMotocsCfg.led_num = lightsRgb.LedNum;
+        lightsType2.start_led_index = lightsRgb.StartLedIndex;
+        lightsType2.led_num = lightsRgb.LedNum;
         //2
 
-        iocTrsetRmMotocsCfg.leds_colors = new LedColor[lightsRgb.ListLen];
+        lightsType2.leds_colors = new LedColor[lightsRgb.ListLen];
         for (int i = 0; i < lightsRgb.ListLen; i++)
         {
             LedColor color = new LedColor();
@@ -320,10 +320,10 @@ public partial class S0RobotTranslator : TranslatorVistor
             color.R = srcColor.R;
             color.G = srcColor.G;
             color.B = srcColor.B;
-            iocTrsetRmMotocsCfg.leds_colors[i] = color;
+            lightsType2.leds_colors[i] = color;
         }
-        iocTrsetRmMotocsCfg.seq = lightsRgb.Seq;
-        AdapterSvrMgr.Instance.SendS0RobotProto(this, S0ProtoDef.IOCtr_SetLightsRgbType2, iocTrsetRmMotocsCfg,
+        lightsType2.seq = lightsRgb.Seq;
+        AdapterSvrMgr.Instance.SendS0RobotProto(this, S0ProtoDef.IOCtr_SetLightsRgbType2, lightsType2,
            SendProtoType.esp_To_Client, DecoderSelecType.V1_Decoder, 1, lightsRgb.ModuleType, lightsRgb.ModuleId);
     }
     void S1_BaseLightingEffect(System.Object header, System.Object body)

@@ -553,12 +553,11 @@ public partial class S0RobotTranslator : TranslatorVistor
         m_last_login_info_dic["recv_robot_logintype"] = DateTime.Now;
         LogRobotLoginInfo();
         var s0_proto = (RobotLoginType)body;
-        var header_v3 = header as ProtoV1Header;
         // Sequence filters are dropped only for login type 1 on robot types that support redundant
         // links. On a fresh login the robot restarts its sequence numbers, and stale filter state
         // could otherwise discard the new packets as duplicates. Other login types only log and
         // record the time.
-        if (s0_proto.loginType == 1 && AdapterSvrMgr.Instance.IsSupportRedundantLink(header_v3.robot.type))
+        if (s0_proto.loginType == 1 && AdapterSvrMgr.Instance.IsSupportRedundantLink(header_v1.robot.type))
         {
             // This clears every entry in the filter dictionary, not just the entries for this
             // robot's id.

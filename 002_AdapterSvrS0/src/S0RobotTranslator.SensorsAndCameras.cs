@@ -147,8 +147,8 @@ public partial class S0RobotTranslator : TranslatorVistor
     /// </summary>
     private void S0V1_S1BattleProto2022RobotMeasureStopRsp(object header, object body)
     {
-        MeasureStopRsp measurestartmrsp = (MeasureStopRsp)body;
-        S1BattleProto2022RobotMeasureStopRsp s1measurestopmrsp = new S1BattleProto2022RobotMeasureStopRsp() { res = measurestartmrsp.res };
+        MeasureStopRsp measurestoprsp = (MeasureStopRsp)body;
+        S1BattleProto2022RobotMeasureStopRsp s1measurestopmrsp = new S1BattleProto2022RobotMeasureStopRsp() { res = measurestoprsp.res };
         AdapterSvrMgr.Instance.SendS1Proto(this, S1ProtoDef.ID_S1BattleProto2022RobotMeasureStopRsp, s1measurestopmrsp, SendProtoType.esp_To_Server);
     }
     /// <summary>
@@ -283,12 +283,12 @@ public partial class S0RobotTranslator : TranslatorVistor
             Shell.LogInfo_Debug(LogType.Log_Other, 0, $"CameraCountryReq-ACK不处理 s0id:{m_data.m_s0_id} cur_timestamp:{Common.GetCurrTimeStamp(1)}");
             return;
         }
-        brirerel_vt_get_camera_country_rsp s0VersionRsp = (brirerel_vt_get_camera_country_rsp)body;
-        var s1VersionRsp = new S1BattleProto2024GetCameraCountryRsp
+        brirerel_vt_get_camera_country_rsp s0CountryRsp = (brirerel_vt_get_camera_country_rsp)body;
+        var s1CountryRsp = new S1BattleProto2024GetCameraCountryRsp
         {
-            countryCode = s0VersionRsp.country
+            countryCode = s0CountryRsp.country
         };
-        AdapterSvrMgr.Instance.SendS1Proto(this, 10294, s1VersionRsp, SendProtoType.esp_To_Server);
+        AdapterSvrMgr.Instance.SendS1Proto(this, 10294, s1CountryRsp, SendProtoType.esp_To_Server);
     }
     /// <summary>
     /// Chassis energy is forwarded as a single value.
