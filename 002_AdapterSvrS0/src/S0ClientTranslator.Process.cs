@@ -1658,7 +1658,7 @@ public class S0ClientTranslator : TranslatorVistor
         RuneNotify cdata = new RuneNotify();
         S1BattleProto2022EnergyStateChangeNotify proto = new S1BattleProto2022EnergyStateChangeNotify();
 
-        proto.UnPack((S1ProtoHeader)header, (ByteBuffer)body);
+        proto.UnPack(header, body);
 
         cdata.runeId = proto.runeId;
         cdata.state = proto.state;
@@ -1677,7 +1677,7 @@ public class S0ClientTranslator : TranslatorVistor
         RuneSync cdata = new RuneSync();
         S1BattleProto2022EnergyStateSync proto = new S1BattleProto2022EnergyStateSync();
 
-        proto.UnPack((S1ProtoHeader)header, (ByteBuffer)body);
+        proto.UnPack(header, body);
 
         cdata.runeId = proto.runeId;
         cdata.connect = proto.connect;
@@ -1862,7 +1862,7 @@ public class S0ClientTranslator : TranslatorVistor
         FlycatStatusSync cdata;
         S1BattleProto2022ClientFlycatStatusSync proto = new S1BattleProto2022ClientFlycatStatusSync();
 
-        proto.UnPack((S1ProtoHeader)header, (ByteBuffer)body);
+        proto.UnPack(header, body);
 
         cdata = new FlycatStatusSync();
         cdata.team_id = proto.team_id;
@@ -1887,7 +1887,7 @@ public class S0ClientTranslator : TranslatorVistor
         RaderInfoToClient cdata;
         S1BattleProto2022ClientRaderInfoToClient proto = new S1BattleProto2022ClientRaderInfoToClient();
 
-        proto.UnPack((S1ProtoHeader)header, (ByteBuffer)body);
+        proto.UnPack(header, body);
 
         cdata = new RaderInfoToClient();
         cdata.targetPosX = proto.TargetPosX;
@@ -1906,7 +1906,7 @@ public class S0ClientTranslator : TranslatorVistor
         RobotPathPlanInfo cdata;
         S1BattleProto2023ClientRobotPathPlanInfo proto = new S1BattleProto2023ClientRobotPathPlanInfo();
 
-        proto.UnPack((S1ProtoHeader)header, (ByteBuffer)body);
+        proto.UnPack(header, body);
 
         cdata = new RobotPathPlanInfo();
         cdata.intention = proto.Intention;
@@ -1930,7 +1930,7 @@ public class S0ClientTranslator : TranslatorVistor
     {
         S1BattleProto2022StuCommunicationByteData proto = new S1BattleProto2022StuCommunicationByteData();
         CommunicationByteData cdata = new CommunicationByteData();
-        proto.UnPack((S1ProtoHeader)header, (ByteBuffer)body);
+        proto.UnPack(header, body);
 
         cdata.cmd = proto.Cmd;
 
@@ -2000,7 +2000,7 @@ public class S0ClientTranslator : TranslatorVistor
         S1BattleProto2022MapClickInfoNotify proto = new S1BattleProto2022MapClickInfoNotify();
         MapClickInfoNotify cdata = new MapClickInfoNotify();
 
-        proto.UnPack((S1ProtoHeader)header, (ByteBuffer)body);
+        proto.UnPack(header, body);
 
         cdata.teamid = proto.TeamId;
         cdata.isSendAll = proto.isSendAll;
@@ -2024,7 +2024,7 @@ public class S0ClientTranslator : TranslatorVistor
     private void S1_CheckInTimeStampNotify(S1ProtoHeader header, ByteBuffer body)
     {
         S1BattleProto2022ClientCheckInTimeStampNotify proto_check = new S1BattleProto2022ClientCheckInTimeStampNotify();
-        proto_check.UnPack((S1ProtoHeader)header, (ByteBuffer)body);
+        proto_check.UnPack(header, body);
 
         CheckInTimeStampNotifyData cdata = new CheckInTimeStampNotifyData();
         cdata.time = new uint[22];
@@ -2040,7 +2040,7 @@ public class S0ClientTranslator : TranslatorVistor
     {
         // 上发机器人异常情况信息
         S1BattleProto2022ClientExceptionRobotDataNotify proto_exc = new S1BattleProto2022ClientExceptionRobotDataNotify();
-        proto_exc.UnPack((S1ProtoHeader)header, (ByteBuffer)body);
+        proto_exc.UnPack(header, body);
 
         ExceptionRobotData cdata = new ExceptionRobotData();
         cdata.robotCapErrorList = new byte[22];
@@ -2075,7 +2075,7 @@ public class S0ClientTranslator : TranslatorVistor
     {
         // 上发异常复活卡情况信息
         S1BattleProto2022ClientExceptionRecoverCardNotify proto_exc = new S1BattleProto2022ClientExceptionRecoverCardNotify();
-        proto_exc.UnPack((S1ProtoHeader)header, (ByteBuffer)body);
+        proto_exc.UnPack(header, body);
 
         ExceptionRecoverCardData cdata = new ExceptionRecoverCardData();
         cdata.exception = proto_exc.exception;
@@ -2088,7 +2088,7 @@ public class S0ClientTranslator : TranslatorVistor
     private void S1_RecoverCardStatus(S1ProtoHeader header, ByteBuffer body)
     {
         S1BattleProto2022ClientRecoverCardStatus proto = new S1BattleProto2022ClientRecoverCardStatus();
-        proto.UnPack((S1ProtoHeader)header, (ByteBuffer)body);
+        proto.UnPack(header, body);
 
         RecoverCardStatus cdata = new RecoverCardStatus();
         cdata.redcard = proto.redcard;
@@ -2100,7 +2100,7 @@ public class S0ClientTranslator : TranslatorVistor
     private void S1_VtmSpeedSync(S1ProtoHeader header, ByteBuffer body)
     {
         S1BattleProto2022ClientVtmSpeedSync proto = new S1BattleProto2022ClientVtmSpeedSync();
-        proto.UnPack((S1ProtoHeader)header, (ByteBuffer)body);
+        proto.UnPack(header, body);
 
         vtm_speed_sync cdata = new vtm_speed_sync();
         cdata.clientid = proto.clientid;
@@ -2117,7 +2117,7 @@ public class S0ClientTranslator : TranslatorVistor
         S1BattleProto2022ClientServerMapSync proto = new S1BattleProto2022ClientServerMapSync();
         ServerMapSync cdata = new ServerMapSync();
 
-        proto.UnPack((S1ProtoHeader)header, (ByteBuffer)body);
+        proto.UnPack(header, body);
 
         cdata.yaw_offset = proto.yaw_offset;
         cdata.anchor_mask = proto.anchor_mask;
@@ -2141,7 +2141,7 @@ public class S0ClientTranslator : TranslatorVistor
         S1BattleProto2022ClientServerUIMessage proto = new S1BattleProto2022ClientServerUIMessage();
         ServerUIMessage cdata = new ServerUIMessage();
 
-        proto.UnPack((S1ProtoHeader)header, (ByteBuffer)body);
+        proto.UnPack(header, body);
 
         byte[] rawdata = System.Convert.FromBase64String(proto.msg);
 
@@ -2158,7 +2158,7 @@ public class S0ClientTranslator : TranslatorVistor
         S1BattleProto2022ClientWeaponFireNotify proto = new S1BattleProto2022ClientWeaponFireNotify();
         WeaponFireNotify cdata = new WeaponFireNotify();
 
-        proto.UnPack((S1ProtoHeader)header, (ByteBuffer)body);
+        proto.UnPack(header, body);
 
         cdata.robotid = proto.robotid;
         cdata.bullet_type = proto.bullet_type;
@@ -2173,7 +2173,7 @@ public class S0ClientTranslator : TranslatorVistor
         S1BattleProto2022ClientExchangeProStateNotify proto = new S1BattleProto2022ClientExchangeProStateNotify();
         ExchangeProState cdata = new ExchangeProState();
 
-        proto.UnPack((S1ProtoHeader)header, (ByteBuffer)body);
+        proto.UnPack(header, body);
 
         cdata.robot_id = proto.robot_id;
         cdata.is_online = proto.is_online;
@@ -2567,7 +2567,7 @@ public class S0ClientTranslator : TranslatorVistor
         CustomMessage cdata;
         S1BattleProto2023ClientRobotCustomMessage proto = new S1BattleProto2023ClientRobotCustomMessage();
 
-        proto.UnPack((S1ProtoHeader)header, (ByteBuffer)body);
+        proto.UnPack(header, body);
 
         cdata = new CustomMessage();
         cdata.sender_id = proto.SenderId;
@@ -2588,7 +2588,7 @@ public class S0ClientTranslator : TranslatorVistor
         MapClickTransResult cdata = new MapClickTransResult();
         S1BattleProto2022ClientMapClickTransResult proto = new S1BattleProto2022ClientMapClickTransResult();
 
-        proto.UnPack((S1ProtoHeader)header, (ByteBuffer)body);
+        proto.UnPack(header, body);
 
         cdata.teamId = proto.TeamId;
         cdata.is_send_all = proto.IsSendAll;
@@ -2610,7 +2610,7 @@ public class S0ClientTranslator : TranslatorVistor
         RobotExpAddData cdata = new RobotExpAddData();
         S1BattleProto2022ClientRobotExpAddData proto = new S1BattleProto2022ClientRobotExpAddData();
 
-        proto.UnPack((S1ProtoHeader)header, (ByteBuffer)body);
+        proto.UnPack(header, body);
 
         cdata.gotExpRobotS0Id = proto.gotExpRobotS0Id;
         cdata.sourceExpRobotS0Id = proto.sourceExpRobotS0Id;
@@ -2628,7 +2628,7 @@ public class S0ClientTranslator : TranslatorVistor
         ExchangeProMineralValueSync cdata;
         S1BattleProto2023ExchangeProMineralValueSync proto = new S1BattleProto2023ExchangeProMineralValueSync();
 
-        proto.UnPack((S1ProtoHeader)header, (ByteBuffer)body);
+        proto.UnPack(header, body);
 
         cdata = new ExchangeProMineralValueSync();
         cdata.RobotId = proto.RobotId;

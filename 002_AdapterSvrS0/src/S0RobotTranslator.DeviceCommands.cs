@@ -476,7 +476,7 @@ public partial class S0RobotTranslator : TranslatorVistor
         s1RobotSystemStatus.extC0 = ss.extC0;
         s1RobotSystemStatus.extC1 = ss.extC1;
         s1RobotSystemStatus.extC2 = ss.extC2;
-        s1RobotSystemStatus.reservedCount = (int)ss.reserved.Length;
+        s1RobotSystemStatus.reservedCount = ss.reserved.Length;
         for (int i = 0; i < s1RobotSystemStatus.reservedCount; ++i)
         {
             s1RobotSystemStatus.ReservedList.Add(ss.reserved[i]);

@@ -399,12 +399,10 @@ using System.Security.Cryptography;
         {
             Safety_FlycatStatus res = (Safety_FlycatStatus)body;
             S1BattleProto2022FlyCatStatus proto = new S1BattleProto2022FlyCatStatus();
-            // The state fields are narrowed to byte, so any value above 255 keeps only its low 8
-            // bits.
-            proto.sys_state = ((byte)res.sys_state);
-            proto.ctrl_state = ((byte)res.ctrl_state);
-            proto.work_state = ((byte)res.work_state);
-            proto.battery = ((byte)res.battery);
+            proto.sys_state = res.sys_state;
+            proto.ctrl_state = res.ctrl_state;
+            proto.work_state = res.work_state;
+            proto.battery = res.battery;
             proto.sensor_state = res.sensor_state;
             proto.one_motor_online = res.one_motor_online;
             // Motor one is index 0 and motor two is index 1 in both the temperature and speed

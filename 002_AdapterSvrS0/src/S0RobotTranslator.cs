@@ -551,7 +551,7 @@ public partial class S0RobotTranslator : TranslatorVistor
         {
             m_data.m_login_ack = rsp;
         }
-        uint login_req_tid = (uint)m_data.m_login_req.tid;
+        uint login_req_tid = m_data.m_login_req.tid;
         if(login_req_tid == (uint)TableID.TableGroup_FlyingDartLaunch || login_req_tid == (uint)TableID.TableGroup_BuffPoints
             || login_req_tid == (uint)TableID.TableGroup_SentryBlood || login_req_tid == (uint)TableID.TableGroup_OtherPlayers)
         {

@@ -56,7 +56,7 @@ public class S1ClientTcpHandler : MyChannelHandlerAdapter
                 }
                 // The uid is the channel's hash, so every frame from one connection shares the
                 // same uid.
-                decodeProto.uid = ((object)Client_TCP_Channel).GetHashCode();
+                decodeProto.uid = Client_TCP_Channel.GetHashCode();
 
                 var last_recv_proto_info = new LastRecvProtoInfo();
                 AdapterSvrMgr.Instance.AddToLastRecvList(decodeProto.uid, last_recv_proto_info);

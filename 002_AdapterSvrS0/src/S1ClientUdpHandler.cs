@@ -117,7 +117,7 @@ public class S1ClientUdpHandler : MyChannelHandlerAdapter
             user.m_data.SetServerChannel("tcp", channel_server);
 
             // Same hash as the uid set on decoded packets, so events and translator line up.
-            user.Init((int)packet.Sender.GetHashCode());
+            user.Init(packet.Sender.GetHashCode());
 
             AdapterSvr.CurrInstance.PostEvent(-1, config);
         }

@@ -206,7 +206,7 @@ public static class UserIDConvertor
 
     static UserIDConvertor()
     {
-        m_arr = new UserDef[(int)UserID.GROUPID];
+        m_arr = new UserDef[UserID.GROUPID];
 
         m_arr[11] = new UserDef(11, RobotLoginConfig.StandardRobotTypeTab[11], (byte)11);
         m_arr[1] = new UserDef(1, RobotLoginConfig.StandardRobotTypeTab[1], (byte)1);
@@ -231,27 +231,27 @@ public static class UserIDConvertor
         m_arr[110] = new UserDef(110, RobotLoginConfig.StandardRobotTypeTab[110], (byte)110);
         m_arr[111] = new UserDef(111, RobotLoginConfig.StandardRobotTypeTab[111], (byte)111);
 
-        m_arr[(int)UserID.ENV_ISLAND] = new UserDef((int)UserID.ENV_ISLAND, 36, 0);
-        m_arr[(int)UserID.ENV_MAINBUFF1] = new UserDef((int)UserID.ENV_MAINBUFF1, 37, 1);
-        m_arr[(int)UserID.ENV_MAINBUFF2] = new UserDef((int)UserID.ENV_MAINBUFF2, 37, 2);
-        m_arr[(int)UserID.ENV_AIRPORT1] = new UserDef((int)UserID.ENV_AIRPORT1, 38, 1);
-        m_arr[(int)UserID.ENV_AIRPORT2] = new UserDef((int)UserID.ENV_AIRPORT2, 38, 2);
-        m_arr[(int)UserID.ENV_MISSILE1] = new UserDef((int)UserID.ENV_MISSILE1, 48, 1);
-        m_arr[(int)UserID.ENV_MISSILE2] = new UserDef((int)UserID.ENV_MISSILE2, 48, 2);
-        m_arr[(int)UserID.ENV_REDLIFT1] = new UserDef((int)UserID.ENV_REDLIFT1, 39, 1);
-        m_arr[(int)UserID.ENV_REDLIFT2] = new UserDef((int)UserID.ENV_REDLIFT2, 39, 2);
-        m_arr[(int)UserID.ENV_BLUELIFT1] = new UserDef((int)UserID.ENV_BLUELIFT1, 39, 5);
-        m_arr[(int)UserID.ENV_BLUELIFT2] = new UserDef((int)UserID.ENV_BLUELIFT2, 39, 6);
-        m_arr[(int)UserID.ENV_REDFLYCAT] = new UserDef((int)UserID.ENV_REDFLYCAT, 40, 1);
-        m_arr[(int)UserID.ENV_BLUEFLYCAT] = new UserDef((int)UserID.ENV_BLUEFLYCAT, 40, 2);
-        m_arr[(int)UserID.ENV_SUPPLY_RED1] = new UserDef((int)UserID.ENV_SUPPLY_RED1, 35, 1);
-        m_arr[(int)UserID.ENV_SUPPLY_RED2] = new UserDef((int)UserID.ENV_SUPPLY_RED2, 35, 2);
-        m_arr[(int)UserID.ENV_SUPPLY_BLUE1] = new UserDef((int)UserID.ENV_SUPPLY_BLUE1, 35, 3);
-        m_arr[(int)UserID.ENV_SUPPLY_BLUE2] = new UserDef((int)UserID.ENV_SUPPLY_BLUE2, 35, 4);
-        m_arr[(int)UserID.ENV_REDMOTODOOR] = new UserDef((int)UserID.ENV_REDMOTODOOR, 49, 1);
-        m_arr[(int)UserID.ENV_BLUEMOTODOOR] = new UserDef((int)UserID.ENV_BLUEMOTODOOR, 49, 2);
-        m_arr[(int)UserID.RedSupplyScreen] = new UserDef((int)UserID.RedSupplyScreen, 41, 1);
-        m_arr[(int)UserID.BlueSupplyScreen] = new UserDef((int)UserID.BlueSupplyScreen, 41, 2);
+        m_arr[UserID.ENV_ISLAND] = new UserDef(UserID.ENV_ISLAND, 36, 0);
+        m_arr[UserID.ENV_MAINBUFF1] = new UserDef(UserID.ENV_MAINBUFF1, 37, 1);
+        m_arr[UserID.ENV_MAINBUFF2] = new UserDef(UserID.ENV_MAINBUFF2, 37, 2);
+        m_arr[UserID.ENV_AIRPORT1] = new UserDef(UserID.ENV_AIRPORT1, 38, 1);
+        m_arr[UserID.ENV_AIRPORT2] = new UserDef(UserID.ENV_AIRPORT2, 38, 2);
+        m_arr[UserID.ENV_MISSILE1] = new UserDef(UserID.ENV_MISSILE1, 48, 1);
+        m_arr[UserID.ENV_MISSILE2] = new UserDef(UserID.ENV_MISSILE2, 48, 2);
+        m_arr[UserID.ENV_REDLIFT1] = new UserDef(UserID.ENV_REDLIFT1, 39, 1);
+        m_arr[UserID.ENV_REDLIFT2] = new UserDef(UserID.ENV_REDLIFT2, 39, 2);
+        m_arr[UserID.ENV_BLUELIFT1] = new UserDef(UserID.ENV_BLUELIFT1, 39, 5);
+        m_arr[UserID.ENV_BLUELIFT2] = new UserDef(UserID.ENV_BLUELIFT2, 39, 6);
+        m_arr[UserID.ENV_REDFLYCAT] = new UserDef(UserID.ENV_REDFLYCAT, 40, 1);
+        m_arr[UserID.ENV_BLUEFLYCAT] = new UserDef(UserID.ENV_BLUEFLYCAT, 40, 2);
+        m_arr[UserID.ENV_SUPPLY_RED1] = new UserDef(UserID.ENV_SUPPLY_RED1, 35, 1);
+        m_arr[UserID.ENV_SUPPLY_RED2] = new UserDef(UserID.ENV_SUPPLY_RED2, 35, 2);
+        m_arr[UserID.ENV_SUPPLY_BLUE1] = new UserDef(UserID.ENV_SUPPLY_BLUE1, 35, 3);
+        m_arr[UserID.ENV_SUPPLY_BLUE2] = new UserDef(UserID.ENV_SUPPLY_BLUE2, 35, 4);
+        m_arr[UserID.ENV_REDMOTODOOR] = new UserDef(UserID.ENV_REDMOTODOOR, 49, 1);
+        m_arr[UserID.ENV_BLUEMOTODOOR] = new UserDef(UserID.ENV_BLUEMOTODOOR, 49, 2);
+        m_arr[UserID.RedSupplyScreen] = new UserDef(UserID.RedSupplyScreen, 41, 1);
+        m_arr[UserID.BlueSupplyScreen] = new UserDef(UserID.BlueSupplyScreen, 41, 2);
 
         m_arr[12] = new UserDef(12, RobotLoginConfig.StandardRobotTypeTab[12], (byte)12);
         m_arr[13] = new UserDef(13, RobotLoginConfig.StandardRobotTypeTab[13], (byte)13);
@@ -269,7 +269,7 @@ public static class UserIDConvertor
 
         for (int userid = 201; userid <= 210; userid++)
         {
-            m_arr[userid] = new UserDef((int)userid, RobotLoginConfig.StandardRobotTypeTab[userid], (byte)userid);
+            m_arr[userid] = new UserDef(userid, RobotLoginConfig.StandardRobotTypeTab[userid], (byte)userid);
         }
     }
 
@@ -278,7 +278,7 @@ public static class UserIDConvertor
         if (_userid < 0 || _userid > UserID.GROUPID)
             return;
 
-        m_arr[_userid] = new UserDef((int)_userid, (byte)_type, (byte)_userid);
+        m_arr[_userid] = new UserDef(_userid, (byte)_type, (byte)_userid);
     }
 
     public static void GetRobotTypeAndID(Int32 _userid, ref byte _type, ref byte _id)
