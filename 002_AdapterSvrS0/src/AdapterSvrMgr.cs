@@ -19,9 +19,9 @@ public class AdapterSvrMgr
 
     /// <summary>
     /// SelvaVel's S1 gate, which every client and robot link is forwarded to: this machine's port
-    /// 54998 (Common.S1_TCP_PORT_CLIENT) unless set before Init.
+    /// Common.S1_TCP_PORT_CLIENT unless set before Init.
     /// </summary>
-    public IPEndPoint m_server_addr = new IPEndPoint(IPAddress.Loopback, 54998);
+    public IPEndPoint m_server_addr = new IPEndPoint(IPAddress.Loopback, Common.S1_TCP_PORT_CLIENT);
 
     public IChannel m_S0ClientUDP_ServerChannel;
     public IChannel m_S1ClientUDP_ServerChannel;

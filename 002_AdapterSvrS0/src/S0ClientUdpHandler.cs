@@ -30,11 +30,6 @@ public class S0ClientUdpHandler : MyChannelHandlerAdapter
             // 在未知列表中
             AdapterSvrMgr.Instance.AddToWarmList(packet.Sender.GetHashCode());
 
-            //服务器地址
-            var _host = AdapterSvrMgr.Instance.m_server_addr.Address.ToString();
-            var _port = AdapterSvrMgr.Instance.m_server_addr.Port;
-            IPAddress address = IPAddress.Parse(_host);
-            IPEndPoint endpoint = new IPEndPoint(address, _port);
             //发起异步连接操作
             Bootstrap bootstrap = new Bootstrap();
             bootstrap.Group(smNettyGroup);
@@ -73,7 +68,7 @@ public class S0ClientUdpHandler : MyChannelHandlerAdapter
             }));
 
             // 发起异步连接请求
-            bootstrap.ConnectAsync(endpoint);
+            bootstrap.ConnectAsync(AdapterSvrMgr.Instance.m_server_addr);
         }
 
         ToAdapterSvr_RecvProtoEvent protoEvent = S0ProtoClientDecoder.Decode(packet.Content);
