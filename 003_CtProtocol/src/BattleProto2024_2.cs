@@ -424,7 +424,7 @@ public static class RobotProtoIDConvertor
         m_arr[S0ProtoDef.SupplyRestart] = 0x3107;
         m_arr[S0ProtoDef.SupplyReset] = 0x3108;
 
-        m_arr[S0ProtoDef.MagazineReq] = (int)0x33;
+        m_arr[S0ProtoDef.MagazineReq] = 0x33;
         m_arr[S0ProtoDef.MagazineAck] = 0x34;
         m_arr[S0ProtoDef.MagazineStatusReq] = 0x35;
         m_arr[S0ProtoDef.BigAttackBuffAck] = 0x38;
@@ -525,9 +525,9 @@ public static class RobotProtoIDConvertor
         m_arr[S0ProtoDef.EnvConnectACK] = 0x300;
 
         //英雄兑矿机构舵机仓门
-        m_arr[S0ProtoDef.CMDMotoDoorState] = ((int)0x3c01);
-        m_arr[S0ProtoDef.CMDMotoDoorSetReq] = ((int)0x3c02);
-        m_arr[S0ProtoDef.CMDMotoDoorSetAck] = ((int)0x3c03);
+        m_arr[S0ProtoDef.CMDMotoDoorState] = 0x3c01;
+        m_arr[S0ProtoDef.CMDMotoDoorSetReq] = 0x3c02;
+        m_arr[S0ProtoDef.CMDMotoDoorSetAck] = 0x3c03;
 
         //小资源岛----风车
         m_arr[S0ProtoDef.SetExchangeProPosition] = (0x3701);
@@ -605,7 +605,7 @@ public static class RobotProtoIDConvertor
         for (int i = 1; i < m_arr.Length; ++i)
         {
             // 跳过值重复的
-            if (i != 15)
+            if (i != S0ProtoDef.QueryInfo)
             {
                 // Several protocol indices share one robot ID, for example QueryInfoResult and
                 // QueryInfo at 0x80, RobotResultAck and RobotBuffAck at 0x28, the request/response

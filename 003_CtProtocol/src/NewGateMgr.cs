@@ -12,6 +12,7 @@ using DotNetty.Transport.Channels;
 using DotNetty.Transport.Channels.Groups;
 using DotNetty.Buffers;
 using DotNetty.Transport.Channels.Sockets;
+using CourseMatchServer;
 
 public class NewGateMgr : NewGateServiceObject
 {
@@ -193,12 +194,12 @@ public class NewGateMgr : NewGateServiceObject
 
     public void Init()
     {
-        NewGateService.CurrInstance.AddEvent(1, new Action<ToGateSvr_Register_AddEvent_SvcID_Event>(ToGateSvr_OnRegister_AddEvent_SvcID), false);
-        NewGateService.CurrInstance.AddEvent(2, new Action<ToGateSvr_RemoveSessionEvent>(ToGateSvr_RemoveSession), false);
-        NewGateService.CurrInstance.AddEvent(3, new Action<ToGateSvr_SendProtoEvent>(ToGateSvr_OnSendProto), false);
-        NewGateService.CurrInstance.AddEvent(4, new Action<ToGateSvr_RedisPublishEvent>(ToGateSvr_OnRedisPublish), false);
-        NewGateService.CurrInstance.AddEvent(5, new Action<ToGateSvr_RedisSetEvent>(ToGateSvr_OnRedisSet), false);
-        NewGateService.CurrInstance.AddEvent(27, new Action<ToAll_Exit_Event>(ToAll_OnExit), false);
+        NewGateService.CurrInstance.AddEvent((int)NewEventDef.ToGateSvr_Register_AddEvent_SvcID, new Action<ToGateSvr_Register_AddEvent_SvcID_Event>(ToGateSvr_OnRegister_AddEvent_SvcID), false);
+        NewGateService.CurrInstance.AddEvent((int)NewEventDef.ToGateSvr_RemoveSession, new Action<ToGateSvr_RemoveSessionEvent>(ToGateSvr_RemoveSession), false);
+        NewGateService.CurrInstance.AddEvent((int)NewEventDef.ToGateSvr_SendProto, new Action<ToGateSvr_SendProtoEvent>(ToGateSvr_OnSendProto), false);
+        NewGateService.CurrInstance.AddEvent((int)NewEventDef.ToGateSvr_RedisPublish, new Action<ToGateSvr_RedisPublishEvent>(ToGateSvr_OnRedisPublish), false);
+        NewGateService.CurrInstance.AddEvent((int)NewEventDef.ToGateSvr_RedisSet, new Action<ToGateSvr_RedisSetEvent>(ToGateSvr_OnRedisSet), false);
+        NewGateService.CurrInstance.AddEvent((int)NewEventDef.ToAll_Exit, new Action<ToAll_Exit_Event>(ToAll_OnExit), false);
 
         GameSystemManagerConfig.LoadConfig("GameSystemConfig.xml");
         StartThirdService();
@@ -219,9 +220,9 @@ public class NewGateMgr : NewGateServiceObject
             pInfo.Arguments = "redis.windows.conf";
 
             Common.KillProcess("redis-server");
-            string SSBuilder = "bind " + string.Join(" ", new[] { "127.0.0.1", GameSystemManagerConfig.GRedisAddr }.Distinct());
-            SSBuilder += "\r\nprotected-mode no";
-            File.WriteAllText(Path.Combine("tool", "Redis-x64-5.0.9", "redis.windows.conf"), SSBuilder);
+            string redisConf = "bind " + string.Join(" ", new[] { "127.0.0.1", GameSystemManagerConfig.GRedisAddr }.Distinct());
+            redisConf += "\r\nprotected-mode no";
+            File.WriteAllText(Path.Combine("tool", "Redis-x64-5.0.9", "redis.windows.conf"), redisConf);
             Thread.Sleep(100);
 
             string oldCurrentDir = Directory.GetCurrentDirectory();

@@ -29,9 +29,9 @@ public abstract class Match : ScriptObject
         m_users.m_AddCallBack = Objects_User_Add;
         m_users.m_RemoveCallBack = Objects_User_Remove;
     }
-    public override void LoadScript(string script_floder_name, bool isHotFix = false)
+    public override void LoadScript(string fullPath, bool isHotFix = false)
     {
-        base.LoadScript(script_floder_name, isHotFix);
+        base.LoadScript(fullPath, isHotFix);
     }
     public override void Scene_Init()
     {
@@ -129,7 +129,7 @@ public abstract class Match : ScriptObject
                     // The second value 1 announces an arrival to the room; the remove callback
                     // sends 0 for a departure.
                     Pair<ulong, int> evt = new Pair<ulong, int>(u.m_data.m_uid, 1);
-                    Room.CurrInstance.ProcessEvent_Room(10013, evt);
+                    Room.CurrInstance.ProcessEvent_Room((int)e_Script_Event.Event_Scene_InOut, evt);
                 }
                 // 创建脚本角色
                 {
@@ -158,7 +158,7 @@ public abstract class Match : ScriptObject
                 // 删除角色
                 {
                     Pair<ulong, int> evt = new Pair<ulong, int>(u.m_data.m_uid, 0);
-                    Room.CurrInstance.ProcessEvent_Room(10013, evt);
+                    Room.CurrInstance.ProcessEvent_Room((int)e_Script_Event.Event_Scene_InOut, evt);
                 }
             }
         }

@@ -324,12 +324,12 @@ public class ProtoManager
         UInt32 bitMask = 0x01;
         for (int i = 0; i < bitLen - 1; ++i)
         {
-            bitMask = (UInt32)((bitMask << 1) + 0x01);
+            bitMask = (bitMask << 1) + 0x01;
         }
         // The field bits are cleared and the rest of srcValue is kept.
-        bitMask = (UInt32)~(bitMask << bitIndex);
+        bitMask = ~(bitMask << bitIndex);
         // Example: srcValue 0xFFFFFFFF, setValue 0, bitIndex 8, bitLen 8 gives 0xFFFF00FF.
-        srcValue = (UInt32)((srcValue & bitMask) | (setValue << bitIndex));
+        srcValue = (srcValue & bitMask) | (setValue << bitIndex);
     }
 
     /// <summary>
@@ -1114,14 +1114,13 @@ public class ProtoManager
         {
             S1BattleProto2022ClientBaseRobotDevStatusSyncData src = new S1BattleProto2022ClientBaseRobotDevStatusSyncData();
 
-            // Despite its name, this variable holds the device status list and not a length.
-            LuaTable RobotsSyncDatasLen = (LuaTable)body["BaseRobotDevStatusList"];
+            LuaTable baseRobotDevStatusList = (LuaTable)body["BaseRobotDevStatusList"];
             // The length is set from Lua and is not derived from the number of entries added
             // below.
             src.BaseRobotDevStatusListLen = (byte)Convert.ToDouble(body["BaseRobotDevStatusListLen"]);
 
             int jdex = 0;
-            foreach (LuaTable robot in RobotsSyncDatasLen.Values)
+            foreach (LuaTable robot in baseRobotDevStatusList.Values)
             {
                 src.BaseRobotDevStatusList.Add(new S1BattleProto2022ClientBaseRobotDevStatus());
 

@@ -19,10 +19,10 @@ public class ScriptObject
             if (!isHotFix)
             {
                 string[] strArr = Path.GetDirectoryName(fullPath).Split(Path.DirectorySeparatorChar);
-                string gsOpt = "";
+                string matchFolder = "";
                 if (strArr.Length > 1)
                 {
-                    gsOpt = strArr[1];
+                    matchFolder = strArr[1];
                 }
 
                 if (!GameSystemManagerConfig.LuaEncrypted)
@@ -32,7 +32,7 @@ public class ScriptObject
                 else
                 {
                     string fileName = Path.GetFileNameWithoutExtension(fullPath);
-                    fullPath = string.Format("{0}\\{1}", gsOpt, fileName);
+                    fullPath = string.Format("{0}\\{1}", matchFolder, fileName);
                     GSScriptMgr.Instance.ToLua_Common_DumpFileFromDB(fullPath);
 
                     byte[] bArr = File.ReadAllBytes("tmp.tmp");

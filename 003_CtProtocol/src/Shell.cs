@@ -108,17 +108,17 @@ public static class Shell
         String serverlog = String.Format(format, args);
 
         // 网络传输用UTF8
-        byte[] m_byte_arr = System.Text.Encoding.UTF8.GetBytes(serverlog);
+        byte[] utf8Bytes = System.Text.Encoding.UTF8.GetBytes(serverlog);
         // The log field has a fixed size of 256 bytes. Longer messages are shown on screen but
         // never sent to the log service.
-        if (m_byte_arr.Length > 256)
+        if (utf8Bytes.Length > 256)
         {
             return;
         }
         // The buffer is padded with zeros up to 256 bytes, so the receiver always gets the same
         // length.
-        byte[] contant = new byte[256];
-        Array.Copy(m_byte_arr, 0, contant, 0, m_byte_arr.Length);
+        byte[] content = new byte[256];
+        Array.Copy(utf8Bytes, 0, content, 0, utf8Bytes.Length);
 
         ServerLogNotify proto = new ServerLogNotify();
         proto.logmode = (int)_logmode;
@@ -126,7 +126,7 @@ public static class Shell
         proto.subTypeId = _subid;
         // When there is no current room, the time is reported as 0.
         proto.time =  (Room.CurrInstance == null ? 0 : Room.CurrInstance.m_timer_state.m_left_time);
-        proto.log = contant;
+        proto.log = content;
         // The console colour's numeric value is what the log service receives as the colour ID.
         proto.colorID = (byte)color;
 

@@ -527,8 +527,8 @@ public class S1BattleProto2022ClientBuffSlot : S1ProtoBase
         this.BuffItemsLen = buffer.ReadInt();
         for (int i = 0; i < this.BuffItemsLen; i++)
         {
-            S1BattleProto2022ClientBuffItem redBuffer = new S1BattleProto2022ClientBuffItem();
-            BuffItems.Add((S1BattleProto2022ClientBuffItem)redBuffer.UnPack(header, buffer));
+            S1BattleProto2022ClientBuffItem buffItem = new S1BattleProto2022ClientBuffItem();
+            BuffItems.Add((S1BattleProto2022ClientBuffItem)buffItem.UnPack(header, buffer));
         }
         return this;
     }

@@ -19,8 +19,8 @@ namespace CtProtocol
         public byte redSilverCount;
 
         /// <summary>
-        /// The comments on 835 and 838 label the pairs by color only by position; the field names
-        /// say gold and silver for each team.
+        /// The trailing comments 金矿数量 and 银矿数量 label the pairs by position only; the field
+        /// names say gold and silver for each team.
         /// </summary>
         public byte blueGoldCount;                              // 银矿数量
         public byte blueSilverCount;

@@ -14,11 +14,11 @@ namespace SelvaVel
         Mutex m_mutex;
         public SingleProcess()
         {
-            bool mutex;
+            bool createdNew;
             // The named mutex is shared across the machine, and the initial ownership is requested
             // here.
-            m_mutex = new Mutex(true, "SelvaVel", out mutex);
-            if (!mutex)
+            m_mutex = new Mutex(true, "SelvaVel", out createdNew);
+            if (!createdNew)
             {
                 // A second copy kills itself immediately, before any configuration or service
                 // starts.
@@ -156,8 +156,7 @@ namespace SelvaVel
             for (; ; ) 
             { 
                 Thread.Sleep(1000);
-                bool have = Common.IsExistProcess("PelsaNoEngine");
-                if (!have)
+                if (!Common.IsExistProcess("PelsaNoEngine"))
                 {
                     Common.KillProcess("SelvaVel");
                 }
