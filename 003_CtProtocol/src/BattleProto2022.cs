@@ -139,24 +139,24 @@ public class S1BattleProto2022ClientShowMessage : S1ProtoBase
     public override S1ProtoBase UnPack(S1ProtoHeader header, ByteBuffer buffer)
     {
         UInt32 readSize = 0;
-        readSize = (UInt32)(readSize + 1 * 1);
+        readSize = readSize + 1 * 1;
         if (header.dataLen >= readSize)
         {
             this.teamid = buffer.ReadByte();
         }
-        readSize = (UInt32)(readSize + 1 * 1);
+        readSize = readSize + 1 * 1;
         if (header.dataLen >= readSize)
         {
             this.msg_type = buffer.ReadByte();
         }
-        readSize = (UInt32)(readSize + 4 * 1);
+        readSize = readSize + 4 * 1;
         if (header.dataLen >= readSize)
         {
             this.msg_enum = buffer.ReadUInt();
         }
         // The string is all-or-nothing. A payload of 6 to 261 bytes skips it entirely rather than
         // reading part of it.
-        readSize = (UInt32)(readSize + 256 * 1);
+        readSize = readSize + 256 * 1;
         if (header.dataLen >= readSize)
         {
             this.msg_params = buffer.ReadString(256);

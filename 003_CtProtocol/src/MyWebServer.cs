@@ -35,7 +35,7 @@ public class MyWebServer : IDisposable
 
                 // 跟踪活跃连接
                 var handlerTask = HandleClientAsync(client, _cts.Token);
-                var connectionTask = handlerTask.ContinueWith(t =>
+                handlerTask.ContinueWith(t =>
                 {
                     lock (_activeConnections)
                     {

@@ -35,14 +35,14 @@ public class S1BattleProto2022Server2RadarRadioSecretKey : S1ProtoBase
     {
         // The length on the wire overrides the default of 6, so a received key may be any length
         // from 0 to 255.
-        this.dataLen = (byte)buffer.ReadByte();
+        this.dataLen = buffer.ReadByte();
         // Reads exactly as many bytes as the count byte announced; a zero count leaves the list
         // empty.
         for (int i = 0; i < dataLen; i++)
         {
             // Appends to the existing list, so unpacking twice into the same object would
             // concatenate both keys.
-            SecretKeyASCII.Add((byte)buffer.ReadByte());
+            SecretKeyASCII.Add(buffer.ReadByte());
         }
         // Returns itself so callers can chain or cast the decoded message.
         return this;

@@ -23,9 +23,9 @@ public class S1BattleProto2022BaseDartTargetActionFeedBack : S1ProtoBase
     /// </summary>
     public override S1ProtoBase UnPack(S1ProtoHeader header, ByteBuffer buffer)
     {
-        this.run_cmd =(byte) buffer.ReadByte();
-        this.cost_time = (uint)buffer.ReadUInt();
-        this.errorcode = (byte)buffer.ReadByte();
+        this.run_cmd = buffer.ReadByte();
+        this.cost_time = buffer.ReadUInt();
+        this.errorcode = buffer.ReadByte();
         return this;
     }
 

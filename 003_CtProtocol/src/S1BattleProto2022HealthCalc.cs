@@ -32,10 +32,10 @@ public class S1BattleProto2022HealthCalc : S1ProtoBase
     public override S1ProtoBase UnPack(S1ProtoHeader header, ByteBuffer buffer)
     {
         this.HealthPointStart = buffer.ReadUShort();
-        this.HealthPointFull = (ushort)buffer.ReadUShort();
-        this.BulletHurt = (ushort)buffer.ReadUShort();
-        this.GolfHurt = (ushort)buffer.ReadUShort();
-        this.ImpactHurt = (ushort)buffer.ReadUShort();
+        this.HealthPointFull = buffer.ReadUShort();
+        this.BulletHurt = buffer.ReadUShort();
+        this.GolfHurt = buffer.ReadUShort();
+        this.ImpactHurt = buffer.ReadUShort();
         return this;
     }
 

@@ -16,8 +16,7 @@ public static class S1ProtoClientDecoder
 
         if (_header.dataLen > 10240u)
         {
-            string text = string.Format("Too Larget Data!");
-            Shell.LogError_Debug(LogType.Log_Other, 0, text);
+            Shell.LogError_Debug(LogType.Log_Other, 0, "Too Larget Data!");
             input.Clear();
             return null;
         }

@@ -61,8 +61,8 @@ namespace ProtocolDefine
         }
         public override S1ProtoBase UnPack(S1ProtoHeader header, ByteBuffer buffer)
         {
-            this.team_id = (sbyte)buffer.ReadSByte();
-            this.bullet_index = (sbyte)buffer.ReadSByte();
+            this.team_id = buffer.ReadSByte();
+            this.bullet_index = buffer.ReadSByte();
             return this;
         }
         public override int GetSize()

@@ -26,9 +26,9 @@ namespace ProtocolDefine
 		}
 		 public override S1ProtoBase UnPack(S1ProtoHeader header, ByteBuffer buffer)
 		{
-		        this.Cmd = (ushort)buffer.ReadUShort();
-		        this.AirePlaneStatus = (byte)buffer.ReadByte();
-		        this.RemainTime = (byte)buffer.ReadByte();
+		        this.Cmd = buffer.ReadUShort();
+		        this.AirePlaneStatus = buffer.ReadByte();
+		        this.RemainTime = buffer.ReadByte();
 			return this;
 		}
 		public override int GetSize()
@@ -58,9 +58,9 @@ namespace ProtocolDefine
 		}
 		 public override S1ProtoBase UnPack(S1ProtoHeader header, ByteBuffer buffer)
 		{
-		        this.TargetRobotId = (ushort)buffer.ReadUShort();
-		        this.TargetPosX = (float)buffer.ReadFloat();
-		        this.TargetPosY = (float)buffer.ReadFloat();
+		        this.TargetRobotId = buffer.ReadUShort();
+		        this.TargetPosX = buffer.ReadFloat();
+		        this.TargetPosY = buffer.ReadFloat();
 			return this;
 		}
 		public override int GetSize()
@@ -102,13 +102,13 @@ namespace ProtocolDefine
 		}
 		 public override S1ProtoBase UnPack(S1ProtoHeader header, ByteBuffer buffer)
 		{
-		        this.Cmd = (ushort)buffer.ReadUShort();
-		        this.TargetPosX = (float)buffer.ReadFloat();
-		        this.TargetPosY = (float)buffer.ReadFloat();
-		        this.TargetPosZ = (float)buffer.ReadFloat();
-		        this.CmdKeyboard = (byte)buffer.ReadByte();
-		        this.TargetRobotId = (byte)buffer.ReadByte();
-		        this.CmdSource = (ushort)buffer.ReadUShort();
+		        this.Cmd = buffer.ReadUShort();
+		        this.TargetPosX = buffer.ReadFloat();
+		        this.TargetPosY = buffer.ReadFloat();
+		        this.TargetPosZ = buffer.ReadFloat();
+		        this.CmdKeyboard = buffer.ReadByte();
+		        this.TargetRobotId = buffer.ReadByte();
+		        this.CmdSource = buffer.ReadUShort();
 			return this;
 		}
 		public override int GetSize()
@@ -138,9 +138,9 @@ namespace ProtocolDefine
 		}
 		 public override S1ProtoBase UnPack(S1ProtoHeader header, ByteBuffer buffer)
 		{
-		        this.DataId = (ushort)buffer.ReadUShort();
-		        this.SenderId = (ushort)buffer.ReadUShort();
-		        this.ReceiverId = (ushort)buffer.ReadUShort();
+		        this.DataId = buffer.ReadUShort();
+		        this.SenderId = buffer.ReadUShort();
+		        this.ReceiverId = buffer.ReadUShort();
 			return this;
 		}
 		public override int GetSize()
@@ -186,16 +186,16 @@ namespace ProtocolDefine
 		}
 		 public override S1ProtoBase UnPack(S1ProtoHeader header, ByteBuffer buffer)
 		{
-		        this.Cmd = (ushort)buffer.ReadUShort();
-			        this.ByteDataListLen = (byte)buffer.ReadByte();
+		        this.Cmd = buffer.ReadUShort();
+			        this.ByteDataListLen = buffer.ReadByte();
 			        for(byte i=0;i<ByteDataListLen;i++)
 			        {
 			         ByteDataList.Add(buffer.ReadByte());
 			        }
-		        this.S0HeaderBodyLen = (ushort)buffer.ReadUShort();
-		        this.dataid = (ushort)buffer.ReadUShort();
-		        this.senderid = (ushort)buffer.ReadUShort();
-		        this.receiverid = (ushort)buffer.ReadUShort();
+		        this.S0HeaderBodyLen = buffer.ReadUShort();
+		        this.dataid = buffer.ReadUShort();
+		        this.senderid = buffer.ReadUShort();
+		        this.receiverid = buffer.ReadUShort();
 			return this;
 		}
 		public override int GetSize()
@@ -226,8 +226,8 @@ namespace ProtocolDefine
 		}
 		 public override S1ProtoBase UnPack(S1ProtoHeader header, ByteBuffer buffer)
 		{
-		        this.Cmd = (ushort)buffer.ReadUShort();
-			        this.ListLen = (byte)buffer.ReadByte();
+		        this.Cmd = buffer.ReadUShort();
+			        this.ListLen = buffer.ReadByte();
 			        for(byte i=0;i<ListLen;i++)
 			        {
 			         data.Add(buffer.ReadByte());
@@ -294,18 +294,18 @@ namespace ProtocolDefine
 		}
 		 public override S1ProtoBase UnPack(S1ProtoHeader header, ByteBuffer buffer)
 		{
-		        this.cmd = (ushort)buffer.ReadUShort();
-		        this.Num1AddBloodPointStatus = (uint)buffer.ReadUInt();
-		        this.Num2AddBloodPointStatus = (uint)buffer.ReadUInt();
-		        this.Num3AddBloodPointStatus = (uint)buffer.ReadUInt();
-		        this.SmallRuneStatus = (uint)buffer.ReadUInt();
-		        this.BigRuneStatus = (uint)buffer.ReadUInt();
-		        this.CenterUpland = (uint)buffer.ReadUInt();
-		        this.Trapezoid = (uint)buffer.ReadUInt();
-		        this.LastHittedByDartTime = (uint)buffer.ReadUInt();
-		        this.LastHittedByDartTarget = (uint)buffer.ReadUInt();
-		        this.CenterPointStatus = (uint)buffer.ReadUInt();
-		        this.Fortress = (uint)buffer.ReadUInt();
+		        this.cmd = buffer.ReadUShort();
+		        this.Num1AddBloodPointStatus = buffer.ReadUInt();
+		        this.Num2AddBloodPointStatus = buffer.ReadUInt();
+		        this.Num3AddBloodPointStatus = buffer.ReadUInt();
+		        this.SmallRuneStatus = buffer.ReadUInt();
+		        this.BigRuneStatus = buffer.ReadUInt();
+		        this.CenterUpland = buffer.ReadUInt();
+		        this.Trapezoid = buffer.ReadUInt();
+		        this.LastHittedByDartTime = buffer.ReadUInt();
+		        this.LastHittedByDartTarget = buffer.ReadUInt();
+		        this.CenterPointStatus = buffer.ReadUInt();
+		        this.Fortress = buffer.ReadUInt();
 			return this;
 		}
 		public override int GetSize()
@@ -333,8 +333,8 @@ namespace ProtocolDefine
 		}
 		 public override S1ProtoBase UnPack(S1ProtoHeader header, ByteBuffer buffer)
 		{
-		        this.cmd = (ushort)buffer.ReadUShort();
-		        this.Winner = (byte)buffer.ReadByte();
+		        this.cmd = buffer.ReadUShort();
+		        this.Winner = buffer.ReadByte();
 			return this;
 		}
 		public override int GetSize()
@@ -374,11 +374,11 @@ namespace ProtocolDefine
 		}
 		 public override S1ProtoBase UnPack(S1ProtoHeader header, ByteBuffer buffer)
 		{
-		        this.cmd = (ushort)buffer.ReadUShort();
-		        this.GameMode = (byte)buffer.ReadByte();
-		        this.GameStatus = (byte)buffer.ReadByte();
-		        this.RemainTime = (ushort)buffer.ReadUShort();
-		        this.SyncTimeStamp = (ulong)buffer.ReadULong();
+		        this.cmd = buffer.ReadUShort();
+		        this.GameMode = buffer.ReadByte();
+		        this.GameStatus = buffer.ReadByte();
+		        this.RemainTime = buffer.ReadUShort();
+		        this.SyncTimeStamp = buffer.ReadULong();
 			return this;
 		}
 		public override int GetSize()
@@ -431,15 +431,15 @@ namespace ProtocolDefine
 		}
 		 public override S1ProtoBase UnPack(S1ProtoHeader header, ByteBuffer buffer)
 		{
-		        this.CmdID = (ushort)buffer.ReadUShort();
-		        this.DataId = (ushort)buffer.ReadUShort();
-		        this.SenderId = (ushort)buffer.ReadUShort();
-		        this.ReceiverId = (ushort)buffer.ReadUShort();
-		        this.IsConfirmRevive = (uint)buffer.ReadUInt();
-		        this.IsBuyRevive = (uint)buffer.ReadUInt();
-		        this.WantExchangeAvailableBulletNum = (uint)buffer.ReadUInt();
-		        this.WantExchangeRemoteAvailableBulletCount = (uint)buffer.ReadUInt();
-		        this.WantExchangeRemoteHealCount = (uint)buffer.ReadUInt();
+		        this.CmdID = buffer.ReadUShort();
+		        this.DataId = buffer.ReadUShort();
+		        this.SenderId = buffer.ReadUShort();
+		        this.ReceiverId = buffer.ReadUShort();
+		        this.IsConfirmRevive = buffer.ReadUInt();
+		        this.IsBuyRevive = buffer.ReadUInt();
+		        this.WantExchangeAvailableBulletNum = buffer.ReadUInt();
+		        this.WantExchangeRemoteAvailableBulletCount = buffer.ReadUInt();
+		        this.WantExchangeRemoteHealCount = buffer.ReadUInt();
 			return this;
 		}
 		public override int GetSize()
@@ -495,15 +495,15 @@ namespace ProtocolDefine
 		}
 		 public override S1ProtoBase UnPack(S1ProtoHeader header, ByteBuffer buffer)
 		{
-		        this.CmdID = (ushort)buffer.ReadUShort();
-		        this.ExchangedAvailableBullet = (uint)buffer.ReadUInt();
-		        this.ExchangedRemoteBulletCount = (uint)buffer.ReadUInt();
-		        this.ExchangedRemoteHealCount = (uint)buffer.ReadUInt();
-		        this.CanConfirmFreeRevive = (byte)buffer.ReadByte();
-		        this.CanBuyRevive = (byte)buffer.ReadByte();
-		        this.NowCostForBuyRevive = (ushort)buffer.ReadUShort();
-		        this.IsCanRemote = (byte)buffer.ReadByte();
-		        this.LeftQuotaSmallBullet = (ushort)buffer.ReadUShort();
+		        this.CmdID = buffer.ReadUShort();
+		        this.ExchangedAvailableBullet = buffer.ReadUInt();
+		        this.ExchangedRemoteBulletCount = buffer.ReadUInt();
+		        this.ExchangedRemoteHealCount = buffer.ReadUInt();
+		        this.CanConfirmFreeRevive = buffer.ReadByte();
+		        this.CanBuyRevive = buffer.ReadByte();
+		        this.NowCostForBuyRevive = buffer.ReadUShort();
+		        this.IsCanRemote = buffer.ReadByte();
+		        this.LeftQuotaSmallBullet = buffer.ReadUShort();
 			return this;
 		}
 		public override int GetSize()
@@ -567,19 +567,19 @@ namespace ProtocolDefine
 		}
 		 public override S1ProtoBase UnPack(S1ProtoHeader header, ByteBuffer buffer)
 		{
-		        this.cmd = (ushort)buffer.ReadUShort();
-		        this.F1Status = (byte)buffer.ReadByte();
-		        this.F1StatusInfo = (byte)buffer.ReadByte();
-		        this.F2Status = (byte)buffer.ReadByte();
-		        this.F2StatusInfo = (byte)buffer.ReadByte();
-		        this.F3Status = (byte)buffer.ReadByte();
-		        this.F3StatusInfo = (byte)buffer.ReadByte();
-		        this.F4Status = (byte)buffer.ReadByte();
-		        this.F4StatusInfo = (byte)buffer.ReadByte();
-		        this.F5Status = (byte)buffer.ReadByte();
-		        this.F5StatusInfo = (byte)buffer.ReadByte();
-		        this.F6Status = (byte)buffer.ReadByte();
-		        this.F6StatusInfo = (byte)buffer.ReadByte();
+		        this.cmd = buffer.ReadUShort();
+		        this.F1Status = buffer.ReadByte();
+		        this.F1StatusInfo = buffer.ReadByte();
+		        this.F2Status = buffer.ReadByte();
+		        this.F2StatusInfo = buffer.ReadByte();
+		        this.F3Status = buffer.ReadByte();
+		        this.F3StatusInfo = buffer.ReadByte();
+		        this.F4Status = buffer.ReadByte();
+		        this.F4StatusInfo = buffer.ReadByte();
+		        this.F5Status = buffer.ReadByte();
+		        this.F5StatusInfo = buffer.ReadByte();
+		        this.F6Status = buffer.ReadByte();
+		        this.F6StatusInfo = buffer.ReadByte();
 			return this;
 		}
 		public override int GetSize()
@@ -617,11 +617,11 @@ namespace ProtocolDefine
 		}
 		 public override S1ProtoBase UnPack(S1ProtoHeader header, ByteBuffer buffer)
 		{
-		        this.Cmd = (ushort)buffer.ReadUShort();
-		        this.smallAvaliableBulletsNum = (ushort)buffer.ReadUShort();
-		        this.bigAvaliableBulletsNum = (ushort)buffer.ReadUShort();
-		        this.leftCoinsNum = (ushort)buffer.ReadUShort();
-		        this.fortressBulletsNum = (ushort)buffer.ReadUShort();
+		        this.Cmd = buffer.ReadUShort();
+		        this.smallAvaliableBulletsNum = buffer.ReadUShort();
+		        this.bigAvaliableBulletsNum = buffer.ReadUShort();
+		        this.leftCoinsNum = buffer.ReadUShort();
+		        this.fortressBulletsNum = buffer.ReadUShort();
 			return this;
 		}
 		public override int GetSize()
@@ -661,11 +661,11 @@ namespace ProtocolDefine
 		}
 		 public override S1ProtoBase UnPack(S1ProtoHeader header, ByteBuffer buffer)
 		{
-		        this.Cmdid = (ushort)buffer.ReadUShort();
-		        this.Time = (byte)buffer.ReadByte();
-		        this.OwnLastDartHitTarget = (ushort)buffer.ReadUShort();
-		        this.LastHitedTargetHitedCount = (ushort)buffer.ReadUShort();
-		        this.OwnDartAim = (ushort)buffer.ReadUShort();
+		        this.Cmdid = buffer.ReadUShort();
+		        this.Time = buffer.ReadByte();
+		        this.OwnLastDartHitTarget = buffer.ReadUShort();
+		        this.LastHitedTargetHitedCount = buffer.ReadUShort();
+		        this.OwnDartAim = buffer.ReadUShort();
 			return this;
 		}
 		public override int GetSize()
@@ -702,11 +702,11 @@ namespace ProtocolDefine
 		}
 		 public override S1ProtoBase UnPack(S1ProtoHeader header, ByteBuffer buffer)
 		{
-		        this.CmdID = (ushort)buffer.ReadUShort();
-		        this.DataID = (ushort)buffer.ReadUShort();
-		        this.SenderID = (ushort)buffer.ReadUShort();
-		        this.ReceiverID = (ushort)buffer.ReadUShort();
-		        this.StartDoubleDebuff = (byte)buffer.ReadByte();
+		        this.CmdID = buffer.ReadUShort();
+		        this.DataID = buffer.ReadUShort();
+		        this.SenderID = buffer.ReadUShort();
+		        this.ReceiverID = buffer.ReadUShort();
+		        this.StartDoubleDebuff = buffer.ReadByte();
 			return this;
 		}
 		public override int GetSize()
@@ -738,9 +738,9 @@ namespace ProtocolDefine
 		}
 		 public override S1ProtoBase UnPack(S1ProtoHeader header, ByteBuffer buffer)
 		{
-		        this.CmdID = (ushort)buffer.ReadUShort();
-		        this.IsHasChanceDoubleDeBuff = (byte)buffer.ReadByte();
-		        this.IsActivateDoubleDeBuff = (byte)buffer.ReadByte();
+		        this.CmdID = buffer.ReadUShort();
+		        this.IsHasChanceDoubleDeBuff = buffer.ReadByte();
+		        this.IsActivateDoubleDeBuff = buffer.ReadByte();
 			return this;
 		}
 		public override int GetSize()
@@ -809,18 +809,18 @@ namespace ProtocolDefine
 		}
 		 public override S1ProtoBase UnPack(S1ProtoHeader header, ByteBuffer buffer)
 		{
-		        this.HeroPosX = (ushort)buffer.ReadUShort();
-		        this.HeroPosY = (ushort)buffer.ReadUShort();
-		        this.EngineerPosX = (ushort)buffer.ReadUShort();
-		        this.EngineerPosY = (ushort)buffer.ReadUShort();
-		        this.Infan3PosX = (ushort)buffer.ReadUShort();
-		        this.Infan3PosY = (ushort)buffer.ReadUShort();
-		        this.Infan4PosX = (ushort)buffer.ReadUShort();
-		        this.Infan4PosY = (ushort)buffer.ReadUShort();
-		        this.Infan5PosX = (ushort)buffer.ReadUShort();
-		        this.Infan5PosY = (ushort)buffer.ReadUShort();
-		        this.SentryPosX = (ushort)buffer.ReadUShort();
-		        this.SentryPosY = (ushort)buffer.ReadUShort();
+		        this.HeroPosX = buffer.ReadUShort();
+		        this.HeroPosY = buffer.ReadUShort();
+		        this.EngineerPosX = buffer.ReadUShort();
+		        this.EngineerPosY = buffer.ReadUShort();
+		        this.Infan3PosX = buffer.ReadUShort();
+		        this.Infan3PosY = buffer.ReadUShort();
+		        this.Infan4PosX = buffer.ReadUShort();
+		        this.Infan4PosY = buffer.ReadUShort();
+		        this.Infan5PosX = buffer.ReadUShort();
+		        this.Infan5PosY = buffer.ReadUShort();
+		        this.SentryPosX = buffer.ReadUShort();
+		        this.SentryPosY = buffer.ReadUShort();
 			return this;
 		}
 		public override int GetSize()

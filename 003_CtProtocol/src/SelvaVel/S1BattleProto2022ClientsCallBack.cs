@@ -196,8 +196,7 @@ namespace SelvaVel
             // 4 bytes for robotId plus the 54 single-byte fields from powerNum through
             // _mainController: 4 + 54 = 58. Adding, removing or widening a field means changing
             // this constant by hand.
-            int temp = 58;
-            return temp;
+            return 58;
         }
     }
 
@@ -245,8 +244,7 @@ namespace SelvaVel
         {
             // This constant fits 4 + 22 × 97. It assumes exactly 22 entries of 97 bytes each, so
             // it no longer matches if RobotsSyncDatasLen changes.
-            int temp = 2138;
-            return temp;
+            return 2138;
         }
     }
 
@@ -325,8 +323,7 @@ namespace SelvaVel
         {
             // 12 bytes of floats + 4 + 2 × 46 team bytes + 4 = 112, and 5326 − 112 = 5214 = 22 ×
             // 237. This assumes 2 teams, 22 robots and 237 bytes per robot record.
-            int temp = 5326;
-            return temp;
+            return 5326;
         }
     }
 
@@ -468,8 +465,7 @@ namespace SelvaVel
         {
             // 11 × 4 scalar bytes + (4 + 20 × 4) + (4 + 20 × 4) = 44 + 84 + 84 = 212. This holds
             // only when both list lengths are 20.
-            int temp = 212;
-            return temp;
+            return 212;
         }
     }
 
