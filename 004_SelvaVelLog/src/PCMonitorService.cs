@@ -208,12 +208,12 @@ public static class PCMonitorService
                 // the server even with no PID match, because the findstr filter also lets
                 // TIME_WAIT lines through whatever their owner.
                 if ((serverTcpIpList.Contains(strArr[1]) || serverTcpIpList.Contains(strArr[2])) && "TIME_WAIT".Equals(strArr[3])) ++server_tcpCountDic["TIME_WAIT"];
-                else if (strArr[4].Equals(adapter_pid.ToString()))
+                else if (strArr[4].Equals(adapter_pid))
                 {
                     if (adapter_tcpCountDic.ContainsKey(strArr[3])) ++adapter_tcpCountDic[strArr[3]];
                     else ++adapter_tcpCountDic["OTHER"];
                 }
-                else if (strArr[4].Equals(server_pid.ToString()))
+                else if (strArr[4].Equals(server_pid))
                 {
                     if (server_tcpCountDic.ContainsKey(strArr[3])) ++server_tcpCountDic[strArr[3]];
                     else ++server_tcpCountDic["OTHER"];
@@ -226,7 +226,7 @@ public static class PCMonitorService
                 // UDP lines have no state column, so the PID sits at index 3. Every UDP line not
                 // owned by the adapter is counted for the server, including lines matched only by
                 // findstr's substring filter.
-                if (strArr[3] == adapter_pid.ToString()) ++adapter_udpCount;
+                if (strArr[3] == adapter_pid) ++adapter_udpCount;
                 else ++server_udpCount;
             }
         }
@@ -343,13 +343,11 @@ public static class PCMonitorService
                 sb_values.Append("," + mainWindow.m_svr_infos.time_left);
 
                 //FPS
-                double deltaTime_dib_flaming_value = 1000 / float.Parse(mainWindow.m_svr_infos.delta_time.ToString());
+                int fps = Convert.ToInt32(1000 / mainWindow.m_svr_infos.delta_time);
 
-                int tarFps = Convert.ToInt32(deltaTime_dib_flaming_value);
+                sb_values.Append("," + fps);
 
-                sb_values.Append("," + tarFps);
-
-                point = point.Field("FPS", tarFps);
+                point = point.Field("FPS", fps);
 
                 sb_values.Append("," + mainWindow.m_svr_infos.qps);
 

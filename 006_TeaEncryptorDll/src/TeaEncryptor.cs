@@ -36,9 +36,9 @@ namespace TeaEncryptorDll
             // silently falls back to the fixed vector above.
             if (keyBuffer != null && keyBuffer.Length >= 16)
             {
-                var data2 = new byte[16];
-                Array.Copy(keyBuffer, data2, 16);
-                secretKeyVector = byteArray2UintArray(data2);
+                var keyBytes = new byte[16];
+                Array.Copy(keyBuffer, keyBytes, 16);
+                secretKeyVector = byteArray2UintArray(keyBytes);
             }
 
             // Encrypts data in place; the return value is the same array.
@@ -58,9 +58,9 @@ namespace TeaEncryptorDll
             // input.
             if (keyBuffer != null && keyBuffer.Length >= 16)
             {
-                var data2 = new byte[16];
-                Array.Copy(keyBuffer, data2, 16);
-                secretKeyVector = byteArray2UintArray(data2);
+                var keyBytes = new byte[16];
+                Array.Copy(keyBuffer, keyBytes, 16);
+                secretKeyVector = byteArray2UintArray(keyBytes);
             }
 
             byteArrayDecryptWithTea(data, secretKeyVector);
@@ -231,10 +231,9 @@ namespace TeaEncryptorDll
         public static void TeaEncryptAllLuaFiles(string directory, string suffix, string secretKey, string[] excludeFiles)
         {
             if (excludeFiles == null) excludeFiles = new string[] { };
-            TeaEncryptor.files.Clear();
+            files.Clear();
             GetAllDirectories(directory);
 
-            var files = TeaEncryptor.files;
             var encritFiles = new List<string>();
             foreach (string file in files)
             {
@@ -264,10 +263,9 @@ namespace TeaEncryptorDll
         public static void TeaDecryptAllLuaFiles(string directory, string suffix, string secretKey, string[] excludeFiles)
         {
             if (excludeFiles == null) excludeFiles = new string[] { };
-            TeaEncryptor.files.Clear();
+            files.Clear();
             GetAllDirectories(directory);
 
-            var files = TeaEncryptor.files;
             var encritFiles = new List<string>();
             foreach (string file in files)
             {

@@ -24,7 +24,7 @@ namespace SelvaVelLog
         /// </summary>
         public bool FilterLogByRealTime(LogDataItem logitem)
         {
-            bool reside = false;
+            bool keywordHit = false;
             // FilterLog is called before the keyword loop and regardless of its outcome, because
             // it writes logitem.filter1 as a side effect.
             bool result = FilterLog(logitem);
@@ -33,14 +33,14 @@ namespace SelvaVelLog
                 if (key == null)
                     continue;
                 if (logitem.log_content.Contains(key))
-                    reside = true;
+                    keywordHit = true;
             }
             // The non-short-circuit & keeps both operands evaluated. Inversion applies only to the
             // keyword part, never to the mode, type or severity result.
             if (this.reverse_search)
-                return !reside & result;
+                return !keywordHit & result;
             else
-                return reside & result;
+                return keywordHit & result;
         }
 
         /// <summary>
@@ -92,8 +92,7 @@ namespace SelvaVelLog
                 }
                 else if (type == LogType.Log_GameProc)
                 {
-                    // The literal 3 has to stay equal to the value of LogType.Log_GameProc.
-                    if (logitem.log_type == 3)
+                    if (logitem.log_type == (int)LogType.Log_GameProc)
                     {
                         return true;
                     }
@@ -103,9 +102,9 @@ namespace SelvaVelLog
                 {
                     if (logitem.log_type != (int)type)
                         return false;
-                    // Only log types 0 and 2 (Robot and Client) are narrowed further by log_id.
-                    // The other types pass once the type matches.
-                    if (logitem.log_type == 0 || logitem.log_type == 2)
+                    // Only Robot and Client logs are narrowed further by log_id. The other types
+                    // pass once the type matches.
+                    if (logitem.log_type == (int)LogType.Log_Robot || logitem.log_type == (int)LogType.Log_Client)
                     {
                         if (log_id == 0)
                         {
