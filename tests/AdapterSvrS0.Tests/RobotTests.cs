@@ -96,14 +96,14 @@ public class RobotTests
             Assert.Equal(CRCCheck.GetCRC16(frame, 0, frame.Length), BitConverter.ToUInt16(rest, len));
             Assert.Equal(0u, BitConverter.ToUInt32(rest, 0));
 
-            // V3: the checkin timestamp read of a robot goes to the server as S1 10189.
+            // V3: the checkin timestamp read of a robot goes to the server as S1 RobotCheckinTimestamp.
             var stamp = new byte[9];
             BitConverter.GetBytes(0xA5A5u).CopyTo(stamp, 0);
             stamp[4] = 3;
             BitConverter.GetBytes(1234u).CopyTo(stamp, 5);
             rs.Write(V3(3, 2, 9, S0ProtoDef.CMD_MARK_DATE_RSP, stamp));
             var (sh, sb) = Wire.ReadS1(server);
-            Assert.Equal(10189, (int)sh.protoID);
+            Assert.Equal(S1ProtoDef.ID_S1BattleProto2022RobotCheckinTimestamp, sh.protoID);
             var ts = (S1BattleProto2022RobotCheckinTimestamp)new S1BattleProto2022RobotCheckinTimestamp().UnPack(sh, sb);
             Assert.Equal((0xA5A5u, 3, 1234u), (ts.magic, (int)ts.data_ver, ts.timestamp));
 

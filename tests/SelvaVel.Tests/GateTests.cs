@@ -112,21 +112,21 @@ public class GateTests
     public void S0Clients_StructDecodedOnTcpAndUdp_GarbageBeforeHeaderSkipped()
     {
         var notify = new ServerLogNotify { logmode = 1, logType = 2, subTypeId = 3, log = new byte[256], colorID = 13 };
-        byte[] frame = S0Frame(152, notify);
+        byte[] frame = S0Frame((ushort)S0ProtoDef.ServerLogNotify, notify);
 
         using (var client = Connect(Common.S0_TCP_PORT_CLIENT))
         {
             client.GetStream().Write(new byte[] { 1, 2, 3 }.Concat(frame).ToArray());
             var recv = m_server.WaitGameEvent<ToGameSvr_RecvProtoEvent>(e => e.s0cbody is ServerLogNotify n && n.colorID == 13 && NewGateMgr.Instance.ContainsKey_S0TCP(e.network_session));
             Assert.NotNull(recv);
-            Assert.Equal(152, ((ProtoClientHeader)recv.s0cheader).protoid);
+            Assert.Equal(S0ProtoDef.ServerLogNotify, ((ProtoClientHeader)recv.s0cheader).protoid);
             Assert.Equal(3, ((ServerLogNotify)recv.s0cbody).subTypeId);
         }
 
         notify.colorID = 14;
         using (var udp = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
         {
-            udp.Send(S0Frame(152, notify), new IPEndPoint(IPAddress.Loopback, Common.S0_UDP_PORT_CLIENT));
+            udp.Send(S0Frame((ushort)S0ProtoDef.ServerLogNotify, notify), new IPEndPoint(IPAddress.Loopback, Common.S0_UDP_PORT_CLIENT));
             var recv = m_server.WaitGameEvent<ToGameSvr_RecvProtoEvent>(e => e.s0cbody is ServerLogNotify n && n.colorID == 14);
             Assert.NotNull(recv);
             Assert.True(NewGateMgr.Instance.ContainsKey_S0UDP(recv.network_session));

@@ -78,7 +78,7 @@ public class RuntimeTests
             var stream = viewer.GetStream();
             while (true)
             {
-                var notify = ServerFixture.ReadS0<ServerLogNotify>(stream, 152);
+                var notify = ServerFixture.ReadS0<ServerLogNotify>(stream, (ushort)S0ProtoDef.ServerLogNotify);
                 if (Encoding.UTF8.GetString(notify.log).TrimEnd('\0') == text)
                 {
                     Assert.Equal((int)LogType.Log_GameProc, notify.logType);

@@ -43,7 +43,7 @@ public class ScriptTests
     [Fact]
     public void ClientEntersIsAnsweredAndLeaves_RoomCountsDown()
     {
-        using (ScriptServer svr = new ScriptServer("svr:T6 match:S0Scene0 countdown1:30"))
+        using (ScriptServer svr = new ScriptServer("svr:ScriptRoom match:S0Scene0 countdown1:30"))
         {
             string uid;
             using (TcpClient c = svr.ConnectS1())
@@ -69,21 +69,21 @@ public class ScriptTests
     [Fact]
     public void ServerStatusEachSecondToS0Session_RoomTimeAndPacketsReceived()
     {
-        using (ScriptServer svr = new ScriptServer("svr:T16 match:S0Scene0 countdown1:30"))
+        using (ScriptServer svr = new ScriptServer("svr:ServerStatus match:S0Scene0 countdown1:30"))
         using (TcpClient c = svr.ConnectS1())
         using (TcpClient viewer = new TcpClient("127.0.0.1", Common.S0_TCP_PORT_CLIENT))
         {
             viewer.ReceiveTimeout = 5000;
             NetworkStream v = viewer.GetStream();
-            ServerFixture.ReadS0<ServerStatusNotify>(v, 171);
+            ServerFixture.ReadS0<ServerStatusNotify>(v, (ushort)S0ProtoDef.ServerStatusNotify);
             S1BattleProto2022StuGameStatus st = null;
             for (int i = 0; i < 20; i++)
             {
                 st = Ask(c);
             }
             // the 20 packets fall in the next one or two seconds
-            ServerStatusNotify next = ServerFixture.ReadS0<ServerStatusNotify>(v, 171);
-            ServerStatusNotify last = ServerFixture.ReadS0<ServerStatusNotify>(v, 171);
+            ServerStatusNotify next = ServerFixture.ReadS0<ServerStatusNotify>(v, (ushort)S0ProtoDef.ServerStatusNotify);
+            ServerStatusNotify last = ServerFixture.ReadS0<ServerStatusNotify>(v, (ushort)S0ProtoDef.ServerStatusNotify);
             Assert.InRange(next.qps + last.qps, 20, 30);
             Assert.Equal(2, last.role_count);
             Assert.Equal(st.GameStatus, last.curr_state);

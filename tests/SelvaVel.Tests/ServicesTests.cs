@@ -9,12 +9,12 @@ using MySql.Data.MySqlClient;
 using Xunit;
 
 /// <summary>
-/// One server, started with MySQL sync on and the test match T7, whose scene script queues SQL and
-/// calls the script helpers, printing each result as "S11 name value".
+/// One server, started with MySQL sync on and the test match Helpers, whose scene script queues SQL and
+/// calls the script helpers, printing each result as "helper name value".
 /// </summary>
 public sealed class ServicesServer : IDisposable
 {
-    public readonly string Backup = "t7_" + Guid.NewGuid().ToString("N") + ".sql";
+    public readonly string Backup = "helpers_" + Guid.NewGuid().ToString("N") + ".sql";
     public readonly string Conn;
     public readonly ScriptServer Svr;
 
@@ -23,13 +23,13 @@ public sealed class ServicesServer : IDisposable
     const string Scene = @"import ('SelvaVel')
 import ('SelvaVel', 'CtProtocol')
 luanet.load_assembly('Google.Protobuf')
-local function log(s) Shell.LogInfo_Game(LogType.Log_GameProc, 0, 'S11 ' .. s) end
+local function log(s) Shell.LogInfo_Game(LogType.Log_GameProc, 0, 'helper ' .. s) end
 function Scene_Init(id)
     NewGameService.CurrInstance.m_timer_mgr:AddTimer(-1, 0.2, 1, function(timer, left) log('timer ' .. left) return 1 end)
     g_mysql_sync:SetBackupInfo('BACKUP')
-    g_mysql_sync:EnqueueEncodedSql(""INSERT INTO t7_items (name) VALUES ('enc');\n"")
-    g_mysql_sync:EnqueueBatch(""INSERT INTO t7_items (name) VALUES ('batch');\n"")
-    g_mysql_sync:EnqueueSql(""INSERT INTO t7_missing (name) VALUES ('x');\n"")
+    g_mysql_sync:EnqueueEncodedSql(""INSERT INTO helpers_items (name) VALUES ('enc');\n"")
+    g_mysql_sync:EnqueueBatch(""INSERT INTO helpers_items (name) VALUES ('batch');\n"")
+    g_mysql_sync:EnqueueSql(""INSERT INTO helpers_missing (name) VALUES ('x');\n"")
     g_mysql_sync:NotifyComplete()
 
     log('md5 ' .. Common.BuildMD5String('abc') .. ' ' .. Common.BuildMD5File('md5.txt'))
@@ -78,8 +78,8 @@ end
         using (MySqlConnection c = new MySqlConnection(Conn))
         {
             c.Open();
-            new MySqlCommand("CREATE TABLE IF NOT EXISTS t7_items (id INT AUTO_INCREMENT PRIMARY KEY, name VARCHAR(32) NOT NULL)", c).ExecuteNonQuery();
-            new MySqlCommand("DROP TABLE IF EXISTS t7_missing", c).ExecuteNonQuery();
+            new MySqlCommand("CREATE TABLE IF NOT EXISTS helpers_items (id INT AUTO_INCREMENT PRIMARY KEY, name VARCHAR(32) NOT NULL)", c).ExecuteNonQuery();
+            new MySqlCommand("DROP TABLE IF EXISTS helpers_missing", c).ExecuteNonQuery();
         }
 
         TcpListener held = new TcpListener(System.Net.IPAddress.Loopback, 0);
@@ -90,16 +90,16 @@ end
         {
             config += cfg.Element(key).ToString();
         }
-        Svr = new ScriptServer("svr:T7 match:T7", "<MySqlEnabled>true</MySqlEnabled>" + config, dir =>
+        Svr = new ScriptServer("svr:Helpers match:Helpers", "<MySqlEnabled>true</MySqlEnabled>" + config, dir =>
         {
-            Directory.CreateDirectory(Path.Combine(dir, "Lua", "T7"));
-            File.WriteAllText(Path.Combine(dir, "Lua", "T7", "Scene.lua"), Scene.Replace("BACKUP", Backup).Replace("PORT", port));
+            Directory.CreateDirectory(Path.Combine(dir, "Lua", "Helpers"));
+            File.WriteAllText(Path.Combine(dir, "Lua", "Helpers", "Scene.lua"), Scene.Replace("BACKUP", Backup).Replace("PORT", port));
             File.WriteAllText(Path.Combine(dir, "md5.txt"), "abc");
             File.WriteAllBytes(Path.Combine(dir, "in.png"), Convert.FromBase64String(Png));
         });
         try
         {
-            Svr.WaitLine("S11 attacker", 20000);
+            Svr.WaitLine("helper attacker", 20000);
         }
         catch (TimeoutException)
         {
@@ -114,8 +114,8 @@ end
 
     public string Result(string name)
     {
-        string line = Svr.WaitLine("S11 " + name + " ");
-        return line.Substring(line.IndexOf("S11 " + name + " ") + name.Length + 5);
+        string line = Svr.WaitLine("helper " + name + " ");
+        return line.Substring(line.IndexOf("helper " + name + " ") + name.Length + 8);
     }
 
     public void Dispose()
@@ -145,7 +145,7 @@ public class ServicesTests : IClassFixture<ServicesServer>
         {
             Thread.Sleep(100);
         }
-        Assert.Contains("t7_missing", File.ReadAllText(failed));
+        Assert.Contains("helpers_missing", File.ReadAllText(failed));
         string backup = File.ReadAllText(Path.Combine(m_s.Svr.Dir, "sqlbackup", m_s.Backup));
         Assert.Contains("'enc'", backup);
         Assert.DoesNotContain("'batch'", backup);
@@ -153,12 +153,12 @@ public class ServicesTests : IClassFixture<ServicesServer>
         using (MySqlConnection c = new MySqlConnection(m_s.Conn))
         {
             c.Open();
-            MySqlCommand rows = new MySqlCommand("SELECT COUNT(*) FROM t7_items WHERE name = @name", c);
+            MySqlCommand rows = new MySqlCommand("SELECT COUNT(*) FROM helpers_items WHERE name = @name", c);
             rows.Parameters.AddWithValue("@name", "enc");
             Assert.True(Convert.ToInt64(rows.ExecuteScalar()) >= 1);
             MySqlCommand err = new MySqlCommand("SELECT table_name FROM _mysql_sync_error_log WHERE backup_file = @file", c);
             err.Parameters.AddWithValue("@file", m_s.Backup);
-            Assert.Equal("t7_missing", err.ExecuteScalar());
+            Assert.Equal("helpers_missing", err.ExecuteScalar());
         }
     }
 
