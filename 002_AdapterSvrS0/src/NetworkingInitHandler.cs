@@ -237,15 +237,15 @@ public class NetworkingInitHandler
         m_LockRedisConnection.Wait();
         try
         {
-            var sw = Common.GetCurrTimeStamp();
+            var startTime = Common.GetCurrTimeStamp();
             if (redis_connection == null) return;
             // The publish is started and not awaited, so the timing measures only the dispatch,
             // and a failure inside the task is not caught here.
             redis_connection.GetSubscriber().PublishAsync(channel_name, data);
-            var ew = Common.GetCurrTimeStamp();
+            var endTime = Common.GetCurrTimeStamp();
             // Logs a warning when dispatch takes longer than one unit of GetCurrTimeStamp.
-            if (ew - sw > 1)
-                Shell.LogWarning_Debug(LogType.Log_Other, 0, string.Format("Redis Publish used time {0}", (ew - sw)), new object[] { });
+            if (endTime - startTime > 1)
+                Shell.LogWarning_Debug(LogType.Log_Other, 0, string.Format("Redis Publish used time {0}", (endTime - startTime)), new object[] { });
         }
         catch (Exception ex)
         {
@@ -263,13 +263,13 @@ public class NetworkingInitHandler
         try
         {
             if (redis_connection == null) return;
-            var sw = Common.GetCurrTimeStamp();
+            var startTime = Common.GetCurrTimeStamp();
             // Written as field key of the hash "robomaster"; the task is not awaited, so the write
             // may still be pending when the lock is released.
             redis_connection.GetDatabase().HashSetAsync("robomaster", key, val);
-            var ew = Common.GetCurrTimeStamp();
-            if (ew - sw > 1)
-                Shell.LogWarning_Debug(LogType.Log_Other, 0, string.Format("Redis Set used time {0}", (ew - sw)), new object[] { });
+            var endTime = Common.GetCurrTimeStamp();
+            if (endTime - startTime > 1)
+                Shell.LogWarning_Debug(LogType.Log_Other, 0, string.Format("Redis Set used time {0}", (endTime - startTime)), new object[] { });
         }
         catch (Exception ex)
         {
@@ -289,12 +289,12 @@ public class NetworkingInitHandler
             // Both a missing connection and an exception return an empty string, so callers cannot
             // tell them apart from a stored empty value.
             if (redis_connection == null) return "";
-            var sw = Common.GetCurrTimeStamp();
+            var startTime = Common.GetCurrTimeStamp();
             var value = redis_connection.GetDatabase().HashGet("robomaster", key);
-            var ew = Common.GetCurrTimeStamp();
+            var endTime = Common.GetCurrTimeStamp();
             // The threshold is 10 here, not 1, because this read blocks until the reply arrives.
-            if (ew - sw > 10)
-                Shell.LogWarning_Debug(LogType.Log_Other, 0, string.Format("Redis Get used time {0}", (ew - sw)), new object[] { });
+            if (endTime - startTime > 10)
+                Shell.LogWarning_Debug(LogType.Log_Other, 0, string.Format("Redis Get used time {0}", (endTime - startTime)), new object[] { });
             // RedisValue converts implicitly to string; a missing field gives null, not an empty
             // string.
             return value;

@@ -14,21 +14,20 @@ public class S0ClientTranslator : TranslatorVistor
 
         // 关闭连接
         DotNetty.Transport.Channels.IChannelHandlerContext it = param as DotNetty.Transport.Channels.IChannelHandlerContext;
-        DotNetty.Transport.Channels.IChannel ch1 = AdapterSvrMgr.Instance.GetKey_S0ClientTCP(it.Channel);
-        DotNetty.Transport.Channels.IChannel ch2 = it.Channel;
-        if(ch1 !=null) 
-            ch1.CloseAsync();
-        if(ch2 != null)
-            ch2.CloseAsync();
+        DotNetty.Transport.Channels.IChannel clientChannel = AdapterSvrMgr.Instance.GetKey_S0ClientTCP(it.Channel);
+        DotNetty.Transport.Channels.IChannel serverChannel = it.Channel;
+        if(clientChannel !=null) 
+            clientChannel.CloseAsync();
+        if(serverChannel != null)
+            serverChannel.CloseAsync();
 
         Common._Trace(string.Format("- S0 Client TcpTcp Count {0} (B)", AdapterSvrMgr.Instance.Count_S0ClientTCP()));
 
         System.Net.EndPoint udp = AdapterSvrMgr.Instance.GetKey_S0ClientUDP(it.Channel);
-        DotNetty.Transport.Channels.IChannel ch3 = it.Channel;
         if (udp != null)
             AdapterSvrMgr.Instance.Remove_S0ClientUDP(udp);
-        if (ch3 != null)
-            ch3.CloseAsync();
+        if (serverChannel != null)
+            serverChannel.CloseAsync();
 
         Common._Trace(string.Format("- S0 Client UdpTcp Count {0}", AdapterSvrMgr.Instance.Count_S0ClientUDP()));
     }

@@ -34,9 +34,9 @@ public class S0RobotTcpHandler : MyChannelHandlerAdapter
 
                 IChannel key = context.Channel;
 
-                var tcpsession = AdapterSvrMgr.Instance.GetVal_S0RobotTCP(key);
+                var serverChannel = AdapterSvrMgr.Instance.GetVal_S0RobotTCP(key);
 
-                if (tcpsession == null)
+                if (serverChannel == null)
                     break;
 
                 evt.uid = key.GetHashCode();

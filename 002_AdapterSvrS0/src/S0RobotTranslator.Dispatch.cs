@@ -40,13 +40,12 @@ using System.Collections.Generic;
 
             // The same channel is also checked against the Wi-Fi UDP registry, so one release
             // clears the connection from both registries.
-            var k = AdapterSvrMgr.Instance.GetKey_S0RobotUDP_Wifi(ctx.Channel);
-            var v = ctx.Channel;
+            var wifiEndPoint = AdapterSvrMgr.Instance.GetKey_S0RobotUDP_Wifi(ctx.Channel);
 
             // Only the Wi-Fi UDP entry is removed from the registry here. The TCP entry above is
             // closed but not removed in this method.
-            if (k != null) AdapterSvrMgr.Instance.Remove_S0RobotUDP_Wifi(k);
-            if (v != null) v.CloseAsync();
+            if (wifiEndPoint != null) AdapterSvrMgr.Instance.Remove_S0RobotUDP_Wifi(wifiEndPoint);
+            if (chan != null) chan.CloseAsync();
             Common._Trace(string.Format("- S0 Robot Udp(wifi)Tcp Count {0}", AdapterSvrMgr.Instance.Count_S0RobotUDP_Wifi()));
         }
 

@@ -188,8 +188,8 @@ public partial class S0RobotTranslator : TranslatorVistor
             {
                 var filter = new ProtoSeqNumFilter();
                 m_seqfilters_dic[key] = filter;
-                var rs = !filter.RecordSequence(seq);
-                if (rs)
+                var is_duplicate = !filter.RecordSequence(seq);
+                if (is_duplicate)
                 {
                     Logger.LogDebug(string.Format("[v1 Create SEQUENCE DUPLICATE] ch:{0}  Key:{1} Proto_ID:{2} Seq_Num:{3}  Ip_hash:{4}, uid:{5} robotid:{6} robottype:{7} NSeq:{8}",
                         channel_type, key, header.protoid, seq, m_data.m_ip_hash, m_data.m_uid, header.robot.id, header.robot.type, filter.NSeq));
@@ -199,7 +199,7 @@ public partial class S0RobotTranslator : TranslatorVistor
                     Logger.LogDebug(string.Format("[v1 Create SEQUENCE OK] ch:{0} Key:{1} Proto_ID:{2} Seq_Num:{3} robotid:{4} robottype:{5} NSeq:{6}"
                                    ,  channel_type, key, header.protoid, seq, header.robot.id, header.robot.type, filter.NSeq));
                 }
-                return rs;
+                return is_duplicate;
             }
         }
 
@@ -256,8 +256,8 @@ public partial class S0RobotTranslator : TranslatorVistor
             {
                 var filter = new ProtoSeqNumFilter();
                 m_seqfilters_dic[key] = filter;
-                var rs = !filter.RecordSequence(seq);
-                if (rs)
+                var is_duplicate = !filter.RecordSequence(seq);
+                if (is_duplicate)
                 {
                     Logger.LogDebug(string.Format("[V3 CReate SEQUENCE DUPLICATE] ch:{0}  Key:{1} Proto_ID:{2} Seq_Num:{3}  Ip_hash:{4}, uid:{5} robotid:{6} robottype:{7} NSeq:{8}",
                        channel_type, key, header.protoid, seq, m_data.m_ip_hash, m_data.m_uid, header.robot.id, header.robot.type, filter.NSeq));
@@ -267,7 +267,7 @@ public partial class S0RobotTranslator : TranslatorVistor
                     Logger.LogDebug(string.Format("[v3 Create SEQUENCE OK] ch:{0}  Key:{1} Proto_ID:{2} Seq_Num:{3} robotid:{4} robottype:{5} NSeq:{6}",
                         channel_type, key, header.protoid, seq, header.robot.id, header.robot.type, filter.NSeq));
                 }
-                return rs;
+                return is_duplicate;
             }
         }
         else

@@ -61,11 +61,10 @@ public class S1ClientUdpHandler : MyChannelHandlerAdapter
                 return;
             }
 
-            var Client_UDP_Channel = remote_addr;
             {
                 // Packets from senders without an established server link are released and
                 // discarded.
-                if (AdapterSvrMgr.Instance.GetVal_S1ClientUDP(Client_UDP_Channel) == null)
+                if (AdapterSvrMgr.Instance.GetVal_S1ClientUDP(remote_addr) == null)
                 {
                     ReferenceCountUtil.Release(message);
                     return;
@@ -73,7 +72,7 @@ public class S1ClientUdpHandler : MyChannelHandlerAdapter
             }
             // The uid is the sender endpoint's hash, matching the id given to the translator in
             // InitServerChannel.
-            decodeProto.uid = Client_UDP_Channel.GetHashCode();
+            decodeProto.uid = remote_addr.GetHashCode();
 
             var last_recv_proto_info = new LastRecvProtoInfo();
             AdapterSvrMgr.Instance.AddToLastRecvList(decodeProto.uid, last_recv_proto_info);
@@ -109,9 +108,9 @@ public class S1ClientUdpHandler : MyChannelHandlerAdapter
 
             channel_server.Pipeline.AddLast(new S1S1CtoSTcpHandler());
 
-            var config = new ToAdapterSvr_AddTranslatorEvent();
+            var cmd = new ToAdapterSvr_AddTranslatorEvent();
             var user = new S1ClientTranslator();
-            config.user = user;
+            cmd.user = user;
 
             user.m_data.SetVistorChannel("udp_wifi", packet.Sender);
             user.m_data.SetServerChannel("tcp", channel_server);
@@ -119,7 +118,7 @@ public class S1ClientUdpHandler : MyChannelHandlerAdapter
             // Same hash as the uid set on decoded packets, so events and translator line up.
             user.Init(packet.Sender.GetHashCode());
 
-            AdapterSvr.CurrInstance.PostEvent(-1, config);
+            AdapterSvr.CurrInstance.PostEvent(-1, cmd);
         }
     }
 }

@@ -233,13 +233,13 @@ public class TimerMgr
             if (item.timer.isActive())
             {
                 item.timer.Reset();
-                int cc1 = item.InvokeCallback1(idtimer.Key, item.timer.m_tick_count);
-                int cc2 = item.InvokeCallback2(idtimer.Key, item.timer.m_tick_count);
+                int rltWithTimerID = item.InvokeCallback1(idtimer.Key, item.timer.m_tick_count);
+                int rltWithCallcount = item.InvokeCallback2(idtimer.Key, item.timer.m_tick_count);
                 if (!item.timer.isInit())
                 {
                     ableToRemove.Add(idtimer.Key);
                 }
-                if (cc1 == 0 && cc2 == 0)
+                if (rltWithTimerID == 0 && rltWithCallcount == 0)
                 {
                     ableToRemove.Add(idtimer.Key);
                 }
