@@ -82,10 +82,8 @@ public class DetectAttacker
         float weaponPosiZ = atkResult.src.z + (vecterZ * timeExceptLatency);
 
         //求命中帧导弹位置和子弹命中帧航迹坐标的Z偏移
-        var eccetricity = (Math.Abs(weaponPosiZ - dmgResult.z));
-
         // The vertical path is linear, with no drop over time.
-        atkResult.weight.pitchDistance = eccetricity;
+        atkResult.weight.pitchDistance = Math.Abs(weaponPosiZ - dmgResult.z);
     }
     /// <summary>
     /// 计算伤害落点离子弹击中帧点的平面几何距离，并将距离权值储存到结果

@@ -394,10 +394,9 @@ public class HitDetectModel
     {
         if (yawDistance < YAW_DISTANCE_STANDARD)
         {
-            float devIm = DEV_IMU_PITCH_ANGLE;
             // e.g. yaw error 1° gives 10 × 3 + 10000 = 10030; at 4° or more the candidate is
             // rejected.
-            return devIm * Math.Abs(YAW_DISTANCE_STANDARD - yawDistance) + EXTRA_WEIGHT;
+            return DEV_IMU_PITCH_ANGLE * Math.Abs(YAW_DISTANCE_STANDARD - yawDistance) + EXTRA_WEIGHT;
         }
         return SCORE_MINIMUM;
     }

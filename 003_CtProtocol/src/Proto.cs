@@ -19,14 +19,14 @@ public class S1BattleProto2022Server2RadarRadioSecretKey : S1ProtoBase
         // The count byte goes first so UnPack knows how many key bytes follow; the loop writes
         // exactly dataLen bytes, so SecretKeyASCII must hold at least that many or indexing
         // throws.
-        buffer.WriteByte((byte)this.dataLen);
+        buffer.WriteByte(this.dataLen);
         // The loop is bounded by dataLen, not by the list length, so extra list entries past
         // dataLen are never sent.
         for (int i = 0; i < dataLen; i++)
         {
             // Each key byte is written in list order; the receiver rebuilds the key in the same
             // order.
-            buffer.WriteByte((byte)this.SecretKeyASCII[i]);
+            buffer.WriteByte(this.SecretKeyASCII[i]);
         }
     }
 

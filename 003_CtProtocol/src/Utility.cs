@@ -101,8 +101,6 @@ public class Utility
     // 从uint16中，捞出某些位的数据，从低位开始
     public static ushort BitFromUInt16(ushort destInt, int startIndex, int length)
     {
-        ushort source = destInt;
-
         // 大于16位就截取不出来了，返回0
         if (startIndex + length > 16)
         {
@@ -114,6 +112,6 @@ public class Utility
         // Shifting left drops the bits above the field, and shifting right drops the bits below
         // it. For example, with startIndex 4 and length 4 on 0xABCD, the shift is 8, the
         // intermediate value is 0xCD00, and 0xCD00 >> 12 gives 0xC.
-        return Convert.ToUInt16((source << shiftNum & 0xFFFF) >> (shiftNum + startIndex));
+        return Convert.ToUInt16((destInt << shiftNum & 0xFFFF) >> (shiftNum + startIndex));
     }
 }
