@@ -110,6 +110,19 @@ public partial class S0RobotTranslator : TranslatorVistor
         S1BattleProto2022StuICRABuffDebuffZoneStatus s1_proto = new S1BattleProto2022StuICRABuffDebuffZoneStatus();
         StuICRA_Buff_Debuff_Zone_Status s0_proto = new StuICRA_Buff_Debuff_Zone_Status();
         s1_proto.UnPack(header as S1ProtoHeader, body as ByteBuffer);
+        s0_proto.cmd = s1_proto.cmd;
+        s0_proto.F1Status = s1_proto.F1Status;
+        s0_proto.F1StatusInfo = s1_proto.F1StatusInfo;
+        s0_proto.F2Status = s1_proto.F2Status;
+        s0_proto.F2StatusInfo = s1_proto.F2StatusInfo;
+        s0_proto.F3Status = s1_proto.F3Status;
+        s0_proto.F3StatusInfo = s1_proto.F3StatusInfo;
+        s0_proto.F4Status = s1_proto.F4Status;
+        s0_proto.F4StatusInfo = s1_proto.F4StatusInfo;
+        s0_proto.F5Status = s1_proto.F5Status;
+        s0_proto.F5StatusInfo = s1_proto.F5StatusInfo;
+        s0_proto.F6Status = s1_proto.F6Status;
+        s0_proto.F6StatusInfo = s1_proto.F6StatusInfo;
         S1ProtoHeader s1_header = header as S1ProtoHeader;
         AdapterSvrMgr.Instance.SendS0RobotProto(this, S0ProtoDef.ServerToExt, s0_proto,
             SendProtoType.esp_To_Client, DecoderSelecType.V1_Decoder, s1_header.ackType, 1, 0);

@@ -561,7 +561,7 @@ public partial class S0RobotTranslator : TranslatorVistor
             SendProtoType.esp_To_Client, DecoderSelecType.V1_Decoder);
         }
 
-        res.result = 0; // 登录成功
+        res.result = (uint)rsp.resultID; // 0 登录成功, 1 已经登录
         AdapterSvrMgr.Instance.SendS0RobotProto(this, S0ProtoDef.RobotLoginAck, res,
             SendProtoType.esp_To_Client, DecoderSelecType.V1_Decoder);
 

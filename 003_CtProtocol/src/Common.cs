@@ -105,7 +105,7 @@ public class Common
     public static DateTime TimeStampToDateTime(long timeStamp)
     {
         DateTime time = TimeZone.CurrentTimeZone.ToLocalTime(new DateTime(1970, 1, 1));
-        TimeSpan toNow = new TimeSpan(timeStamp);
+        TimeSpan toNow = TimeSpan.FromSeconds(timeStamp);
         return time.Add(toNow);
     }
 

@@ -53,11 +53,7 @@ public class HitDetectModel
 
     // ==================== 子弹参数 ====================
     public static readonly BulletParams Bullet17mm = new BulletParams { Diameter = 0.0170f, Mass = 0.0032f };
-    /// <summary>
-    /// Both bullet types carry identical parameters, so bulletType has no effect on the trajectory
-    /// result.
-    /// </summary>
-    public static readonly BulletParams Bullet42mm = new BulletParams { Diameter = 0.0170f, Mass = 0.0032f };
+    public static readonly BulletParams Bullet42mm = new BulletParams { Diameter = 0.0420f, Mass = 0.0410f };
 
     // ==================== 数据结构 ====================
     public struct TrajectoryResult

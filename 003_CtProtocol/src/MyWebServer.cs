@@ -241,8 +241,8 @@ public class MyWebServer : IDisposable
             if (request.Method == "POST" && headers.TryGetValue("Content-Length", out string lengthStr) &&
                 int.TryParse(lengthStr, out int contentLength) && contentLength > 0)
             {
-                char[] buffer = new char[contentLength];
-                int charsRead = reader.Read(buffer, 0, contentLength);
+                char[] buffer = new char[Math.Min(contentLength, requestString.Length)];
+                int charsRead = reader.Read(buffer, 0, buffer.Length);
                 request.Body = new string(buffer, 0, charsRead);
             }
 

@@ -439,7 +439,7 @@ public static class S0ProtoDef
     /// Ids in this block are not in ascending order. Check an id against every other DefType call
     /// in the file before you reuse it, because a later declaration replaces the type silently.
     /// </summary>
-    public static int SetExchangeProCtrCMD = DefType(487, typeof(ExchangeProCtrCMD));
+    public static int SetExchangeProCtrCMD = DefType(502, typeof(ExchangeProCtrCMD));
     public static int SetExchangeProCtrCMDAck = DefType(491, typeof(ExchangeProCtrCMDAck)); 
     public static int ExchangeProRealPosition = DefType(489, typeof(ExchangeProRealPosition));
     public static int ExchangeProLidarInfo = DefType(490, typeof(ExchangeProLidarInfo));
@@ -470,7 +470,7 @@ public static class S0ProtoDef
 
     public static int DartInfoToSiloEnv = DefType(559, typeof(DartInfoToSiloEnv));
 
-    public static int DartTargetActionFeedBack = DefType(560, typeof(baseDartTargetActionFeedBack));
+    public static int DartTargetActionFeedBack = DefType(563, typeof(baseDartTargetActionFeedBack));
 
     #endregion
 
@@ -630,10 +630,10 @@ public static class S0ProtoDef
     /// </summary>
     public static int BrirerelVTM24Setting = DefType(300 + 275, typeof(brirerel_mc_camera2024_cfg_table_t));//图传设置
     /// <summary>
-    /// 300 + 248 = 548. That is the same number HeroDeployModeInfoNotify registers above, and this
-    /// line runs later, so this line's type is what GetType returns for 548.
+    /// 300 + 256 = 556. It shares robot command 0x1426 with the setting; RobotProtoIDConvertor maps
+    /// that command back to the higher id, 575.
     /// </summary>
-    public static int BrirerelVTM24SettingRsp = DefType(300 + 248, typeof(brirerel_mc_camera2024_cfg_table_set_rsp));//图传设置回复
+    public static int BrirerelVTM24SettingRsp = DefType(300 + 256, typeof(brirerel_mc_camera2024_cfg_table_set_rsp));//图传设置回复
 
     public static int CameraInfoPush = DefType(550, typeof(CameraInfoPush));//相机信息推送
 

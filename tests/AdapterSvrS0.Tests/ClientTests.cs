@@ -75,6 +75,16 @@ public class ClientTests
         Assert.Equal((3, 1, 0), (status.robotUserId, (int)status.moduleOnline, (int)status.batteryLow));
     }
 
+    // A client decodes what the adapter sends it by the frame's id; robot messages keep their own ids.
+    [Fact]
+    public void NotifyIdsToClientsNameTheirOwnMessage()
+    {
+        Assert.Equal(typeof(OutpostDeviceStatusSync), S0ProtoDef.GetType(S0ProtoDef.OutpostDeviceNotify));
+        Assert.Equal(typeof(CtProtocol.HeroDeployModeInfoNotify), S0ProtoDef.GetType(S0ProtoDef.HeroDeployModeInfoNotify));
+        Assert.Equal(typeof(DataStruct.EngineerWirelessChargingEnableSync), S0ProtoDef.GetType(S0ProtoDef.EngineerWirelessChargingEnableSync));
+        Assert.Equal(typeof(baseDartTargetActionFeedBack), S0ProtoDef.GetType(RobotProtoIDConvertor.GetProtoDefCmdID(0x2006)));
+    }
+
     [Fact]
     public void S0UdpClientLogsInAndGetsTheServersAnswer()
     {

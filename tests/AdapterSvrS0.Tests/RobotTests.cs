@@ -61,8 +61,8 @@ public class RobotTests
         return (robot, serverSide.GetStream());
     }
 
-    // V1 login: the server gets the S1 login and answers success.
-    static void Login(NetworkStream robot, NetworkStream server, byte type, byte id)
+    // V1 login: the server gets the S1 login and answers success, or the given result.
+    static void Login(NetworkStream robot, NetworkStream server, byte type, byte id, e_LoginAck_ResultType result = e_LoginAck_ResultType.elrt_成功)
     {
         var req = new byte[8];
         BitConverter.GetBytes(0x11223344u).CopyTo(req, 0);
@@ -73,7 +73,15 @@ public class RobotTests
         Assert.Equal($"s0unit_robot_{id}_{type}", login.account);
         Assert.Equal(0x11223344, login.hash);
 
-        server.Write(Wire.LoginAck);
+        server.Write(Wire.S1Frame(S1ProtoDef.ID_S1ProtoLoginAck, new S1ProtoLoginAck() { resultID = result }));
+    }
+
+    // The robot's V1 frame: its command id and its body.
+    static (int cmd, byte[] body) ReadV1(NetworkStream robot)
+    {
+        var h = Wire.ReadExactly(robot, 15);
+        int len = BitConverter.ToUInt16(h, 1) & 0xFFF;
+        return (BitConverter.ToUInt16(h, 13), Wire.ReadExactly(robot, len + 2).Take(len).ToArray());
     }
 
     [Fact]
@@ -95,6 +103,13 @@ public class RobotTests
             var frame = h.Concat(rest.Take(len)).ToArray();
             Assert.Equal(CRCCheck.GetCRC16(frame, 0, frame.Length), BitConverter.ToUInt16(rest, len));
             Assert.Equal(0u, BitConverter.ToUInt32(rest, 0));
+
+            // The buff zone status reaches the robot with two zones to a byte: F1 on 1 with info 1, F2 on 1 with info 2.
+            server.Write(Wire.S1Frame(S1ProtoDef.ID_S1BattleProto2022StuICRABuffDebuffZoneStatus, new ProtocolDefine.S1BattleProto2022StuICRABuffDebuffZoneStatus()
+                { cmd = 5, F1Status = 1, F1StatusInfo = 1, F2Status = 1, F2StatusInfo = 2, F6Status = 1 }));
+            var (cmd, zones) = ReadV1(rs);
+            Assert.Equal(RobotProtoIDConvertor.GetRobotCmdID(S0ProtoDef.ServerToExt), cmd);
+            Assert.Equal(new byte[] { 5, 0, 0x53, 0, 0x10 }, zones);
 
             // V3: the checkin timestamp read of a robot goes to the server as S1 RobotCheckinTimestamp.
             var stamp = new byte[9];
@@ -147,6 +162,19 @@ public class RobotTests
             // Each second the robot's link figures are written to Redis (hash robomaster; id 3, type 1).
             Wire.WaitFor(() => (long)redis.HashGet("robomaster", "3_1_wifi_uplink_speed") > 0);
             Assert.True(redis.HashExists("robomaster", "3_1_wifi_uplink_PLR"));
+        }
+    }
+
+    [Fact]
+    public void LoginRefusedByServerIsReportedToTheRobot()
+    {
+        var (robot, server) = Connect();
+        using (robot)
+        {
+            Login(robot.GetStream(), server, 3, 5, e_LoginAck_ResultType.elrt_已经登录);
+            var (cmd, body) = ReadV1(robot.GetStream());
+            Assert.Equal(RobotProtoIDConvertor.GetRobotCmdID(S0ProtoDef.RobotLoginAck), cmd);
+            Assert.Equal((uint)RobotLoginResult.LOGIN_ALREADY_EXISTS, BitConverter.ToUInt32(body, 0));
         }
     }
 

@@ -56,6 +56,8 @@ function Scene_Init(id)
     m.Value = 'hi'
     log('protobuf ' .. ProtobufConverter.Deserialize(ProtobufConverter.Serializes(m), m:GetType()).Value)
     log('hit ' .. tostring(HitDetectModel.JudgeRobotDist(0, 0, 3, 4, 5.0)) .. ' ' .. tostring(HitDetectModel.JudgeRobotDist(0, 0, 3, 4, 10.0)))
+    log('flight ' .. tostring(HitDetectModel.InferEndpointDistance(20, 10, 500, HitDetectModel.Bullet42mm).DisXY > HitDetectModel.InferEndpointDistance(20, 10, 500, HitDetectModel.Bullet17mm).DisXY))
+    log('stamp ' .. Common.TimeStampToDateTime(Common.GetCurrTimeStamp(0)).Year)
     local dmg = luanet.import_type('GartaRix.X3Dbattle.DamageSrcData')()
     dmg.x = 53
     dmg.timeStamp = 1500
@@ -206,6 +208,9 @@ public class ServicesTests : IClassFixture<ServicesServer>
         Assert.Equal("5 1", m_s.Result("queue"));
         Assert.Equal("hi", m_s.Result("protobuf"));
         Assert.Equal("true false", m_s.Result("hit"));
+        // the heavier 42 mm bullet loses less speed to drag
+        Assert.Equal("true", m_s.Result("flight"));
+        Assert.Equal(DateTime.Now.Year.ToString(), m_s.Result("stamp"));
         Assert.Equal("3.0", m_s.Result("attacker"));
         // the game service ticks the scripts' timers
         Assert.Equal("0", m_s.Result("timer"));

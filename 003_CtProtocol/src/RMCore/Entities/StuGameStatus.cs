@@ -178,6 +178,7 @@ namespace RMCore.Entities
     /// <summary>
     /// 增益/减益区域状态
     /// </summary>
+    [StructLayout(LayoutKind.Sequential, Pack = 1)]
     public class StuICRA_Buff_Debuff_Zone_Status
     {
         /// <summary>
@@ -200,10 +201,6 @@ namespace RMCore.Entities
 
 
 
-        /// <summary>
-        /// This class has no StructLayout attribute, so its field order on the wire is not fixed by
-        /// Pack = 1 the way the other packets are.
-        /// </summary>
         public byte F1Status
         {
             get
